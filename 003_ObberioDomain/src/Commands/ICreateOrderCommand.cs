@@ -1,0 +1,14 @@
+using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.RequestAndResponse;
+
+namespace Obberio.Domain.Commands
+{
+    /// <summary>
+    /// Places an order and returns the booking.
+    /// </summary>
+    public interface ICreateOrderCommand
+    {
+        Task<OrderCreatedInstruction> Execute(CreateOrderRequest request);
+    }
+}

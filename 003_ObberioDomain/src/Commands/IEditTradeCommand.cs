@@ -1,0 +1,14 @@
+using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.RequestAndResponse;
+
+namespace Obberio.Domain.Commands
+{
+    /// <summary>
+    /// Changes a trade's stop or limit and returns the outcome.
+    /// </summary>
+    public interface IEditTradeCommand
+    {
+        Task<TradeEditedInstruction> Execute(EditTradeRequest request);
+    }
+}

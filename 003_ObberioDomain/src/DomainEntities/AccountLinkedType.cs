@@ -1,0 +1,11 @@
+namespace Obberio.Domain.DomainEntities
+{
+    /// <summary>
+    /// Whether an account copies trades or provides signals.
+    /// </summary>
+    public enum AccountLinkedType
+    {
+        Copier,
+        SignalProvider
+    }
+}

@@ -1,0 +1,12 @@
+namespace Obberio.Domain.DomainEntities
+{
+    /// <summary>
+    /// The role of a booked order: a stop, a limit, or a standalone order.
+    /// </summary>
+    public enum BookedOrderType
+    {
+        Stop,
+        Limit,
+        Standalone
+    }
+}

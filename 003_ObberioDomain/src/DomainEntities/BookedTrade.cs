@@ -1,0 +1,97 @@
+namespace Obberio.Domain.DomainEntities
+{
+    using System;
+
+    using Obberio.Domain.Enums;
+
+    /// <summary>
+    /// The booked trade.
+    /// </summary>
+    public class BookedTrade
+    {
+        /// <summary>
+        /// The direction.
+        /// </summary>
+        public EnuTradeDirection Direction;
+
+        /// <summary>
+        /// Gets or sets the key.
+        /// </summary>
+        public string Key { get; set; }
+
+        /// <summary>
+        /// Gets or sets the id.
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the market id.
+        /// </summary>
+        public string MarketId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the market name.
+        /// </summary>
+        public string MarketName { get; set; }
+
+        /// <summary>
+        /// Gets or sets the quantity.
+        /// </summary>
+        public decimal Quantity { get; set; }
+
+        /// <summary>
+        /// Gets or sets the new open quantity.
+        /// </summary>
+        public decimal NewOpenQuantity { get; set; }
+
+        /// <summary>
+        /// Gets or sets the requested quantity.
+        /// </summary>
+        public decimal? RequestedQuantity { get; set; }
+
+        /// <summary>
+        /// Gets or sets the currency code.
+        /// </summary>
+        public string CurrencyCode { get; set; }
+
+        /// <summary>
+        /// Gets or sets the trade price.
+        /// </summary>
+        public decimal TradePrice { get; set; }
+
+        /// <summary>
+        /// Gets or sets the requested price.
+        /// </summary>
+        public decimal RequestedPrice { get; set; }
+
+        /// <summary>
+        /// Gets or sets the reference.
+        /// </summary>
+        public string Reference { get; set; }
+
+        /// <summary>
+        /// Gets or sets the timestamp.
+        /// </summary>
+        public DateTime? Timestamp { get; set; }
+
+        /// <summary>
+        /// Gets or sets the stop id.
+        /// </summary>
+        public string StopId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the stop price.
+        /// </summary>
+        public decimal? StopPrice { get; set; }
+
+        /// <summary>
+        /// Gets or sets the limit id.
+        /// </summary>
+        public string LimitId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the limit price.
+        /// </summary>
+        public decimal? LimitPrice { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using Obberio.Domain.Enums;
+
+namespace Obberio.Domain.DomainEntities
+{
+    /// <summary>
+    /// A profile at an execution venue together with the trading accounts linked to it.
+    /// </summary>
+    public class ExecutionAccountModel
+    {
+        public IEnumerable<TradingAccountModel> TradingAccounts { get; set; }
+
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string PhoneNumber { get; set; }
+
+        public string Email { get; set; }
+        public CountryDialingCode CountryCode { get; set; }
+
+        /// <summary>
+        /// Tells whether this account copies trades or provides signals.
+        /// </summary>
+        public AccountLinkedType LinkedType { get; set; }
+    }
+}

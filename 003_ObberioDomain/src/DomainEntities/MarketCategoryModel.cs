@@ -1,0 +1,12 @@
+namespace Obberio.Domain.DomainEntities
+{
+    /// <summary>
+    /// A category that groups markets within one execution provider.
+    /// </summary>
+    public class MarketCategoryModel
+    {
+        public string MarketCategoryId { get; set; }
+        public string Name { get; set; }
+        public string ExecutionProvider { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Obberio.Domain.Enums
+{
+    /// <summary>
+    /// Unlike most enums here, there is no Unknown or Last member.
+    /// </summary>
+    public enum EnuTradeDirection
+    {
+        Null = -2147483648,
+        Buy = 1,
+        Sell,
+    }
+}

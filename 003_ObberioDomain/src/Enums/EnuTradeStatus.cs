@@ -1,0 +1,28 @@
+namespace Obberio.Domain.Enums
+{
+    /// <summary>
+    /// Numbering starts at 1 and UpdatedStop comes late (12). The numbers do not line up with
+    /// TradeActivityType, so convert between the two by name, not by casting.
+    /// </summary>
+    public enum EnuTradeStatus
+    {
+        Open = 1,
+        Closed,
+        HitStop,
+        HitLimit,
+        PartClosed,
+        PartClosedOpenUpdate,
+        UpdatedLimit,
+        OrderOpen,
+        OrderCancelled,
+        OrderTriggered,
+        Rejected,
+        UpdatedStop,
+        OrderUpdated,
+        TradeShared,
+        OrderShared,
+        MarginCallClosed,
+        MarketExpiryClosed,
+        Remaining
+    }
+}

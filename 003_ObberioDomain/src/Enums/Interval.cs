@@ -1,0 +1,15 @@
+namespace Obberio.Domain.Enums
+{
+    /// <summary>
+    /// Values are in minutes, so OneDay is 60 * 24 = 1440 and OneHour is 60.
+    /// </summary>
+    public enum Interval
+    {
+        #pragma warning disable SA1025 // Code must not contain multiple whitespace in a row        
+        OneMin = 1,
+        FiveMin = 5,
+        OneHour = 60,
+        OneDay = 60 * 24,
+        #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
+    }
+}

@@ -1,0 +1,1 @@
+namespace Obberio.Domain.IOC{using Unity;public static class UnityIOC{private static volatile object _synclock=new object();private static IUnityContainer container;public static IUnityContainer Container{get{lock(_synclock){return container;}}set{lock(_synclock){container=value;}}}public static void Configure(){Container=new UnityContainer();}}}

@@ -1,0 +1,1 @@
+namespace Obberio.Domain.Logging{public class DebugLogger:IDebugLogger{public void WriteLine(string info){}}}

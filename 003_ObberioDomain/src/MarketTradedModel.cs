@@ -1,0 +1,1 @@
+namespace Obberio.Domain{public class MarketTradedModel{public string MarketId{get;set;}public string MarketName{get;set;}public int Count{get;set;}}}

@@ -1,0 +1,1 @@
+namespace Obberio.Domain.Messages{public class InvalidExecutionCredentialsMessage{public string ExecutionProvider{get;set;}}}

@@ -1,0 +1,2 @@
+namespace Obberio.Tables
+{using SQLite;public class TbGroupChatMsg{public TbGroupChatMsg(){}public TbGroupChatMsg(string chatMsgId,string groupId){Id=chatMsgId+groupId;ChatMsgId=chatMsgId;GroupId=groupId;}[PrimaryKey]public string Id{get;set;}[Indexed(Name="ChatMsgId_GroupId",Order=1,Unique=true)]public string ChatMsgId{get;set;}[Indexed(Name="ChatMsgId_GroupId",Order=2,Unique=true)]public string GroupId{get;set;}}}

@@ -1,0 +1,2 @@
+namespace Obberio.Tables
+{using System;using Obberio.Domain.Enums;using SQLite;public class TbSetting{public TbSetting(){}public TbSetting(int sn,string userId,int settingRefId,string value){Sn=sn;SettingRefId=settingRefId;UserId=userId;Value=value;}[PrimaryKey][AutoIncrement]public int?Sn{get;set;}[Indexed(Name="SettingRefId_UserId",Order=1,Unique=true)]public int SettingRefId{get;set;}[Indexed(Name="SettingRefId_UserId",Order=2,Unique=true)]public string UserId{get;set;}public string Value{get;set;}}}

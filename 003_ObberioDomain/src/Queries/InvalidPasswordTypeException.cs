@@ -1,0 +1,1 @@
+namespace Obberio.Domain.Queries{using System;public class InvalidPasswordTypeException:Exception{public InvalidPasswordTypeException(){}}}

@@ -1,0 +1,1 @@
+namespace Obberio.Domain.Queries{using System;public class LoginFailedException:Exception{public LoginFailedException(){}}}

@@ -1,0 +1,4 @@
+namespace Obberio.Execution.NotSupported {
+    public class Resource : global::_Microsoft.Android.Resource.Designer.Resource {
+    }
+}

@@ -1,0 +1,49 @@
+using System.Reactive.Linq;
+using Akavache;
+using Obberio.Infrastructure;
+using Obberio.UI.Models;
+
+namespace Obberio.UI.Queries;
+
+/// <summary>
+/// Merges open signals with one page of closed signals for a copier, with the cached copy shown
+/// first and then refreshed.
+/// </summary>
+public class CopierActivityQuery
+{
+    private readonly IObjectBlobCache _cache;
+    private readonly OpenCopierSignalsQuery _openCopierSignalsQuery;
+    private readonly ClosedCopierSignalsQuery _closedCopierSignalsQuery;
+    private readonly IUserSettings _userSettings;
+    private const int CacheExpiryDays = 5;
+
+    public CopierActivityQuery(IObjectBlobCache cache, OpenCopierSignalsQuery openCopierSignalsQuery,
+        ClosedCopierSignalsQuery closedCopierSignalsQuery, IUserSettings userSettings)
+    {
+        _cache = cache;
+        _openCopierSignalsQuery = openCopierSignalsQuery;
+        _closedCopierSignalsQuery = closedCopierSignalsQuery;
+        _userSettings = userSettings;
+    }
+
+    public IObservable<IEnumerable<SignalModel>?> Get(int copierId, DateTime? continuationToken = default)
+    {
+        // The token is the end of the closed-signal window, so paging passes earlier timestamps to
+        // go back in time.
+        continuationToken ??= DateTime.UtcNow;
+        
+        var profileId = _userSettings.GetProfileId();
+            
+        var uri = $"api/profiles/{profileId}/copiers/{copierId}/activity";
+
+        // GetAndFetchLatest can emit twice, first the cached value and then the fresh one. All
+        // pages share this one cache key, so a later page overwrites the earlier one.
+        return _cache.GetAndFetchLatest(uri,
+            () => _openCopierSignalsQuery.Get(copierId)
+                .Concat(_closedCopierSignalsQuery.Get(copierId, 
+                    continuationToken.Value.AddDays(-28), 
+                    continuationToken.Value)), 
+            absoluteExpiration: new DateTimeOffset(DateTime.UtcNow.AddDays(CacheExpiryDays))
+        );
+    }
+}

@@ -1,0 +1,11 @@
+namespace Obberio.UI.Views.Account
+{
+    public partial class EditCopierView : BaseView
+    {
+        public EditCopierView()
+        {
+            // Builds the XAML layout; bindings are compiled against EditCopierViewModel.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Obberio.UI.Views.Account;
+
+/// <summary>
+/// Carries no message or data; the type alone marks the case.
+/// </summary>
+public class InvalidExecutionAccountException : Exception
+{
+    public InvalidExecutionAccountException()
+    {
+    }
+}

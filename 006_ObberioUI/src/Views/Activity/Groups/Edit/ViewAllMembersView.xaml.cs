@@ -1,0 +1,10 @@
+namespace Obberio.UI.Views.Activity.Groups.Edit;
+
+public partial class ViewAllMembersView : BaseView
+{
+    public ViewAllMembersView()
+    {
+        // Builds the XAML layout; bindings expect a ViewAllMembersViewModel context.
+        InitializeComponent();
+    }
+}

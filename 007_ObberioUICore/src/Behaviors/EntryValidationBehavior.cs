@@ -1,0 +1,45 @@
+using Xamarin.Forms;
+
+namespace Obberio.UI.Core.Behaviors
+{
+    /// <summary>
+    /// Validates one Entry as focus changes; PropertyName must match the view model property the
+    /// Entry binds.
+    /// </summary>
+    public class EntryValidationBehavior : BaseValidationBehavior<Entry>
+    {
+        public string PropertyName { get; set; }
+
+        protected override void OnAttachedTo(Entry bindable)
+        {
+            ((Entry)bindable).Focused += OnEntryFocused;
+            ((Entry)bindable).Unfocused += OnEntryUnfocused;
+            base.OnAttachedTo(bindable);
+        }
+
+        protected override void OnDetachingFrom(Entry bindable)
+        {
+            ((Entry)bindable).Focused -= OnEntryFocused;
+            ((Entry)bindable).Unfocused -= OnEntryUnfocused;
+            base.OnDetachingFrom(bindable);
+        }
+
+        private void OnEntryFocused(object sender, FocusEventArgs e)
+        {
+            // Failed validation on focus drops focus again, cancelling the edit.
+            bool stop = Execute() == false;
+            if (stop == true) { ((Entry)sender).Unfocus(); }//cancel
+        }
+
+        private void OnEntryUnfocused(object sender, FocusEventArgs e)
+        {
+            // Only changed values are checked; a null ViewModel skips it. Invalid input takes
+            // focus back.
+            if (this.ViewModel?.GetHasChanges(PropertyName) == true)
+            {
+                if (!Execute())
+                    ((Entry)sender).Focus();//focus again
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Obberio.Domain.Queries;
+using Obberio.Domain.Rpc;
+using Obberio.UI.Core.Models;
+
+namespace Obberio.UI.Core.Bootstrapper
+{
+    public class LinkableExecutionAccountsQueryFactory : ILinkableExecutionAccountsQueryFactory
+    {
+        public ILinkableExecutionAccountsQuery Create(ExecutionProviderModel executionProvider)
+        {
+            switch (executionProvider.ExecutionProviderVendor)
+            {
+                case "MT4":
+                    return new Obberio.Execution.MT4.Queries.LinkableExecutionAccountsQuery(
+                        executionProvider.ExecutionProviderCode,
+                        executionProvider.ExecutionProviderUrl,
+                        executionProvider.ExecutionOffset);
+                case "MT5":
+                    return new Obberio.Execution.MT5.Queries.LinkableExecutionAccountsQuery(
+                        executionProvider.ExecutionProviderCode,
+                        executionProvider.ExecutionProviderUrl,
+                        executionProvider.ExecutionOffset);
+                default:
+                    throw new NotSupportedException($"Execution API vendor {executionProvider.ExecutionProviderVendor} not supported");
+            }
+        }
+    }
+}

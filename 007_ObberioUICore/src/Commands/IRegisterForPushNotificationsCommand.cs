@@ -1,0 +1,10 @@
+namespace Obberio.UI.Core.Commands
+{
+    /// <summary>
+    /// Synchronous; registration completes without the caller awaiting anything.
+    /// </summary>
+    public interface IRegisterForPushNotificationsCommand
+    {
+        void Execute();
+    }
+}

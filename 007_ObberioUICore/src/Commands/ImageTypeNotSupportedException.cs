@@ -1,0 +1,13 @@
+using System;
+namespace Obberio.UI.Core.Commands
+{
+    /// <summary>
+    /// Signals an image type with no supported handling.
+    /// </summary>
+    public class ImageTypeNotSupportedException : Exception
+    {
+        public ImageTypeNotSupportedException()
+        {
+        }
+    }
+}

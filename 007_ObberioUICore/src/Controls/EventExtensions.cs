@@ -1,0 +1,33 @@
+using System;
+
+namespace Obberio.UI.Core.Controls
+{
+    public static class EventExtensions
+    {
+        /// <summary>
+        /// Wraps value in XLabs.EventArgs; does nothing when no handler is attached.
+        /// </summary>
+        public static void Invoke<T>(this EventHandler<XLabs.EventArgs<T>> handler, object sender, T value)
+        {
+            EventHandler<XLabs.EventArgs<T>> handler2 = handler;
+            if (handler2 != null)
+            {
+                handler2(sender, new XLabs.EventArgs<T>(value));
+            }
+        }
+
+        /// <summary>
+        /// Returns false only when no handler is attached, not when one fails.
+        /// </summary>
+        public static bool TryInvoke<T>(this EventHandler<T> handler, object sender, T args) where T : EventArgs
+        {
+            EventHandler<T> handler2 = handler;
+            if (handler2 != null)
+            {
+                handler2(sender, args);
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace Obberio.UI.Core.Effects
+{
+    public class CornerRadiusEffect : RoutingEffect
+	{
+		/// <summary>
+		/// This ID must exactly match the group and effect name the platform registers.
+		/// </summary>
+		public CornerRadiusEffect() : base("ObberioExchange.CornerRadiusEffect")
+		{
+		}
+
+	}
+}

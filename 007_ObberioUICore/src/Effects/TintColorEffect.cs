@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace Obberio.UI.Core.Effects
+{
+    public class TintColorEffect : RoutingEffect
+    {
+        /// <summary>
+        /// This ID must exactly match the group and effect name the platform registers.
+        /// </summary>
+        public TintColorEffect() : base("ObberioExchange.TintColorEffect")
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using Obberio.Domain.Enums;
+
+namespace Obberio.UI.Core.Enums
+{
+    public static class SubscriptionTypeExtensions
+    {
+        /// <summary>
+        /// Converts a string to a SubscriptionType enum
+        /// </summary>
+        public static SubscriptionType ToSubscriptionTypeEnum(this string subsType)
+        {
+            // Only "one off payment", in any casing, gives OneOffPayment. Everything else is
+            // Recurring. A null string throws.
+            switch (subsType.ToLower())
+            {
+                case "one off payment":
+                    return SubscriptionType.OneOffPayment;
+
+                default:
+                    return SubscriptionType.Recurring;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Obberio.UI.Core.Extensions
+{
+    /// <summary>
+    /// Return key styles.
+    /// </summary>
+    public enum ReturnKeyEnum
+    {
+        Default,
+        Done,
+        Send
+    }
+}

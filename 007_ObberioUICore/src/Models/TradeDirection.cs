@@ -1,0 +1,11 @@
+namespace Obberio.UI.Core.Models
+{
+    /// <summary>
+    /// Trade direction.
+    /// </summary>
+    public enum TradeDirection
+    {
+        Buy,
+        Sell
+    }
+}

@@ -1,0 +1,13 @@
+using Obberio.UI.Core.Models;
+using System.Threading.Tasks;
+
+namespace Obberio.UI.Core.Queries
+{
+    public interface IExecutionProviderQuery
+    {
+        /// <summary>
+        /// Resolves a provider model from its name.
+        /// </summary>
+        Task<ExecutionProviderModel> Get(string executionProvider);
+    }
+}

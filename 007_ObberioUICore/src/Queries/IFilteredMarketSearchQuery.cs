@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.Queries;
+using Obberio.Repository.Queries;
+
+namespace Obberio.UI.Core.Queries
+{
+    /// <summary>
+    /// Searches markets by term. The token lets callers cancel pending searches.
+    /// </summary>
+    public interface IFilteredMarketSearchQuery
+    {
+        Task<List<MarketSearchResult>> Get(string term, CancellationToken cancellationToken);
+    }
+}

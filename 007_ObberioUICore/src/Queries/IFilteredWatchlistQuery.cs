@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Obberio.Domain.DomainEntities;
+using Obberio.Repository.Queries;
+
+namespace Obberio.UI.Core.Queries
+{
+    /// <summary>
+    /// Streams watchlist markets. Each emission is a whole collection.
+    /// </summary>
+    public interface IFilteredWatchlistQuery
+    {
+        IObservable<IEnumerable<MarketModel>> Get();
+    }
+}

@@ -1,0 +1,12 @@
+using Obberio.UI.Core.Models;
+
+namespace Obberio.UI.Core.Queries
+{
+    public interface IGroupStatsQuery
+    {
+        /// <summary>
+        /// Stats for a group.
+        /// </summary>
+        System.IObservable<GroupStatsModel> GetByGroupId(string groupId);
+    }
+}

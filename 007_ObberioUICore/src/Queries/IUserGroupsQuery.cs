@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Obberio.UI.Core.Models;
+
+namespace Obberio.UI.Core.Queries
+{
+    public interface IUserGroupsQuery
+    {
+        /// <summary>
+        /// Groups of a user.
+        /// </summary>
+        System.IObservable<IEnumerable<GroupItemModel>> Get(string userId);
+    }
+}

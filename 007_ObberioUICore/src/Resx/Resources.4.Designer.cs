@@ -1,0 +1,1072 @@
+namespace Obberio.UI.Core.Resx {
+    public partial class Resources {
+        
+        public static string TradingExperience_OptionsExperience {
+            get {
+                return ResourceManager.GetString("TradingExperience_OptionsExperience", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_SpreadBettingValidationError {
+            get {
+                return ResourceManager.GetString("TradingExperience_SpreadBettingValidationError", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_CFDValidationError {
+            get {
+                return ResourceManager.GetString("TradingExperience_CFDValidationError", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_FXValidationError {
+            get {
+                return ResourceManager.GetString("TradingExperience_FXValidationError", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_SharesValidationError {
+            get {
+                return ResourceManager.GetString("TradingExperience_SharesValidationError", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_OptionsValidationError {
+            get {
+                return ResourceManager.GetString("TradingExperience_OptionsValidationError", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_OccupationalExperience {
+            get {
+                return ResourceManager.GetString("TradingExperience_OccupationalExperience", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_Qualified {
+            get {
+                return ResourceManager.GetString("TradingExperience_Qualified", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_Never {
+            get {
+                return ResourceManager.GetString("TradingExperience_Never", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_Rarely {
+            get {
+                return ResourceManager.GetString("TradingExperience_Rarely", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_Ocassionally {
+            get {
+                return ResourceManager.GetString("TradingExperience_Ocassionally", resourceCulture);
+            }
+        }
+        
+        public static string TradingExperience_Frequently {
+            get {
+                return ResourceManager.GetString("TradingExperience_Frequently", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusEmployed {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusEmployed", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusSelfEmployed {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusSelfEmployed", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusRetired {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusRetired", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusUnemployed {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusUnemployed", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusStudent {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusStudent", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusOther {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusOther", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatus {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatus", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentDescription {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentDescription", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentDescription_Placeholder {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentDescription_Placeholder", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmployerNameAndAddress {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmployerNameAndAddress", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentRegulated {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentRegulated", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_ComplianceOfficerEmail {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_ComplianceOfficerEmail", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band0 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band0", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band1 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band1", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band2 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band2", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band3 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band3", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band4 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band4", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band5 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band5", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band6 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band6", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Band7 {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Band7", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Salary {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Salary", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_Savings {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_Savings", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentStatusValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentStatusValidationError", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmploymentDescriptionValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmploymentDescriptionValidationError", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_EmployerNameAndAddressValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_EmployerNameAndAddressValidationError", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_ComplianceOfficerEmailValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_ComplianceOfficerEmailValidationError", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_SalaryValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_SalaryValidationError", resourceCulture);
+            }
+        }
+        
+        public static string EmploymentDetails_SavingsValidationError {
+            get {
+                return ResourceManager.GetString("EmploymentDetails_SavingsValidationError", resourceCulture);
+            }
+        }
+        
+        public static string LiveAccountSignUp_Complete {
+            get {
+                return ResourceManager.GetString("LiveAccountSignUp_Complete", resourceCulture);
+            }
+        }
+        
+        public static string MarketsView_Column_MarketName {
+            get {
+                return ResourceManager.GetString("MarketsView_Column_MarketName", resourceCulture);
+            }
+        }
+        
+        public static string MarketsView_Column_PriceChange {
+            get {
+                return ResourceManager.GetString("MarketsView_Column_PriceChange", resourceCulture);
+            }
+        }
+        
+        public static string MarketsView_Column_Sell {
+            get {
+                return ResourceManager.GetString("MarketsView_Column_Sell", resourceCulture);
+            }
+        }
+        
+        public static string MarketsView_Column_Buy {
+            get {
+                return ResourceManager.GetString("MarketsView_Column_Buy", resourceCulture);
+            }
+        }
+        
+        public static string MarketHistoryView_ChartIntervalDescription {
+            get {
+                return ResourceManager.GetString("MarketHistoryView_ChartIntervalDescription", resourceCulture);
+            }
+        }
+        
+        public static string MarketHistoryView_ChartInterval {
+            get {
+                return ResourceManager.GetString("MarketHistoryView_ChartInterval", resourceCulture);
+            }
+        }
+        
+        public static string MarketInfoView_NoData {
+            get {
+                return ResourceManager.GetString("MarketInfoView_NoData", resourceCulture);
+            }
+        }
+        
+        public static string MarketPriceBox_BuyPriceType {
+            get {
+                return ResourceManager.GetString("MarketPriceBox_BuyPriceType", resourceCulture);
+            }
+        }
+        
+        public static string MarketPriceBox_SellPriceType {
+            get {
+                return ResourceManager.GetString("MarketPriceBox_SellPriceType", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_ForceOpen {
+            get {
+                return ResourceManager.GetString("TradeTicketView_ForceOpen", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_ForceOpen_Description {
+            get {
+                return ResourceManager.GetString("TradeTicketView_ForceOpen_Description", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_TriggerPriceDistance {
+            get {
+                return ResourceManager.GetString("TradeTicketView_TriggerPriceDistance", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_Quantity {
+            get {
+                return ResourceManager.GetString("TradeTicketView_Quantity", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_FundsRequired {
+            get {
+                return ResourceManager.GetString("TradeTicketView_FundsRequired", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_CurrencySymbol {
+            get {
+                return ResourceManager.GetString("TradeTicketView_CurrencySymbol", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_Space {
+            get {
+                return ResourceManager.GetString("TradeTicketView_Space", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_Stop {
+            get {
+                return ResourceManager.GetString("TradeTicketView_Stop", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_Limit {
+            get {
+                return ResourceManager.GetString("TradeTicketView_Limit", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_IsOrder {
+            get {
+                return ResourceManager.GetString("TradeTicketView_IsOrder", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_OrderType {
+            get {
+                return ResourceManager.GetString("TradeTicketView_OrderType", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_SelectOrderType {
+            get {
+                return ResourceManager.GetString("TradeTicketView_SelectOrderType", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_Price {
+            get {
+                return ResourceManager.GetString("TradeTicketView_Price", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_PlaceTrade {
+            get {
+                return ResourceManager.GetString("TradeTicketView_PlaceTrade", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_PlaceOrder {
+            get {
+                return ResourceManager.GetString("TradeTicketView_PlaceOrder", resourceCulture);
+            }
+        }
+        
+        public static string TradeTicketView_SourceTrade {
+            get {
+                return ResourceManager.GetString("TradeTicketView_SourceTrade", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_Quantity {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_Quantity", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_ProfitAndLoss {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_ProfitAndLoss", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_TradePrice {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_TradePrice", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_TriggerPrice {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_TriggerPrice", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_EditPosition {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_EditPosition", resourceCulture);
+            }
+        }
+        
+        public static string EditTradeTicketView_EditOrder {
+            get {
+                return ResourceManager.GetString("EditTradeTicketView_EditOrder", resourceCulture);
+            }
+        }
+        
+        public static string FeedbackView_Title {
+            get {
+                return ResourceManager.GetString("FeedbackView_Title", resourceCulture);
+            }
+        }
+        
+        public static string FeedbackView_Instruction {
+            get {
+                return ResourceManager.GetString("FeedbackView_Instruction", resourceCulture);
+            }
+        }
+        
+        public static string FeedbackView_SubjectPlaceholder {
+            get {
+                return ResourceManager.GetString("FeedbackView_SubjectPlaceholder", resourceCulture);
+            }
+        }
+        
+        public static string FeedbackView_MorePlaceholder {
+            get {
+                return ResourceManager.GetString("FeedbackView_MorePlaceholder", resourceCulture);
+            }
+        }
+        
+        public static string FeedbackView_ConfirmCommand {
+            get {
+                return ResourceManager.GetString("FeedbackView_ConfirmCommand", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_Title {
+            get {
+                return ResourceManager.GetString("PaymentView_Title", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_Balance {
+            get {
+                return ResourceManager.GetString("PaymentView_Balance", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_DepositTitle {
+            get {
+                return ResourceManager.GetString("PaymentView_DepositTitle", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_WithdrawTitle {
+            get {
+                return ResourceManager.GetString("PaymentView_WithdrawTitle", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_LinkLoadErrorTitle {
+            get {
+                return ResourceManager.GetString("PaymentView_LinkLoadErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_LinkLoadErrorDescription {
+            get {
+                return ResourceManager.GetString("PaymentView_LinkLoadErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_LinkInvalidLoginDescription {
+            get {
+                return ResourceManager.GetString("PaymentView_LinkInvalidLoginDescription", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_LinkLoadTitle {
+            get {
+                return ResourceManager.GetString("PaymentView_LinkLoadTitle", resourceCulture);
+            }
+        }
+        
+        public static string PaymentView_LinkLoadCancel {
+            get {
+                return ResourceManager.GetString("PaymentView_LinkLoadCancel", resourceCulture);
+            }
+        }
+        
+        public static string Booking_UnableToCompleteInstructionTitle {
+            get {
+                return ResourceManager.GetString("Booking_UnableToCompleteInstructionTitle", resourceCulture);
+            }
+        }
+        
+        public static string Booking_UnableToCloseTradeTitle {
+            get {
+                return ResourceManager.GetString("Booking_UnableToCloseTradeTitle", resourceCulture);
+            }
+        }
+        
+        public static string Booking_UnableToCloseTradeMessage_InvalidQty {
+            get {
+                return ResourceManager.GetString("Booking_UnableToCloseTradeMessage_InvalidQty", resourceCulture);
+            }
+        }
+        
+        public static string Booking_UnableToCloseTradeMessage {
+            get {
+                return ResourceManager.GetString("Booking_UnableToCloseTradeMessage", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_BookingErrorTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_BookingErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_BookingErrorDescription {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_BookingErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_IndeterminateBookingTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_IndeterminateBookingTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_IndeterminateBookingDescription {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_IndeterminateBookingDescription", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_ConnectionErrorTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_ConnectionErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_ConnectionErrorDescription {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_ConnectionErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_MissingMarketInfoTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_MissingMarketInfoTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_MissingMarketInfoDescription {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_MissingMarketInfoDescription", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_OrderEditCompleteTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_OrderEditCompleteTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_OrderEditCompleteDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_OrderEditCompleteDescription", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_OrderEditFailureTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_OrderEditFailureTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_OrderEditFailureDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_OrderEditFailureDescription", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_StopEditCompleteTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_StopEditCompleteTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_StopEditCompleteDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_StopEditCompleteDescription", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_LimitEditCompleteTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_LimitEditCompleteTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_LimitEditCompleteDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_LimitEditCompleteDescription", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_BothEditCompleteTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_BothEditCompleteTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePositionViewModel_BothEditCompleteDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePositionViewModel_BothEditCompleteDescription", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_FetchErrorTitle {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_FetchErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_FetchErrorDescription {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_FetchErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string ClosedPositionsViewModel_FetchErrorTitle {
+            get {
+                return ResourceManager.GetString("ClosedPositionsViewModel_FetchErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string ClosedPositionsViewModel_FetchErrorDescription {
+            get {
+                return ResourceManager.GetString("ClosedPositionsViewModel_FetchErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_FetchErrorTitle {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_FetchErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_FetchErrorDescription {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_FetchErrorDescription", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_CloseConfirmTitle {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_CloseConfirmTitle", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_CloseConfirmDescription {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_CloseConfirmDescription", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_CloseConfirmTitle {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_CloseConfirmTitle", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_CloseConfirmDescription {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_CloseConfirmDescription", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_PartCloseConfirmTitle {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_PartCloseConfirmTitle", resourceCulture);
+            }
+        }
+        
+        public static string OpenPositionsViewModel_PartCloseConfirmDescription {
+            get {
+                return ResourceManager.GetString("OpenPositionsViewModel_PartCloseConfirmDescription", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_PositionOpenedTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_PositionOpenedTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_OrderCreatedTitle {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_OrderCreatedTitle", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_View {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_View", resourceCulture);
+            }
+        }
+        
+        public static string SharedTradeViewModel_ViewPositions {
+            get {
+                return ResourceManager.GetString("SharedTradeViewModel_ViewPositions", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_IndeterminateBookingTitle {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_IndeterminateBookingTitle", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_IndeterminateBookingDescription {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_IndeterminateBookingDescription", resourceCulture);
+            }
+        }
+        
+        public static string GroupChatViewModel_IndeterminateBookingTitle {
+            get {
+                return ResourceManager.GetString("GroupChatViewModel_IndeterminateBookingTitle", resourceCulture);
+            }
+        }
+        
+        public static string GroupChatViewModel_IndeterminateBookingDescription {
+            get {
+                return ResourceManager.GetString("GroupChatViewModel_IndeterminateBookingDescription", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_ActionSheetEdit {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_ActionSheetEdit", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_ActionSheetClose {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_ActionSheetClose", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_ActionSheetViewChart {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_ActionSheetViewChart", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_ActionSheetPublish {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_ActionSheetPublish", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_ClosedTradeDescription {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_ClosedTradeDescription", resourceCulture);
+            }
+        }
+        
+        public static string BaseOpenGroupedPositionsViewModel_CancelledOrderDescription {
+            get {
+                return ResourceManager.GetString("BaseOpenGroupedPositionsViewModel_CancelledOrderDescription", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_ActionSheetPublish {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_ActionSheetPublish", resourceCulture);
+            }
+        }
+        
+        public static string OrderPositionsViewModel_ActionSheetCancel {
+            get {
+                return ResourceManager.GetString("OrderPositionsViewModel_ActionSheetCancel", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePageViewModel_IndeterminateBookingTitle {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePageViewModel_IndeterminateBookingTitle", resourceCulture);
+            }
+        }
+        
+        public static string TradeEditOrClosePageViewModel_IndeterminateBookingDescription {
+            get {
+                return ResourceManager.GetString("TradeEditOrClosePageViewModel_IndeterminateBookingDescription", resourceCulture);
+            }
+        }
+        
+        public static string LiveAccountFundsChecker_DepositFundsTitle {
+            get {
+                return ResourceManager.GetString("LiveAccountFundsChecker_DepositFundsTitle", resourceCulture);
+            }
+        }
+        
+        public static string LiveAccountFundsChecker_DepositFundsMessage {
+            get {
+                return ResourceManager.GetString("LiveAccountFundsChecker_DepositFundsMessage", resourceCulture);
+            }
+        }
+        
+        public static string ShareMarketCommand_ShareTitle {
+            get {
+                return ResourceManager.GetString("ShareMarketCommand_ShareTitle", resourceCulture);
+            }
+        }
+        
+        public static string ShareMarketCommand_ShareChooserTitle {
+            get {
+                return ResourceManager.GetString("ShareMarketCommand_ShareChooserTitle", resourceCulture);
+            }
+        }
+        
+        public static string ShareMarketCommand_ShareDescriptionFormatString {
+            get {
+                return ResourceManager.GetString("ShareMarketCommand_ShareDescriptionFormatString", resourceCulture);
+            }
+        }
+        
+        public static string LiveAccountFundsChecker_DepositFundsOK {
+            get {
+                return ResourceManager.GetString("LiveAccountFundsChecker_DepositFundsOK", resourceCulture);
+            }
+        }
+        
+        public static string ObberioTermsView_NoActivityAlertTitle {
+            get {
+                return ResourceManager.GetString("ObberioTermsView_NoActivityAlertTitle", resourceCulture);
+            }
+        }
+        
+        public static string ObberioTermsView_NoActivityAlertMessage {
+            get {
+                return ResourceManager.GetString("ObberioTermsView_NoActivityAlertMessage", resourceCulture);
+            }
+        }
+        
+        public static string pubsub_title {
+            get {
+                return ResourceManager.GetString("pubsub#title", resourceCulture);
+            }
+        }
+        
+        public static string pubsub_description {
+            get {
+                return ResourceManager.GetString("pubsub#description", resourceCulture);
+            }
+        }
+        
+        public static string GroupUpdate_MadeSpectator {
+            get {
+                return ResourceManager.GetString("GroupUpdate#MadeSpectator", resourceCulture);
+            }
+        }
+        
+        public static string GroupUpdate_MadeNonSpectator {
+            get {
+                return ResourceManager.GetString("GroupUpdate#MadeNonSpectator", resourceCulture);
+            }
+        }
+        
+        public static string GroupUpdate_MadeAdminEngaged {
+            get {
+                return ResourceManager.GetString("GroupUpdate#MadeAdminEngaged", resourceCulture);
+            }
+        }
+        
+        public static string GroupUpdate_MadePublic {
+            get {
+                return ResourceManager.GetString("GroupUpdate#MadePublic", resourceCulture);
+            }
+        }
+        
+        public static string GroupUpdate_MadePrivate {
+            get {
+                return ResourceManager.GetString("GroupUpdate#MadePrivate", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Title {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Title", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Button {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Button", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Error_Title {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Error_Title", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Error_Body {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Error_Body", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Error_NotAllowedToPublish_Title {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Error_NotAllowedToPublish_Title", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_Error_NotAllowedToPublish {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_Error_NotAllowedToPublish", resourceCulture);
+            }
+        }
+        
+        public static string EnterGroupCodeViewModel_ErrorTitle {
+            get {
+                return ResourceManager.GetString("EnterGroupCodeViewModel_ErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string EnterGroupCodeViewModel_ErrorBody {
+            get {
+                return ResourceManager.GetString("EnterGroupCodeViewModel_ErrorBody", resourceCulture);
+            }
+        }
+        
+        public static string PublicGroupsListViewModel_DiscoverSplashOkErrorTitle {
+            get {
+                return ResourceManager.GetString("PublicGroupsListViewModel_DiscoverSplashOkErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string PublicGroupsListViewModel_DiscoverSplashOkErrorBody {
+            get {
+                return ResourceManager.GetString("PublicGroupsListViewModel_DiscoverSplashOkErrorBody", resourceCulture);
+            }
+        }
+        
+        public static string PublishToGroupView_NoGroupsSelected_Title {
+            get {
+                return ResourceManager.GetString("PublishToGroupView_NoGroupsSelected_Title", resourceCulture);
+            }
+        }
+        
+        public static string PublicGroupsListViewModel_NoGroupsSelected {
+            get {
+                return ResourceManager.GetString("PublicGroupsListViewModel_NoGroupsSelected", resourceCulture);
+            }
+        }
+        
+        public static string CannotLoadGroupDetails_ErrorTitle {
+            get {
+                return ResourceManager.GetString("CannotLoadGroupDetails_ErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string CannotLoadGroupDetails_ErrorBody {
+            get {
+                return ResourceManager.GetString("CannotLoadGroupDetails_ErrorBody", resourceCulture);
+            }
+        }
+        
+        public static string OnBoarding_Skip {
+            get {
+                return ResourceManager.GetString("OnBoarding_Skip", resourceCulture);
+            }
+        }
+        
+        public static string OnBoarding_Next {
+            get {
+                return ResourceManager.GetString("OnBoarding_Next", resourceCulture);
+            }
+        }
+        
+        public static string FollowTraders_StepNumber {
+            get {
+                return ResourceManager.GetString("FollowTraders_StepNumber", resourceCulture);
+            }
+        }
+        
+        public static string FollowTraders_Title {
+            get {
+                return ResourceManager.GetString("FollowTraders_Title", resourceCulture);
+            }
+        }
+        
+        public static string JoinGroup_StepNumber {
+            get {
+                return ResourceManager.GetString("JoinGroup_StepNumber", resourceCulture);
+            }
+        }
+        
+        public static string JoinGroup_Title {
+            get {
+                return ResourceManager.GetString("JoinGroup_Title", resourceCulture);
+            }
+        }
+        
+        public static string JoinGroup_Join {
+            get {
+                return ResourceManager.GetString("JoinGroup_Join", resourceCulture);
+            }
+        }
+        
+        public static string SignUpTrade_StepNumber {
+            get {
+                return ResourceManager.GetString("SignUpTrade_StepNumber", resourceCulture);
+            }
+        }
+        
+        public static string SignUpTrade_Title {
+            get {
+                return ResourceManager.GetString("SignUpTrade_Title", resourceCulture);
+            }
+        }
+        
+        public static string SignUpTrade_CopyLabel {
+            get {
+                return ResourceManager.GetString("SignUpTrade_CopyLabel", resourceCulture);
+            }
+        }
+        
+        public static string SignUpTrade_InverseLabel {
+            get {
+                return ResourceManager.GetString("SignUpTrade_InverseLabel", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Obberio.UI.Core.Views.Discover.Templates
+{
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlFilePath("Views/Discover/Templates/SearchResultGroupViewCellTemplate.xaml")]
+    public partial class SearchResultGroupViewCellTemplate : ViewCell
+    {
+        /// <summary>
+        /// Loads the XAML row, whose bindings expect ShowCommand, PhotoSource and badge flags.
+        /// </summary>
+        public SearchResultGroupViewCellTemplate() => this.InitializeComponent();
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Obberio.UI.Core.Views.Groups.Chat
+{
+    [XamlFilePath("Views/Activity/Groups/Chat/TextMessageView.xaml")]
+    public partial class TextMessageView : ViewCell
+    {
+        public TextMessageView()
+        {
+            // Builds the layout from the XAML; its bindings read each row's item.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Obberio.UI.Core.Services;
+using Obberio.UI.Core.ViewModels;
+
+namespace Obberio.UI.Core.Views
+{
+    public interface INavigationAware
+    {
+        INavigationService NavigationService { get; }
+
+        /// <summary>
+        /// Appearing and disappearing are separate hooks, and this contract fixes no call order
+        /// between them.
+        /// </summary>
+        void OnViewAppearing();
+        void OnViewDisappearing();
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+using Obberio.UI.Core.ViewModels;
+
+namespace Obberio.UI.Core.Views
+{
+    public interface ITabbedViewModel
+    {
+        List<INavigationAware> Pages { get; }
+        /// <summary>
+        /// This shares the type of the Pages entries, but nothing here requires it to be one of
+        /// them.
+        /// </summary>
+        INavigationAware CurrentPage { get; set; }
+    }        
+}

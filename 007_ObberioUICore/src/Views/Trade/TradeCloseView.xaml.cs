@@ -1,0 +1,14 @@
+using Xamarin.Forms.Xaml;
+
+namespace Obberio.UI.Core.Views.Trade
+{
+    [XamlFilePath("Views/Trade/TradeCloseView.xaml")]
+    public partial class TradeCloseView : BaseView
+    {
+        public TradeCloseView()
+        {
+            // Loads the XAML layout; named elements stay null until this runs.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Com.Appsflyer;
+using Java.Lang;
+using Obberio.UI.Core.Analytics;
+
+namespace Obberio.UI.Droid.Analytics
+{
+    /// <summary>
+    /// Sends each analytics event to AppsFlyer, using the application context of
+    /// MainActivity.Activity.
+    /// </summary>
+    public class AppsFlyerEventLogger : IPlatformEventLogger
+    {
+        /// <summary>
+        /// The SDK call is made before returning, and the returned task is already complete.
+        /// </summary>
+        public Task TrackEvent(string eventName, Dictionary<string, string> properties)
+        {
+            AppsFlyerLib.Instance.LogEvent(MainActivity.Activity.ApplicationContext, eventName, new Dictionary<string, Object>());
+            return Task.CompletedTask;
+        }
+    }
+}
