@@ -28,6 +28,9 @@ namespace Obberio.Infrastructure
         string GetExecutionUrl();
         void SetExecutionUrl(string value);
 
+        void SetExecutionAccountMode(ExecutionAccountMode mode);
+        ExecutionAccountMode GetExecutionAccountMode();
+
         Task<string> GetExecutionAccountUsername();
         Task SetExecutionAccountUsername(string value);
 
@@ -42,6 +45,13 @@ namespace Obberio.Infrastructure
         /// </summary>
         void SetExecutionLinkType(AccountLinkedType? accountType);
         AccountLinkedType? GetExecutionLinkType();
+
+        void SetExecutionProductType(ProductType? accountType);
+        ProductType? GetExecutionProductType();
+
+        void SetExecutionAccountId(string accountId);
+        string GetExecutionAccountId();
+
         void SetExecutionAccountCurrencyCode(string currencyCode);
 
         string GetExecutionAccountCurrencyCode();

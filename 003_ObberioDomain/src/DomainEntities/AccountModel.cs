@@ -5,6 +5,8 @@ namespace Obberio.Domain.DomainEntities
     /// </summary>
     public class AccountModel
     {
+        public string AccountId { get; set; }
+
         /// <summary>
         /// Gets or sets the vendor.
         /// </summary>

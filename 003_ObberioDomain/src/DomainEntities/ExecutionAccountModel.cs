@@ -10,6 +10,13 @@ namespace Obberio.Domain.DomainEntities
     {
         public IEnumerable<TradingAccountModel> TradingAccounts { get; set; }
 
+        public string AccountId { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public string ExecutionProvider { get; set; }
+        public string Vendor { get; set; }
+        public string ExecutionUrl { get; set; }
+
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public string PhoneNumber { get; set; }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 using System.Text.Json.Serialization;
 
 namespace Obberio.Domain.DomainEntities;

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+
 namespace Obberio.Domain.Queries;
 /// <summary>
 /// IOException raised when talking to the execution server fails; Username and Uri are optional

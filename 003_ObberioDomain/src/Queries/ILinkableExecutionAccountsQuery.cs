@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
 
@@ -6,8 +8,8 @@ namespace Obberio.Domain.Queries
     public interface ILinkableExecutionAccountsQuery
     {
         /// <summary>
-        /// Takes execution account credentials and returns the linkable account asynchronously.
+        /// Takes execution account credentials and returns the linkable accounts asynchronously.
         /// </summary>
-        Task<ExecutionAccountModel> Execute(string username, string password);
+        Task<IEnumerable<ExecutionAccountModel>> Execute(string username, string password, CancellationToken cancellationToken);
     }
 }
