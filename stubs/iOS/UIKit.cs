@@ -1,0 +1,89 @@
+// Stand-in for the iOS UIKit namespace: UIApplication.Main launching the registered delegate, then running
+// the main queue, with a text screen (Microsoft.Maui.Screen) standing in for the display.
+using System;
+using System.IO;
+using System.Threading;
+using CoreFoundation;
+using Foundation;
+
+namespace UIKit
+{
+    public enum UIBackgroundFetchResult { NewData, NoData, Failed }
+
+    public delegate void UIApplicationRestorationHandler(NSObject[] restorableObjects);
+
+    public class UIApplicationDelegate : NSObject
+    {
+        public virtual bool FinishedLaunching(UIApplication application, NSDictionary launchOptions) => true;
+        public virtual void OnActivated(UIApplication application) { }
+        public virtual void WillEnterForeground(UIApplication application) { }
+        public virtual bool OpenUrl(UIApplication app, NSUrl url, NSDictionary options) => false;
+        public virtual bool ContinueUserActivity(UIApplication application, NSUserActivity userActivity, UIApplicationRestorationHandler completionHandler) => false;
+    }
+
+    public class UIApplication : NSObject
+    {
+        private bool terminated;
+
+        public static UIApplication SharedApplication { get; private set; }
+        public UIApplicationDelegate Delegate { get; private set; }
+        public nint ApplicationIconBadgeNumber { get; set; }
+
+        /// <summary>
+        /// As iOS does: makes the delegate of the given type, launches and activates it, then runs the main
+        /// queue. Lines read from standard input are commands for the screen; the loop ends at "quit" or at
+        /// the end of the input.
+        /// </summary>
+        public static void Main(string[] args, string principalClassName, Type delegateType)
+        {
+            var queue = DispatchQueue.MainQueue;
+            queue.BecomeMain();
+            var application = SharedApplication = new UIApplication();
+            application.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateType);
+            application.Delegate.FinishedLaunching(application, new NSDictionary());
+            application.Delegate.OnActivated(application);
+            queue.Drain();
+            Microsoft.Maui.Screen.Print(Console.Out);
+
+            TextReader input = Console.In;
+            var reader = new Thread(() =>
+            {
+                string line;
+                while ((line = input.ReadLine()) != null && line.Trim() != "quit")
+                {
+                    string command = line;
+                    queue.DispatchAsync(() => Microsoft.Maui.Screen.Run(command, Console.Out));
+                }
+                queue.DispatchAsync(() => application.terminated = true);
+            }) { IsBackground = true };
+            reader.Start();
+            queue.Run(() => application.terminated);
+        }
+    }
+
+    public class UIDevice
+    {
+        public static UIDevice CurrentDevice { get; } = new UIDevice();
+        public string SystemVersion => "17.0";
+
+        public bool CheckSystemVersion(int major, int minor)
+            => new Version(SystemVersion) >= new Version(major, minor);
+    }
+}
+
+namespace AppTrackingTransparency
+{
+    public enum ATTrackingManagerAuthorizationStatus { NotDetermined, Restricted, Denied, Authorized }
+
+    /// <summary>Nobody answers the tracking prompt here: the answer is Denied.</summary>
+    public static class ATTrackingManager
+    {
+        public static ATTrackingManagerAuthorizationStatus TrackingAuthorizationStatus { get; private set; }
+
+        public static void RequestTrackingAuthorization(Action<ATTrackingManagerAuthorizationStatus> completion)
+        {
+            TrackingAuthorizationStatus = ATTrackingManagerAuthorizationStatus.Denied;
+            completion?.Invoke(TrackingAuthorizationStatus);
+        }
+    }
+}
