@@ -2,6 +2,8 @@
 // the main queue, with a text screen (Microsoft.Maui.Screen) standing in for the display.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using CoreFoundation;
 using Foundation;
@@ -29,6 +31,16 @@ namespace UIKit
         public UIApplicationDelegate Delegate { get; private set; }
         public nint ApplicationIconBadgeNumber { get; set; }
 
+        /// <summary>The device's push token, handed to the delegate's exported registration callback as iOS does.</summary>
+        public NSData DeviceToken { get; } = new NSData(Guid.NewGuid().ToByteArray());
+
+        public void RegisterForRemoteNotifications()
+        {
+            var callback = Delegate?.GetType().GetMethods().FirstOrDefault(m =>
+                m.GetCustomAttribute<ExportAttribute>()?.Selector == "application:didRegisterForRemoteNotificationsWithDeviceToken:");
+            DispatchQueue.MainQueue.DispatchAsync(() => callback?.Invoke(Delegate, new object[] { this, DeviceToken }));
+        }
+
         /// <summary>
         /// As iOS does: makes the delegate of the given type, launches and activates it, then runs the main
         /// queue. Lines read from standard input are commands for the screen; the loop ends at "quit" or at
@@ -38,6 +50,7 @@ namespace UIKit
         {
             var queue = DispatchQueue.MainQueue;
             queue.BecomeMain();
+            NSUserDefaults.Install();
             var application = SharedApplication = new UIApplication();
             application.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateType);
             application.Delegate.FinishedLaunching(application, new NSDictionary());
