@@ -23,9 +23,6 @@ namespace CommunityToolkit.Maui
     }
 }
 
-namespace CommunityToolkit.Maui.Extensions { }
-namespace CommunityToolkit.Maui.Core.Extensions { }
-namespace CommunityToolkit.Maui.Core.Primitives { }
 
 namespace CommunityToolkit.Maui.Views
 {
@@ -185,4 +182,22 @@ namespace CommunityToolkit.Maui.Behaviors
             });
         }
     }
+}
+
+namespace CommunityToolkit.Maui.Extensions
+{
+    /// <summary>Stands for the toolkit's extension namespace, which 006 files import; they call none of it.</summary>
+    public static class ToolkitExtensions { }
+}
+
+namespace CommunityToolkit.Maui.Core.Extensions
+{
+    /// <summary>Stands for the toolkit's core extension namespace, which 006 files import; they call none of it.</summary>
+    public static class CoreExtensions { }
+}
+
+namespace CommunityToolkit.Maui.Core.Primitives
+{
+    /// <summary>Stands for the toolkit's primitives namespace, which 006 files import; they use none of it.</summary>
+    public static class Primitives { }
 }

@@ -1,4 +1,3 @@
-using Obberio.UI.ViewModels;
 using Obberio.UI.Controls;
 using Syncfusion.Maui.Core;
 using Syncfusion.Maui.Inputs;

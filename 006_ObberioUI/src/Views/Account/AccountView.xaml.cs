@@ -1,12 +1,10 @@
-using MauiXaml = Microsoft.Maui.Controls.Xaml;
 
 namespace Obberio.UI.Views.Account
 {
-    [MauiXaml::XamlFilePath("Views/Account/AccountView.xaml")]
     public partial class AccountView : BaseView
     {
         /// <summary>
-        /// Layout comes from AccountView.xaml, tied in by the XamlFilePath attribute.
+        /// Layout comes from AccountView.xaml.
         /// </summary>
         public AccountView()
         {

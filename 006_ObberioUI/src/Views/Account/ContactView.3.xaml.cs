@@ -1,4 +1,3 @@
-using Obberio.UI.ViewModels.Account;
 
 namespace Obberio.UI.Views.Account;
 

@@ -1,8 +1,6 @@
 namespace Obberio.UI.Views.Account;
 
 using Microsoft.Maui.Controls.Xaml;
-using Obberio.UI.Components;
-using Obberio.UI.Components.Account;
 
 [XamlFilePath("Views/Account/ContactView.xaml")]
 public partial class ContactView : BaseView

@@ -1,4 +1,3 @@
-using Obberio.UI.Views.Templates;
 
 namespace Obberio.UI.Views.Account;
 

@@ -7,10 +7,8 @@ using Microsoft.Maui.Controls;
 using Obberio.Domain.DomainEntities;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
-using Obberio.UI.Utilities;
 using Obberio.UI.Views.Discover;
 using Obberio.UI.Views.Profile;
-using Obberio.UI.Views.Templates;
 
 namespace Obberio.UI.Views.Account
 {

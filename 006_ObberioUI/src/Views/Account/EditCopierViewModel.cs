@@ -11,7 +11,6 @@ using Obberio.UI.Commands;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
-using Obberio.UI.ViewModel;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
 

@@ -12,13 +12,10 @@ using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
 using Obberio.UI.Services;
-using Obberio.UI.Validators;
-using Obberio.UI.Views.Shared;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
-using Obberio.UI.Validation;
 using Obberio.Infrastructure.Logging;
 
 namespace Obberio.UI.Views.Account

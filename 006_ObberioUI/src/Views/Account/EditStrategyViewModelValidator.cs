@@ -1,15 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using FluentValidation;
-using Obberio.Domain.Common;
-using Obberio.Domain.Entities.Account;
-using Obberio.Execution.MT4.CustomStrategies;
-using Obberio.Infrastructure.Clients;
-using Obberio.Infrastructure.Handlers;
-using Obberio.UI.Views.AppSettings;
-using Obberio.UI.Views.Dialog;
-using Obberio.UI.Views.Images;
-using Obberio.UI.Views.Paywall;
 
 namespace Obberio.UI.Views.Account
 {

@@ -1,9 +1,5 @@
 using Microsoft.Maui.Controls;
 using Obberio.UI.ValueConverters;
-using Obberio.UI.Helpers;
-using Obberio.UI.Views.Templates;
-using Obberio.UI.Infrastructure.Services.Interfaces;
-using Obberio.UI.Views.Notifications;
 
 namespace Obberio.UI.Views.Account;
 

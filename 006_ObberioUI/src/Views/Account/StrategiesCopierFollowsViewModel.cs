@@ -7,10 +7,8 @@ using Obberio.Domain.DomainEntities;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
-using Obberio.UI.Views.Base;
 using Obberio.UI.Views.Discover;
 using Obberio.UI.Views.Profile;
-using Obberio.UI.Views.Templates;
 
 namespace Obberio.UI.Views.Account;
 

@@ -6,7 +6,6 @@ using Obberio.UI.Resources.Localization;
 
 namespace Obberio.UI.Views.Discover;
 
-[XamlFilePath("Views/Discover/DiscoverView.xaml")]
 public partial class DiscoverView : BaseView
 {
     /// <summary>

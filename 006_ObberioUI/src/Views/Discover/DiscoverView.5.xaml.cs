@@ -2,7 +2,6 @@ using CommunityToolkit.Maui.Views;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using Obberio.UI.Views.Templates;
 
 namespace Obberio.UI.Views.Discover;
 

@@ -1,11 +1,8 @@
 using Microsoft.Maui.Controls;
 using Syncfusion.Maui.ListView;
-using Obberio.UI.ViewModels;
-using Obberio.Domain.Models.Discover;
 
 namespace Obberio.UI.Views.Discover;
 
-[XamlFilePath("Views/Discover/DiscoverView.xaml")]
 public partial class DiscoverView : BaseView
 {
     public DiscoverView()

@@ -1,7 +1,6 @@
 using MvvmHelpers.Commands;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
-using Obberio.UI.Views.Templates;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Windows.Input;

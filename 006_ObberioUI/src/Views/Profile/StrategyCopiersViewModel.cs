@@ -9,7 +9,6 @@ using Microsoft.Maui.Controls;
 using Obberio.Domain.DomainEntities;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
-using Obberio.UI.Views.Templates;
 using System.Threading.Tasks;
 
 namespace Obberio.UI.Views.Profile

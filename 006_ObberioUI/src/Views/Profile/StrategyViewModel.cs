@@ -12,7 +12,6 @@ using Microsoft.Maui.Controls;
 using System.Threading;
 using Obberio.UI.Extensions;
 using Obberio.UI.Commands;
-using Obberio.UI.RouteGuards;
 using Obberio.UI.Models;
 
 namespace Obberio.UI.Views.Profile;

@@ -10,7 +10,6 @@ using Unity;
 namespace Obberio.UI.Views.Trade;
 
 
-[XamlFilePath("Views/Trade/MarketInfoView.xaml")]
 public partial class MarketInfoView : BaseView
 {
     public MarketInfoView()

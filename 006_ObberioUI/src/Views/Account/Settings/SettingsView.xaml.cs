@@ -9,8 +9,6 @@ using Syncfusion.Maui.Inputs;
 
 using Obberio.UI.Resources.Localization;
 using Obberio.Domain;
-using Obberio.UI.Framework;
-using Obberio.UI.Common;
 using Obberio.UI.Controls;
 using Unity;
 using Obberio.Infrastructure.IOC;

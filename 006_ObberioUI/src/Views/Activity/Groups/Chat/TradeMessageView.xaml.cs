@@ -1,6 +1,5 @@
 using Obberio.Domain.Enums;
 using Obberio.UI.Resources.Localization;
-using Obberio.UI.Views.Deals;
 using Obberio.UI.Views.UniversalTrade;
 
 namespace Obberio.UI.Views.Activity.Groups.Chat;

@@ -1,5 +1,4 @@
 using Obberio.UI.Resources.Localization;
-using Obberio.Domain.Models.Groups.Out;
 using MvvmHelpers;
 
 namespace Obberio.UI.Views.Activity.Groups.List;
