@@ -51,6 +51,7 @@ namespace UIKit
             var queue = DispatchQueue.MainQueue;
             queue.BecomeMain();
             NSUserDefaults.Install();
+            UIFont.Install();
             var application = SharedApplication = new UIApplication();
             application.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateType);
             application.Delegate.FinishedLaunching(application, new NSDictionary());

@@ -161,3 +161,15 @@ public class IDataErrorInfoConverter : IValueConverter
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
 }
+
+/// <summary>
+/// The MAUI form of 007's SearchVisibilityConverter: the search box expanded while the bound flag is true,
+/// hidden when false; a null or non-bool value keeps it expanded.
+/// </summary>
+public class SearchVisibilityConverter : IValueConverter
+{
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        => value is false ? SearchBoxVisibility.Hidden : SearchBoxVisibility.Expanded;
+
+    public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+}
