@@ -1,5 +1,6 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, labels, entries,
-// buttons, list items) and runs the commands read by UIApplication.Main: show, tab <title>, tap <text>.
+// buttons, list items) and runs the commands read by UIApplication.Main: show, tab <title>, tap <text>,
+// type <field> <text>.
 using System;
 using System.Collections;
 using System.IO;
@@ -15,6 +16,9 @@ namespace Microsoft.Maui
             get
             {
                 var page = (MauiUIApplicationDelegate.Current?.Window as Window)?.Page;
+                var modal = page?.Navigation.ModalStack.LastOrDefault();
+                if (modal != null)
+                    return modal is NavigationPage navigationPage ? navigationPage.CurrentPage : modal;
                 if (page is Shell shell)
                     return shell.CurrentPage ?? (shell.CurrentItem?.CurrentItem?.CurrentItem as IShellContentController)?.GetOrCreateContent();
                 return page;
@@ -42,10 +46,20 @@ namespace Microsoft.Maui
                     else
                         ((IButtonController)button).SendClicked();
                     break;
+                case "type":
+                    var words = argument.Split(' ', 2);
+                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => i.Placeholder == words[0]);
+                    if (field == null)
+                    {
+                        output.WriteLine($"no field '{words[0]}'");
+                        return;
+                    }
+                    field.Text = words.Length > 1 ? words[1] : string.Empty;
+                    return;
                 case "show":
                     break;
                 default:
-                    output.WriteLine("commands: show, tab <title>, tap <text>, quit");
+                    output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, quit");
                     return;
             }
             Print(output);

@@ -10,6 +10,8 @@ namespace Foundation
 {
     public class NSUserDefaults : IPreferences
     {
+        public static NSUserDefaults StandardUserDefaults { get; } = new NSUserDefaults();
+
         private readonly ConcurrentDictionary<string, object> values = new();
 
         private static string Key(string key, string sharedName) => (sharedName ?? string.Empty) + "/" + key;
@@ -38,8 +40,8 @@ namespace Foundation
         /// <summary>Installs this store and a keychain as MAUI's Preferences.Default and SecureStorage.Default.</summary>
         internal static void Install()
         {
-            Install(typeof(Preferences), new NSUserDefaults());
-            Install(typeof(SecureStorage), new Keychain());
+            Install(typeof(Preferences), StandardUserDefaults);
+            Install(typeof(SecureStorage), Keychain.Default);
         }
 
         private static void Install(Type type, object implementation)
@@ -48,6 +50,8 @@ namespace Foundation
 
     public class Keychain : ISecureStorage
     {
+        public static Keychain Default { get; } = new Keychain();
+
         private readonly ConcurrentDictionary<string, string> values = new();
 
         public Task<string> GetAsync(string key) => Task.FromResult(values.TryGetValue(key, out var value) ? value : null);

@@ -52,6 +52,7 @@ namespace UIKit
             queue.BecomeMain();
             NSUserDefaults.Install();
             UIFont.Install();
+            AuthenticationServices.ASWebAuthenticationSession.Install();
             var application = SharedApplication = new UIApplication();
             application.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateType);
             application.Delegate.FinishedLaunching(application, new NSDictionary());
