@@ -1,5 +1,5 @@
 using Microsoft.Extensions.Configuration;
-using Microsoft.Maui.ApplicationModel;
+using Xamarin.Essentials;
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Text.Json.Serialization;
@@ -44,6 +44,13 @@ namespace Obberio.UI
         public class AppSettings
         {
             public string WhiteLabelBroker { get; set; }
+            public bool IsWhiteLabel { get; set; }
+            public bool IsRestrictedToWhiteLabelBroker { get; set; }
+            public bool IsOnboardingTermsEnabled { get; set; }
+            public bool IsOnboardingTagsEnabled { get; set; }
+            public bool IsOptInSuitability { get; set; }
+            public bool IsProfileBioAvailable { get; set; }
+            public bool IsAssignExecutionAccount { get; set; }
             public AppCenterKey AppCenterKey { get; set; }
             public string[] AvailableDiscoverSections { get; set; }
             public bool IsDisplayMarketDescrption { get; set; }

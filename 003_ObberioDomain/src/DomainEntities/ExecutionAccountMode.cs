@@ -13,6 +13,11 @@ namespace Obberio.Domain.DomainEntities
 	    /// <summary>
 	    /// A live account
 	    /// </summary>
-        Live
+        Live,
+
+        /// <summary>
+        /// A live account, as the UI names it
+        /// </summary>
+        Real = Live
     }
 }

@@ -1,5 +1,6 @@
 using Obberio.Domain.Queries;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Bootstrapper
 {

@@ -6,7 +6,6 @@ using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.IOC;
 using Obberio.Domain.Rpc;
-using Obberio.UI.Core.Interfaces.ForCommands;
 
 namespace Obberio.UI.Core.Commands
 {

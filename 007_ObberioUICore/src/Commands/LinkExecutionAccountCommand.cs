@@ -3,7 +3,6 @@ using Obberio.Domain;
 using Obberio.Domain.Analytics;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.IOC;
-using Obberio.UI.Core.Interfaces.ForCommands;
 
 namespace Obberio.UI.Core.Commands
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Obberio.Domain.Analytics;
 using Obberio.Domain.Rpc;
-using Obberio.Domain.Rpc.Models;
-using Obberio.UI.Core.Helpers;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Resx;
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Models
 {

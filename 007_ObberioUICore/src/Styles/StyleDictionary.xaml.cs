@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Obberio.UI.Core.Styles
 {
-    [XamlFilePath("Styles/StyleDictionary.xaml")]
     public partial class StyleDictionary : ResourceDictionary
     {
         public StyleDictionary()

@@ -1,5 +1,4 @@
 using Obberio.UI.Core.Services;
-using Obberio.UI.Core.ViewModels;
 
 namespace Obberio.UI.Core.Views
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Obberio.UI.Core.ViewModels;
 
 namespace Obberio.UI.Core.Views
 {

@@ -277,13 +277,13 @@ namespace Obberio.UI.Core.Views.OnBoarding
 		}
 
 		private async Task NavigateToTags(SignUpDetailsModel signUpDetails)
-			=> await this.Show<OnBoardingTagsViewModel>(new OnBoardingTagsViewModel.NavigationParameter { SignUpDetailsModel = signUpDetails }, showInNavigationStack: true);
+			=> await this.Show<OnBoardingTagsViewModel>(new OnBoardingTagsViewModel.NavigationParameter { SignUpDetailsModel = signUpDetails }, animate: true);
 
 		private async Task NavigateToVerification(SignUpDetailsModel signUpDetails)
 			=> await this.Show<SignUpVerifyCodeViewModel>(new SignUpVerifyCodeViewModel.NavParameter
 			{
 				DialingCode = signUpDetails.Country,
 				MobileNumber = signUpDetails.MobileNum
-			}, showInNavigationStack: true);
+			}, animate: true);
 	}
 }

@@ -6,6 +6,7 @@ using Obberio.Domain;
 using Obberio.Domain.Enums;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Resx;
 using Xamarin.Forms;
 

@@ -1,5 +1,4 @@
 using Obberio.Domain;
-using Obberio.UI.Core.Application;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Enums;
 using Obberio.UI.Core.Models;

@@ -1,14 +1,8 @@
-using Obberio.UI.Core.Enumeration;
-using SignInProceedResult =Obberio.Domain.RequestResult.ProceedLogin.SignIn;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Obberio.UI.Core.Presentation.Navigation;
-using Obberio.UI.Core.Presentation;
 using Obberio.UI.Core.Extensions;
-using static Obberio.UI.Core.Enumeration.NavigationEnums;
-using Obberio.UI.Core.Views.Base;
 using Obberio.UI.Core.Resx;
 
 namespace Obberio.UI.Core.Views.Templates

@@ -13,8 +13,8 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Queries;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Views.Account;
 using Xamarin.Essentials;
 
 namespace Obberio.UI.Core.Views.OnBoarding.Broker
@@ -171,7 +171,7 @@ namespace Obberio.UI.Core.Views.OnBoarding.Broker
                     throw new LoginFailedException();
                 }
 
-                var account = await linkExecutionQueryFactory.Create(ExecutionProvider).Execute(Username, Password);
+                var account = (await linkExecutionQueryFactory.Create(ExecutionProvider).Execute(Username, Password, CancellationToken.None)).First();
                 account.LinkedType = LinkedType.GetValueOrDefault();
 
                 // Every trading account gets the same role as the linked account. A null list is

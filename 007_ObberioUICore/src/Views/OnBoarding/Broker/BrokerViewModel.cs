@@ -10,7 +10,6 @@ using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Settings;
 using Obberio.UI.Core.Views.WebView;
 using Splat;
 using Xamarin.Essentials;

@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Obberio.Domain.Rpc;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Bootstrapper;
+using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.OnBoarding;
+using Unity;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    public class AppStartTests
+    {
+        public AppStartTests()
+        {
+            HeadlessPlatform.Install();
+        }
+
+        /// <summary>
+        /// The core registrations plus the two services the backend part brings (environment and
+        /// HTTP client factory), which the welcome screen's view models take.
+        /// </summary>
+        private static App StartApp()
+        {
+            return new App(new ContainerService(() =>
+            {
+                UnityIOC.Configure();
+                CoreBootstrapper.Bootstrap(UnityIOC.Container);
+                UnityIOC.Container.RegisterType<IEnvironmentManager, PlainEnvironmentManager>();
+                UnityIOC.Container.RegisterInstance<IObberioHttpClientFactory>(new LocalHttpClientFactory());
+            }));
+        }
+
+        [Fact]
+        public void App_ShowsWelcomeViewWithItsStrings()
+        {
+            var app = StartApp();
+
+            var navigationPage = Assert.IsType<NavigationPage>(app.MainPage);
+            var welcome = Assert.IsType<WelcomeView>(navigationPage.CurrentPage);
+            Assert.IsType<WelcomeViewModel>(welcome.BindingContext);
+            var buttons = Descendants(welcome).OfType<Button>().Select(b => b.Text).ToList();
+            Assert.Contains("Create Account", buttons);
+            Assert.Contains("WelcomeBackView_LogInButton", buttons);
+        }
+
+        [Fact]
+        public async Task NavigationService_ShowsSecondPageAndGoesBack()
+        {
+            var app = StartApp();
+            var navigationPage = (NavigationPage)app.MainPage;
+            var navigationService = UnityIOC.Container.Resolve<INavigationService>();
+
+            await navigationService.Show<TermsAndConditionViewModel>();
+            Assert.IsType<TermsAndConditionView>(navigationPage.CurrentPage);
+            Assert.IsType<TermsAndConditionViewModel>(navigationPage.CurrentPage.BindingContext);
+
+            await navigationService.Close();
+            Assert.IsType<WelcomeView>(navigationPage.CurrentPage);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)
+        {
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                yield return child;
+                foreach (var descendant in Descendants(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
+        private class PlainEnvironmentManager : IEnvironmentManager
+        {
+            public void SetEnvironment(string phoneNumber)
+            {
+            }
+
+            public string StripEnvironment(string phoneNumber) => phoneNumber;
+        }
+
+        private class LocalHttpClientFactory : IObberioHttpClientFactory
+        {
+            public HttpClient Create() => new HttpClient { BaseAddress = new Uri("http://127.0.0.1:9/") };
+
+            public void Dispose()
+            {
+            }
+        }
+    }
+}
