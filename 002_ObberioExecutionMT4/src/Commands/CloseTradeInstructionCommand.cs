@@ -5,6 +5,7 @@ using Obberio.Domain.RequestAndResponse;
 using Obberio.Execution.MT4.Services;
 using TradingAPI.MT4Server;
 using TradeClosedInstruction = Obberio.Domain.DomainEntities.TradeClosedInstruction;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
 
 namespace Obberio.Execution.MT4.Commands;
 

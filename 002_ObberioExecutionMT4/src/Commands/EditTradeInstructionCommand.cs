@@ -47,7 +47,7 @@ namespace Obberio.Execution.MT4.Commands
             var updatedOrder = mtOrderClient.OrderModify(
                 originalOrder.Ticket,
                 originalOrder.Symbol,
-                editRequest.TradeDirection == Domain.Enums.TradeDirection.Buy ? Op.Buy : Op.Sell,
+                editRequest.TradeDirection == Domain.Enums.EnuTradeDirection.Buy ? Op.Buy : Op.Sell,
                 originalOrder.Lots,
                 Convert.ToDouble(editRequest.CurrentPrice),
                 editRequest.Stop is not null ? Convert.ToDouble(editRequest.Stop.TriggerPrice) : originalOrder.StopLoss,

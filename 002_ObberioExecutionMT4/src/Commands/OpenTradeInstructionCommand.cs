@@ -3,6 +3,7 @@ using Obberio.Domain.Enums;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.RequestAndResponse;
 using Obberio.Execution.MT4.Services;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
 
 namespace Obberio.Execution.MT4.Commands
 {

@@ -1,5 +1,6 @@
 using Obberio.Domain.Enums;
 using TradingAPI.MT4Server;
+using TradeStatus = Obberio.Domain.Enums.EnuTradeStatus;
 
 namespace Obberio.Execution.MT4.Extensions;
 

@@ -12,6 +12,8 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using TradingAPI.MT4Server;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
+using TradeStatus = Obberio.Domain.Enums.EnuTradeStatus;
 
 namespace Obberio.Execution.MT4.Queries
 {

@@ -20,8 +20,8 @@ internal partial class MarketMatchesQuery : IMarketMatchesQuery
     /// Blocks the caller until matching finishes; each result is the requested symbol, the broker's
     /// symbol and whether a match was found.
     /// </summary>
-    public IEnumerable<(string?, string?, bool matched)> Get(
-        IEnumerable<(string, string)> items)
+    public IEnumerable<(string? interestedMarketId, string? externalMarketId, bool isSupported)> Get(
+        IEnumerable<(string externalId, string externalIdToMatch)> items)
     {
         return Task.Run(async () =>
         {

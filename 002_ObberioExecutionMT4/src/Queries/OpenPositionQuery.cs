@@ -6,6 +6,8 @@ using Obberio.Execution.MT4.Extensions;
 using Obberio.Execution.MT4.Services;
 using Obberio.Infrastructure;
 using TradingAPI.MT4Server;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
+using TradeStatus = Obberio.Domain.Enums.EnuTradeStatus;
 
 namespace Obberio.Execution.MT4.Queries;
 

@@ -5,7 +5,7 @@ namespace Obberio.Execution.MT4.Services;
 /// <summary>
 /// IsEnabled starts false, so the service reports neither supported nor connected until it is set.
 /// </summary>
-internal class ExecutionServiceManager(QuoteConnectionManager quoteConnectionManager) : IExecutionServiceManager
+internal class ExecutionServiceManager(QuoteConnectionManager quoteConnectionManager) : IExecutionServiceManager, Obberio.Domain.IExecutionServiceManager
 {
     private readonly QuoteConnectionManager quoteConnectionManager = quoteConnectionManager;
 

@@ -10,6 +10,8 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure;
 using TradingAPI.MT4Server;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
+using TradeStatus = Obberio.Domain.Enums.EnuTradeStatus;
 
 namespace Obberio.Execution.MT4.Stream;
 

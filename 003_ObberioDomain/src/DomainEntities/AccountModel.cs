@@ -21,5 +21,17 @@ namespace Obberio.Domain.DomainEntities
         /// Gets or sets the leverage.
         /// </summary>
         public int? Leverage { get; set; }
+
+        public decimal? AvailableMargin { get; set; }
+
+        public decimal? CashBalance { get; set; }
+
+        public decimal? NetEquity { get; set; }
+
+        public decimal? OpenPnl { get; set; }
+
+        public decimal? UsedMargin { get; set; }
+
+        public string CurrencyCode { get; set; }
     }
 }

@@ -7,6 +7,8 @@ namespace Obberio.Domain.DomainEntities
     {
         Stop,
         Limit,
-        Standalone
+        Standalone,
+        WorkingOrder,
+        Ladder
     }
 }

@@ -16,6 +16,7 @@ namespace Obberio.Domain.DomainEntities
         public string ExecutionProvider { get; set; }
         public string Vendor { get; set; }
         public string ExecutionUrl { get; set; }
+        public string CurrencyCode { get; set; }
 
         public string FirstName { get; set; }
         public string LastName { get; set; }

@@ -8,5 +8,6 @@ namespace Obberio.Domain.DomainEntities
         public string MarketCategoryId { get; set; }
         public string Name { get; set; }
         public string ExecutionProvider { get; set; }
+        public bool HasChildren { get; set; }
     }
 }

@@ -36,5 +36,7 @@ namespace Obberio.Domain.DomainEntities
         public int DecimalPlaces { get; set; }
         
         public IDictionary<MarketProperty, string> Properties { get; set; }
+
+        public Dictionary<DayOfWeek, IEnumerable<MarketHoursModel>> MarketHours { get; set; }
     }
 }

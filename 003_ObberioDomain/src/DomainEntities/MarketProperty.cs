@@ -30,5 +30,12 @@ namespace Obberio.Domain.DomainEntities
         SwapType,
         SwapLong,
         SwapShort,
+        Decimals,
+        ProfitMode,
+        MarginMode,
+        MarginHedged,
+        GtcPendings,
+        CalculationMode,
+        AllowGoodTillCancelled,
     }
 }

@@ -10,6 +10,11 @@ namespace Obberio.Domain.DomainEntities
         CFD = 2,
         Forex = 3,
         SportBet = 4,
+        Cfd = CFD,
+        Cfds = CFD,
+        Spreadbet = SpreadBet,
+        SpreadBetting = SpreadBet,
+        CFD_FX = Forex,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -39,6 +39,7 @@ namespace Obberio.Domain.DomainEntities
             // example, with Buy 101 and Sell 100, a Buy trade reads 100. The value is null when
             // that side has no price.
             get { return this.TradeDirection == EnuTradeDirection.Buy ? this.SellPrice : this.BuyPrice; }
+            set { if (this.TradeDirection == EnuTradeDirection.Buy) this.SellPrice = value; else this.BuyPrice = value; }
         }
 
         public DateTime? CloseTimestamp { get; set; }
@@ -62,6 +63,10 @@ namespace Obberio.Domain.DomainEntities
         public decimal? ProfitOrLoss { get; set; }
 
         public bool IsCurrentUser { get; set; }
+
+        public string CloseId { get; set; }
+
+        public bool IsOrder { get; set; }
 
         /// <summary>
         /// The negation of IsCurrentUser, kept so it can be bound directly without a converter.

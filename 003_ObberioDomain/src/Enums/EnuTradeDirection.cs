@@ -8,5 +8,7 @@ namespace Obberio.Domain.Enums
         Null = -2147483648,
         Buy = 1,
         Sell,
+        Long = Buy,
+        Short = Sell,
     }
 }

@@ -23,6 +23,15 @@ namespace Obberio.Domain.Enums
         OrderShared,
         MarginCallClosed,
         MarketExpiryClosed,
-        Remaining
+        Remaining,
+        Active,
+        Modified,
+        Pending,
+        PendingModified,
+        Cancelled,
+        PendingOrder,
+        PendingMarketOrder,
+        CanceledPendingOrder,
+        Opened
     }
 }

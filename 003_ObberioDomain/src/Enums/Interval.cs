@@ -10,6 +10,8 @@ namespace Obberio.Domain.Enums
         FiveMin = 5,
         OneHour = 60,
         OneDay = 60 * 24,
+        OneMinute = OneMin,
+        FiveMinute = FiveMin,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -8,6 +8,7 @@ namespace Obberio.Domain.Enums
         /// </summary>
         Stop = 0,
         Limit = 1,
+        StopLimit = Limit,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -10,6 +10,7 @@ namespace Obberio.Domain.Queries
     {
         public string Username { get; set; }
         public string Uri { get; set; }
+        public string ServerCode { get; set; }
 
         public ExecutionAccountDisabledException(string message, Exception innerException)
             : base(message, innerException) { }

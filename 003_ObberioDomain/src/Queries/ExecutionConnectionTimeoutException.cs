@@ -10,6 +10,7 @@ namespace Obberio.Domain.Queries
     {
         public string Username { get; set; }
         public string Uri { get; set; }
+        public string ServerCode { get; set; }
 
         public ExecutionConnectionTimeoutException(string message, Exception innerException)
             : base(message, innerException) { }

@@ -10,6 +10,7 @@ public class ExecutionServerIOException : IOException
 {
     public string? Username { get; set; }
     public string? Uri { get; set; }
+    public string? ServerCode { get; set; }
 
     public ExecutionServerIOException(string message, Exception innerException)
         : base(message, innerException)

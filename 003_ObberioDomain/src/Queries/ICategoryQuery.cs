@@ -7,8 +7,9 @@ namespace Obberio.Domain.Queries
     public interface ICategoryQuery
     {
         /// <summary>
-        /// Emits the full set of market categories as one sequence.
+        /// Emits the market categories under the given parent (all top-level ones for null) as one
+        /// sequence.
         /// </summary>
-        IObservable<IEnumerable<MarketCategoryModel>> Get();
+        IObservable<IEnumerable<MarketCategoryModel>> Get(string parentId);
     }
 }

@@ -1,10 +1,13 @@
+using System.Collections.Generic;
+
 namespace Obberio.Domain.Queries
 {
     /// <summary>
-    /// The result is a nullable tuple, so callers must check that it has a value.
+    /// Matches each (market id, market name) pair to the broker's market, telling whether one was
+    /// found.
     /// </summary>
     public interface IMarketMatchesQuery
     {
-        (string descriptiveMarketId, string descriptiveMarketName)? Get(string marketId, string marketName);
+        IEnumerable<(string interestedMarketId, string externalMarketId, bool isSupported)> Get(IEnumerable<(string externalId, string externalIdToMatch)> items);
     }
 }

@@ -9,8 +9,8 @@ namespace Obberio.Domain.Queries
     public interface IPriceHistoryQuery
     {
         /// <summary>
-        /// beforeDate is optional and defaults to null. The interval sets the bar size in minutes.
+        /// The interval sets the bar size in minutes; the bars come as one sequence.
         /// </summary>
-        Task<IEnumerable<PriceBar>> Get(string marketId, Interval interval, DateTime? beforeDate = null);
+        IObservable<IEnumerable<PriceBar>> Get(string marketId, Interval interval);
     }
 }

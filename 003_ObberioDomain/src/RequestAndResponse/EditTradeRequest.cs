@@ -112,5 +112,7 @@ namespace Obberio.Domain.RequestAndResponse
         /// Gets or sets the market name.
         /// </summary>
         public string MarketName { get; set; }
+
+        public decimal? CurrentPrice { get; set; }
     }
 }
