@@ -5,6 +5,8 @@ using Obberio.Domain.RequestAndResponse;
 using Obberio.Execution.MT5.Services;
 using Unity;
 using mtapi.mt5;
+using OrderType = mtapi.mt5.OrderType;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
 
 namespace Obberio.Execution.MT5.Commands
 {

@@ -3,7 +3,7 @@ using Obberio.Domain.Commands;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.Domain.RequestAndResponse;
-using Obberio.Execution.MT5.Factories;
+using OrderType = mtapi.mt5.OrderType;
 using Obberio.Execution.MT5.Services;
 using Unity;
 

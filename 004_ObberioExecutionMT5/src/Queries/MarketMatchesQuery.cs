@@ -22,7 +22,7 @@ namespace Obberio.Execution.MT5.Queries
             this.apiConnectionManager = apiConnectionManager;
         }
 
-        public IEnumerable<(string externalId, string matchExternalId, bool IsLinked)> Get(IEnumerable<(string externalId, string externalIdToMatch)> items)
+        public IEnumerable<(string interestedMarketId, string externalMarketId, bool isSupported)> Get(IEnumerable<(string externalId, string externalIdToMatch)> items)
         {
             return Task.Run(
                 async () =>
@@ -90,7 +90,7 @@ namespace Obberio.Execution.MT5.Queries
                                     return (item.externalId, null, false);
                                 }
                             }
-                        }).Where(x => x.matchExternalId != null || x.externalId != null || x.IsLinked).ToArray();
+                        }).Where(x => x.Item2 != null || x.Item1 != null || x.Item3).ToArray();
                     }
                 }).Result;
         }

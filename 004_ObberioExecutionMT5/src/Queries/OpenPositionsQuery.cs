@@ -7,6 +7,9 @@ using Obberio.Execution.MT5.Services;
 using Obberio.Infrastructure;
 using Obberio.Domain.Enums;
 using ProductType = Obberio.Domain.DomainEntities.ProductType;
+using OrderType = mtapi.mt5.OrderType;
+using TradeDirection = Obberio.Domain.Enums.EnuTradeDirection;
+using TradeStatus = Obberio.Domain.Enums.EnuTradeStatus;
 
 namespace Obberio.Execution.MT5.Queries;
 internal class OpenPositionsQuery : IOpenPositionQuery

@@ -2,7 +2,7 @@ using Obberio.Infrastructure.Execution;
 
 namespace Obberio.Execution.MT5.Services;
 
-internal class ExecutionServiceManager : IExecutionServiceManager
+internal class ExecutionServiceManager : IExecutionServiceManager, Obberio.Domain.IExecutionServiceManager
 {
     private readonly ApiConnectionManager apiConnectionManager;
 
