@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace TradingAPI.MT4Server
 {
@@ -48,6 +49,7 @@ namespace TradingAPI.MT4Server
         private readonly object sync = new object();
         private readonly Timer ticker;
         private int nextTicket = 100001;
+        private Task events = Task.CompletedTask;
 
         public Dictionary<int, Account> Accounts { get; } = new Dictionary<int, Account>();
 
@@ -467,22 +469,25 @@ namespace TradingAPI.MT4Server
                 moved = Instruments.Values.ToList();
             }
 
-            foreach (var (account, update) in updates)
+            Post(() =>
             {
-                OrderUpdate?.Invoke(account, update);
-            }
-
-            foreach (var instrument in moved)
-            {
-                Quote?.Invoke(instrument);
-            }
+                updates.ForEach(u => OrderUpdate?.Invoke(u.Item1, u.Item2));
+                moved.ForEach(i => Quote?.Invoke(i));
+            });
         }
 
-        private void Raise(Account account, List<OrderUpdateEventArgs> updates)
+        private void Raise(Account account, List<OrderUpdateEventArgs> updates) =>
+            Post(() => updates.ForEach(u => OrderUpdate?.Invoke(account, u)));
+
+        /// <summary>
+        /// Raises events one after another off the caller's thread, as updates arriving from the
+        /// server would be.
+        /// </summary>
+        private void Post(Action raise)
         {
-            foreach (var update in updates)
+            lock (sync)
             {
-                OrderUpdate?.Invoke(account, update);
+                events = events.ContinueWith(_ => raise(), TaskScheduler.Default);
             }
         }
     }

@@ -69,7 +69,10 @@ namespace TradingAPI.MT4Server
         public double RateOpen { get; set; } = 1;
         public double RateClose { get; set; }
         public DateTime OpenTime { get; set; }
-        public DateTime CloseTime { get; set; }
+        /// <summary>
+        /// 1970-01-01 while the order is open.
+        /// </summary>
+        public DateTime CloseTime { get; set; } = DateTime.UnixEpoch;
 
         internal bool IsPending => Type != Op.Buy && Type != Op.Sell;
 

@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace mtapi.mt5
 {
@@ -33,6 +34,7 @@ namespace mtapi.mt5
         private readonly Timer ticker;
         private readonly Dictionary<string, double> bids = new Dictionary<string, double>();
         private long nextTicket = 200001;
+        private Task events = Task.CompletedTask;
 
         public Dictionary<ulong, Account> Accounts { get; } = new Dictionary<ulong, Account>();
 
@@ -167,12 +169,14 @@ namespace mtapi.mt5
                 closed = closed.Copy();
             }
 
-            OrderUpdate?.Invoke(account, closed);
-            if (remaining != null)
+            Post(() =>
             {
-                OrderUpdate?.Invoke(account, remaining);
-            }
-
+                OrderUpdate?.Invoke(account, closed);
+                if (remaining != null)
+                {
+                    OrderUpdate?.Invoke(account, remaining);
+                }
+            });
             return closed;
         }
 
@@ -216,7 +220,7 @@ namespace mtapi.mt5
                 order = order.Copy();
             }
 
-            OrderUpdate?.Invoke(account, order);
+            Post(() => OrderUpdate?.Invoke(account, order));
             return order;
         }
 
@@ -328,14 +332,22 @@ namespace mtapi.mt5
                 }
             }
 
-            foreach (var (account, order) in updates)
+            Post(() =>
             {
-                OrderUpdate?.Invoke(account, order);
-            }
+                updates.ForEach(u => OrderUpdate?.Invoke(u.Item1, u.Item2));
+                quotes.ForEach(q => Quote?.Invoke(q));
+            });
+        }
 
-            foreach (var quote in quotes)
+        /// <summary>
+        /// Raises events one after another off the caller's thread, as updates arriving from the
+        /// server would be.
+        /// </summary>
+        private void Post(Action raise)
+        {
+            lock (sync)
             {
-                Quote?.Invoke(quote);
+                events = events.ContinueWith(_ => raise(), TaskScheduler.Default);
             }
         }
     }

@@ -67,7 +67,10 @@ namespace mtapi.mt5
         public double TakeProfit;
         public double Profit;
         public DateTime OpenTime;
-        public DateTime CloseTime;
+        /// <summary>
+        /// 1970-01-01 while the order is open.
+        /// </summary>
+        public DateTime CloseTime = DateTime.UnixEpoch;
         public string Comment = string.Empty;
 
         /// <summary>
