@@ -106,8 +106,11 @@ namespace mtapi.mt5
 
         public Order[] GetOpenedOrders(OrderSort sort, bool ascending) => GetOpenedOrders();
 
+        /// <summary>
+        /// The orders closed between two UTC times.
+        /// </summary>
         public OrderHistory DownloadOrderHistory(DateTime from, DateTime to) =>
-            new OrderHistory { Orders = Server.GetHistory(Trader, from, to) };
+            new OrderHistory { Orders = Server.GetHistory(Trader, from.AddMinutes(ServerTimeZoneInMinutes), to.AddMinutes(ServerTimeZoneInMinutes)) };
 
         /// <summary>
         /// Closes a position at the market; the price given is the one the caller saw.
