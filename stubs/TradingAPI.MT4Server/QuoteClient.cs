@@ -68,11 +68,11 @@ namespace TradingAPI.MT4Server
 
         public double AccountProfit => State.Profit;
 
-        public double AccountEquity => State.Balance + State.Profit;
+        public double AccountEquity => State is var state ? state.Balance + state.Profit : 0;
 
         public double AccountMargin => State.Margin;
 
-        public double AccountFreeMargin => AccountEquity - AccountMargin;
+        public double AccountFreeMargin => State is var state ? state.Balance + state.Profit - state.Margin : 0;
 
         internal Broker Broker => Connected ? broker : throw new ConnectException("Not connected");
 

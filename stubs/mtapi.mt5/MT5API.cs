@@ -51,16 +51,16 @@ namespace mtapi.mt5
 
         public double AccountProfit => State.Profit;
 
-        public double AccountEquity => State.Balance + State.Profit;
+        public double AccountEquity => State is var state ? state.Balance + state.Profit : 0;
 
         public double AccountMargin => State.Margin;
 
-        public double AccountFreeMargin => AccountEquity - AccountMargin;
+        public double AccountFreeMargin => State is var state ? state.Balance + state.Profit - state.Margin : 0;
 
         /// <summary>
         /// Equity as a percentage of margin; zero with no position open.
         /// </summary>
-        public double MarginLevel => AccountMargin > 0 ? AccountEquity / AccountMargin * 100 : 0;
+        public double MarginLevel => State is var state && state.Margin > 0 ? (state.Balance + state.Profit) / state.Margin * 100 : 0;
 
         private Broker Server => Connected ? broker : throw new ServerException("Not connected");
 

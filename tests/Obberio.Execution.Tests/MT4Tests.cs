@@ -64,14 +64,14 @@ namespace Obberio.Execution.Tests
         [Fact]
         public async Task ServiceManagerConnectsAndTheAccountShowsBalanceAndEquity()
         {
-            var container = await Start();
+            var container = await Start("50002", "demo456");
             var manager = container.Resolve<IExecutionServiceManager>();
             Assert.True(manager.IsConnected);
             Assert.Same(manager, container.Resolve<Obberio.Domain.IExecutionServiceManager>());
 
             var account = await container.Resolve<IAccountQuery>().Get();
 
-            Assert.Equal(("MT4", "USD", 100), (account.Vendor, account.CurrencyCode, account.Leverage));
+            Assert.Equal(("MT4", "USD", 200), (account.Vendor, account.CurrencyCode, account.Leverage));
             Assert.True(account.CashBalance > 0);
             Assert.Equal(account.CashBalance + account.OpenPnl, account.NetEquity);
 

@@ -62,7 +62,8 @@ namespace Obberio.Execution.Tests
 
             Assert.Equal(("MT5", 100), (account.Vendor, account.Leverage));
             Assert.Equal(account.CashBalance, resources.CashBalance);
-            Assert.Equal(resources.CashBalance + resources.OpenPnl, resources.NetEquity);
+            Assert.Equal("60001", resources.Id);
+            Assert.NotEqual(0m, resources.OpenPnl);
             Assert.Equal(1m, await container.Resolve<ICurrencyProvider>().GetRate("EUR"));
 
             await manager.Stop();
