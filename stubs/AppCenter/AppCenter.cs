@@ -1,16 +1,20 @@
-// Stand-in for Microsoft.AppCenter (Start, SetUserId), Analytics.TrackEvent and Crashes.TrackError: no
-// AppCenter service is reached; what the app reports is kept in memory.
+// Stand-in for Microsoft.AppCenter (not served): the analytics and crash calls Obberio makes,
+// written to the trace log instead of a reporting service.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 
 namespace Microsoft.AppCenter
 {
     public static class AppCenter
     {
         public static string UserId { get; private set; }
-        public static string AppSecret { get; private set; }
-        public static void SetUserId(string userId) => UserId = userId;
-        public static void Start(string appSecret, params Type[] services) => AppSecret = appSecret;
+
+        public static void SetUserId(string userId)
+        {
+            UserId = userId;
+        }
     }
 }
 
@@ -18,8 +22,15 @@ namespace Microsoft.AppCenter.Analytics
 {
     public static class Analytics
     {
-        public static List<(string Name, IDictionary<string, string> Properties)> Events { get; } = new();
-        public static void TrackEvent(string name, IDictionary<string, string> properties = null) => Events.Add((name, properties));
+        public static void TrackEvent(string name, IDictionary<string, string> properties = null)
+        {
+            Trace.WriteLine($"[Analytics] {name} {Describe(properties)}");
+        }
+
+        internal static string Describe(IDictionary<string, string> properties)
+        {
+            return properties == null ? string.Empty : string.Join(", ", properties.Select(p => $"{p.Key}={p.Value}"));
+        }
     }
 }
 
@@ -27,7 +38,9 @@ namespace Microsoft.AppCenter.Crashes
 {
     public static class Crashes
     {
-        public static List<Exception> Errors { get; } = new();
-        public static void TrackError(Exception exception, IDictionary<string, string> properties = null, params object[] attachments) => Errors.Add(exception);
+        public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
+        {
+            Trace.WriteLine($"[Crashes] {exception} {Analytics.Analytics.Describe(properties)}");
+        }
     }
 }
