@@ -34,7 +34,8 @@ namespace Obberio.Execution.Tests
             container.RegisterInstance(Settings.Create<ISettingsService>());
             container.RegisterInstance<IDebugLogger>(new DebugLogger());
             container.RegisterInstance<IMessageService>(new Messages());
-            container.RegisterInstance(BlobCache.Secure);
+            Registrations.Start("Obberio");
+            container.RegisterInstance<IBlobCache>(BlobCache.Secure);
 
             bootstrapper.Bootstrap(container);
             var manager = container.Resolve<IExecutionServiceManager>();
