@@ -224,6 +224,7 @@ namespace Obberio.Execution.Tests
             var closed = await stream.Select(l => l.FirstOrDefault(t => t.Id == id)).Where(t => t?.TradeStatus == EnuTradeStatus.Closed).FirstAsync().Timeout(TimeSpan.FromSeconds(10));
 
             Assert.Equal(EnuTradeStatus.Active, open.TradeStatus);
+            Assert.True(open.CurrentPrice > 1m);
             Assert.Equal((EnuTradeDirection.Buy, "USD"), (closed.TradeDirection, closed.CurrencyCode));
         }
     }

@@ -37,10 +37,12 @@ namespace Obberio.Domain.DomainEntities
         {
             // A long position closes at the sell price and a short one at the buy price. For
             // example, with Buy 101 and Sell 100, a Buy trade reads 100. The value is null when
-            // that side has no price.
-            get { return this.TradeDirection == EnuTradeDirection.Buy ? this.SellPrice : this.BuyPrice; }
-            set { if (this.TradeDirection == EnuTradeDirection.Buy) this.SellPrice = value; else this.BuyPrice = value; }
+            // that side has no price. A price set directly, as a broker's stream does, wins.
+            get { return this.currentPrice ?? (this.TradeDirection == EnuTradeDirection.Buy ? this.SellPrice : this.BuyPrice); }
+            set { this.currentPrice = value; }
         }
+
+        private decimal? currentPrice;
 
         public DateTime? CloseTimestamp { get; set; }
 
