@@ -33,14 +33,15 @@ namespace Obberio.Execution.Tests
             container.RegisterInstance(Settings.Create<IUserSettings>());
             container.RegisterInstance(Settings.Create<ISettingsService>());
             container.RegisterInstance<IDebugLogger>(new DebugLogger());
-            container.RegisterInstance<IMessageService>(new Messages());
+            var messages = new Messages();
+            container.RegisterInstance<IMessageService>(messages);
             container.RegisterInstance(BlobCache.Secure);
 
             bootstrapper.Bootstrap(container);
             var manager = container.Resolve<IExecutionServiceManager>();
             manager.IsEnabled = true;
             await manager.Start();
-            for (var i = 0; i < 100 && !manager.IsConnected; i++)
+            for (var i = 0; i < 100 && !manager.IsConnected && messages.Sent.Count == 0; i++)
             {
                 await Task.Delay(100);
             }
