@@ -61,6 +61,7 @@ namespace Obberio.UI
             public bool HasExternalIdentityProvider { get; set; }
             public bool HasSoftStop { get; set; }
             public bool HasHardStop { get; set; }
+            public string ApiUrl { get; set; }
             public string IdentityAuthorityUrl { get; set; }
             public string OnboardingUrl { get; set; }
             public string OnboardingSuccessfulCallbackUrl { get; set; }

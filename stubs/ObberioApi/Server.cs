@@ -306,7 +306,7 @@ public class Store(IConfiguration config)
     /// <summary>
     /// The demo account that "assign" hands out on the MT4 server (--DemoLogin, --DemoPassword).
     /// </summary>
-    public readonly string DemoLogin = config["DemoLogin"] ?? "1001", DemoPassword = config["DemoPassword"] ?? "demo";
+    public readonly string DemoLogin = config["DemoLogin"] ?? "50001", DemoPassword = config["DemoPassword"] ?? "demo123";
 
     private readonly int tokenLifetime = int.TryParse(config["TokenLifetimeSeconds"], out var t) ? t : 3600;
 
