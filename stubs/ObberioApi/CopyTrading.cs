@@ -25,8 +25,25 @@ public static partial class Server
         var ids = userIds.ToHashSet();
         DateTime.TryParse(r.Query["startDate"], out var from);
         var to = DateTime.TryParse(r.Query["endDate"], out var end) ? end : DateTime.MaxValue;
-        return Items(s.Events.Where(e => ids.Contains(Str(e, "UserId")) && e["Trade"] is JsonObject t &&
-            (open ? t["ClosePrice"] == null : t["ClosePrice"] != null && Time(e) >= from.ToUniversalTime() && Time(e) <= to)));
+        return new JsonArray(s.Events.Where(e => ids.Contains(Str(e, "UserId")) && e["Trade"] is JsonObject t &&
+                (open ? t["ClosePrice"] == null : t["ClosePrice"] != null && Time(e) >= from.ToUniversalTime() && Time(e) <= to))
+            .Select(e => (JsonNode)Signal(s, e)).ToArray());
+    }
+
+    private static JsonObject Signal(Store s, JsonObject e)
+    {
+        var t = e["Trade"]!;
+        var strategy = s.Strategies.Values.FirstOrDefault(x => Str(UserOfProfile(s, Str(x, "ProfileId")), "Id") == Str(e, "UserId"));
+        var closed = t["ClosePrice"] != null;
+        return new JsonObject
+        {
+            ["Id"] = Str(e, "Id"), ["StrategyId"] = strategy?["Id"]?.DeepClone() ?? 0, ["StrategyName"] = Str(strategy, "Name"),
+            ["ExecutionProvider"] = Str(t, "ExecutionProvider"), ["ExternalId"] = Str(t, "TradeId"), ["Direction"] = t["TradeDirection"]?.DeepClone(),
+            ["Quantity"] = t["Quantity"]?.DeepClone(), ["OpenPrice"] = t["OpenPrice"]?.DeepClone(), ["OpenTimestamp"] = t["OpenTimestamp"]?.DeepClone() ?? e["EventTimeUtc"]!.DeepClone(),
+            ["ClosePrice"] = t["ClosePrice"]?.DeepClone(), ["CloseTimestamp"] = closed ? t["CloseTimestamp"]?.DeepClone() ?? e["EventTimeUtc"]!.DeepClone() : null,
+            ["StopPrice"] = t["StopPrice"]?.DeepClone(), ["LimitPrice"] = t["LimitPrice"]?.DeepClone(), ["RealisedProfit"] = t["RealisedPnL"]?.DeepClone(),
+            ["MarketId"] = Str(t, "MarketId"), ["MarketName"] = Str(t, "MarketName"), ["CurrencyCode"] = Str(t, "CurrencyCode")
+        };
     }
 
     private static void MapCopyTrading(WebApplication app, Store s)

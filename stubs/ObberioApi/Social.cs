@@ -95,12 +95,18 @@ public static partial class Server
                     var u = s.Users[Me(c)];
                     var key = InstructionKey(kind, id);
                     if (!s.Comments.ContainsKey(key)) s.Comments[key] = new List<JsonObject>();
+                    // CommentModel names its members after these keys for System.Text.Json, and by their
+                    // own names for Newtonsoft (the Forms app): both are sent.
+                    var commentId = Guid.NewGuid().ToString("N");
+                    var now = DateTime.UtcNow;
                     s.Comments[key].Add(new JsonObject
                     {
-                        ["Id"] = Guid.NewGuid().ToString("N"), ["AssociatedUserId"] = Me(c), ["EventTimeUtc"] = DateTime.UtcNow,
+                        ["Id"] = commentId, ["AssociatedUserId"] = Me(c), ["EventTimeUtc"] = now,
                         ["AssociatedUserFirstName"] = Str(u, "FirstName"), ["AssociatedUserLastName"] = Str(u, "LastName"),
-                        ["AssociatedUserLastPhotoUpload"] = u["LastPhotoUpload"]?.DeepClone(), ["Text"] = text, ["IsUnread"] = false,
-                        ["IsDemo"] = Bool(u, "IsDemo")
+                        ["AssociatedUserLastPhotoUpload"] = u["LastPhotoUpload"]?.DeepClone(),
+                        ["CommentId"] = commentId, ["UserId"] = Me(c), ["Timestamp"] = now, ["FirstName"] = Str(u, "FirstName"),
+                        ["LastName"] = Str(u, "LastName"), ["LastPhotoUpload"] = u["LastPhotoUpload"]?.DeepClone(),
+                        ["Text"] = text, ["IsUnread"] = false, ["IsDemo"] = Bool(u, "IsDemo")
                     });
                     Count(s, kind, id, "CommentCount", 1);
                     Notify(s, kind, id, Me(c), 0, c.Request.Query["executionProvider"]);
