@@ -88,6 +88,17 @@ public static partial class Server
         return ev;
     }
 
+    /// <summary>
+    /// The app sends the restriction as its label ("Full engagement", "View only", "Admin engagement");
+    /// the group answers with the GroupRestrictionType name.
+    /// </summary>
+    private static JsonNode Restriction(JsonNode value)
+    {
+        if (value is JsonValue v && v.TryGetValue<int>(out var number)) return number;
+        var label = value?.ToString().Replace(" ", "").ToLowerInvariant() ?? "";
+        return label.Contains("view") ? "ViewOnly" : label.Contains("admin") ? "AdminEngagement" : "FullEngagement";
+    }
+
     private static JsonObject Activity(int type, string associatedUserId = null) =>
         new() { ["ActivityType"] = type, ["AssociatedUserId"] = associatedUserId };
 
@@ -107,7 +118,7 @@ public static partial class Server
                 g.Info["Description"] = Str(b, "Description");
                 g.Info["CreateTimestamp"] = DateTime.UtcNow;
                 g.Info["GroupType"] = isPublic ? "publicGroup" : "privateGroup";
-                g.Info["GroupRestrictionType"] = (b["SelectedGroupType"] ?? b["GroupRestrictionType"])?.DeepClone();
+                g.Info["GroupRestrictionType"] = Restriction(b["SelectedGroupType"] ?? b["GroupRestrictionType"]);
                 g.Info["HasLeaderboard"] = Bool(b, "IsHasLeaderBoard");
                 g.Members[me] = NewMember(me, "Admin");
                 foreach (var m in ((b["Members"] ?? b["Contacts"]) as JsonArray ?? new JsonArray()).OfType<JsonObject>())
@@ -132,7 +143,7 @@ public static partial class Server
                 g.Info["Name"] = Str(b, "Name") ?? Str(g.Info, "Name");
                 g.Info["Description"] = Str(b, "Description");
                 g.Info["GroupType"] = Str(b, "Privacy") ?? Str(g.Info, "GroupType");
-                g.Info["GroupRestrictionType"] = b["GroupRestrictionType"]?.DeepClone() ?? g.Info["GroupRestrictionType"]?.DeepClone();
+                g.Info["GroupRestrictionType"] = b["GroupRestrictionType"] == null ? g.Info["GroupRestrictionType"]?.DeepClone() : Restriction(b["GroupRestrictionType"]);
                 g.Info["HasLeaderboard"] = Bool(b, "HasLeaderboard");
                 return Results.Ok();
             });
