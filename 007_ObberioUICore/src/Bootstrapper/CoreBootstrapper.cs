@@ -67,15 +67,16 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterInstance<IObjectBlobCache>(BlobCache.Secure, new ExternallyControlledLifetimeManager());
 
 
-            // container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
-            // container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
+            container.RegisterFactory<Obberio.Infrastructure.IAuthSettings>(c => c.Resolve<ISettingsService>());
+            container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
+            container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
 
-            // container.RegisterSingleton<IApiClientConfig, ApiClientConfig>();
+            container.RegisterSingleton<IApiClientConfig, ApiClientConfig>();
 
             container.RegisterType<ICountryLookupService, CountryLookupService>();
             container.RegisterType<IVerificationCodeRequestService, VerificationCodeRequestService>();
             container.RegisterType<IRequestVerificationCodeCommand, RequestVerificationCodeCommand>();
-            // container.RegisterType<IEnvironmentManager, EnvironmentManager>();
+            container.RegisterType<IEnvironmentManager, EnvironmentManager>();
 
             container.RegisterType<IAlertService, AlertService>();
             // container.RegisterType<ILoginCommand, LoginCommand>();

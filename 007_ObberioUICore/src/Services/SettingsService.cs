@@ -12,9 +12,10 @@ namespace Obberio.UI.Core.Services
 {
     /// <summary>
     /// The app's settings, kept in the secure blob cache (Xamarin.Essentials Preferences and
-    /// SecureStorage do not work on this platform). A missing key reads as null.
+    /// SecureStorage do not work on this platform). A missing key reads as null. As the stored
+    /// auth settings, the access token is the session token.
     /// </summary>
-    public class SettingsService : ISettingsService
+    public class SettingsService : ISettingsService, Obberio.Infrastructure.IAuthSettings
     {
         private const string CurrentUserIdKey = "CurrentUserId";
         private const string CurrentUserNameKey = "CurrentUserName";
@@ -27,6 +28,9 @@ namespace Obberio.UI.Core.Services
         private const string LastLoginUsernameKey = "LastLoginUsername";
         private const string LastLoginCountryCodeKey = "LastLoginCountryCode";
         private const string SessionTokenKey = "SessionTokenKey";
+        private const string SessionTokenExpiryKey = "SessionTokenExpiry";
+        private const string IdentityTokenKey = "IdentityToken";
+        private const string RefreshTokenKey = "RefreshToken";
         private const string PhoneNumberKey = "PhoneNumberKey";
         private const string BrokerCodeKey = "BrokerCodeKey";
         private const string ExecutionProviderKey = "ExecutionProviderKey";
@@ -119,6 +123,26 @@ namespace Obberio.UI.Core.Services
         public Task SetSessionToken(string sessionToken) => SetSecure(SessionTokenKey, sessionToken);
 
         public Task<string> GetSessionToken() => GetSecure(SessionTokenKey);
+
+        public Task SetAccessToken(string token) => SetSessionToken(token);
+
+        public Task<string> GetAccessToken() => GetSessionToken();
+
+        public Task SetIdentityToken(string token) => SetSecure(IdentityTokenKey, token);
+
+        public Task<string> GetIdentityToken() => GetSecure(IdentityTokenKey);
+
+        public Task SetRefreshToken(string token) => SetSecure(RefreshTokenKey, token);
+
+        public Task<string> GetRefreshToken() => GetSecure(RefreshTokenKey);
+
+        public void SetSessionTokenExpiry(DateTime? value) =>
+            Set(SessionTokenExpiryKey, value?.Ticks.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
+
+        public DateTime? GetSessionTokenExpiry() =>
+            long.TryParse(Get(SessionTokenExpiryKey), out var ticks) ? new DateTime(ticks, DateTimeKind.Utc) : null;
+
+        public void Clear() => ClearAll();
 
         public string GetPhoneNumber() => Get(PhoneNumberKey);
 
