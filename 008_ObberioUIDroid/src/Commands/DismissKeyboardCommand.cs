@@ -5,6 +5,8 @@ using Android.Views.InputMethods;
 using Android.Views;
 using Obberio.Domain.Commands;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Obberio.UI.Droid.Commands.DismissKeyboardCommand))]
+
 namespace Obberio.UI.Droid.Commands
 {
     /// <summary>

@@ -5,6 +5,9 @@ using Android.Views;
 using Obberio.UI.Core.Effects;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("ObberioExchange")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(Obberio.UI.Droid.Effects.ButtonPressedEffect), nameof(Obberio.UI.Droid.Effects.ButtonPressedEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

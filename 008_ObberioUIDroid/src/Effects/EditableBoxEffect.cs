@@ -5,6 +5,8 @@ using Obberio.UI.Core.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportEffect(typeof(Obberio.UI.Droid.Effects.EditableBoxEffect), nameof(Obberio.UI.Droid.Effects.EditableBoxEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using XForms = Xamarin.Forms.Platform.Android;
 
+[assembly: ExportEffect(typeof(Obberio.UI.Droid.Effects.ImageButtonShadowEffect), nameof(Obberio.UI.Droid.Effects.ImageButtonShadowEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

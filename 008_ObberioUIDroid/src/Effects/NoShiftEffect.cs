@@ -8,6 +8,8 @@ using Xamarin.Forms.Platform.Android;
 using AndroidX.AppCompat.Widget;
 using AView = Android.Views.View;
 
+[assembly: ExportEffect(typeof(Obberio.UI.Droid.Effects.NoShiftEffect), nameof(Obberio.UI.Droid.Effects.NoShiftEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

@@ -9,6 +9,8 @@ using Obberio.UI.Core.Effects;
 
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(Obberio.UI.Droid.Effects.SingleDigitCodeEntryEffect), nameof(Obberio.UI.Droid.Effects.SingleDigitCodeEntryEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

@@ -5,6 +5,8 @@ using Obberio.UI.Core.Extensions;
 using Xamarin.Forms;
 using Android;
 
+[assembly: ExportEffect(typeof(Obberio.UI.Droid.Effects.TintColorEffect), nameof(Obberio.UI.Droid.Effects.TintColorEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     public class TintColorEffect : PlatformEffect

@@ -1,6 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportEffect(typeof(Obberio.UI.Droid.Effects.WebViewBackgroundColorEffect), nameof(Obberio.UI.Droid.Effects.WebViewBackgroundColorEffect))]
+
 namespace Obberio.UI.Droid.Effects
 {
     /// <summary>

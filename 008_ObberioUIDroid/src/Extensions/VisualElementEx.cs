@@ -10,7 +10,7 @@ namespace Obberio.UI.Droid.Extensions
         /// Calls the non-public Forms.SendViewInitialized for the element and its native view. Does
         /// nothing when that method cannot be found.
         /// </summary>
-        public static void SendViewInitializedEx(this VisualElement element, View nativeView)
+        public static void SendViewInitializedEx(this VisualElement element, Android.Views.View nativeView)
         {
             var sendViewInitialized = typeof(Forms).GetMethod("SendViewInitialized", BindingFlags.Static | BindingFlags.NonPublic);
             if (sendViewInitialized == null)

@@ -22,6 +22,8 @@ using Color = Xamarin.Forms.Color;
 using View = Android.Views.View;
 using TextAlignment = Xamarin.Forms.TextAlignment;
 
+[assembly: ExportRenderer(typeof(BindablePicker), typeof(Obberio.UI.Droid.Renderers.BindablePickerRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using Obberio.UI.Core.Controls;
 using XForms = Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CustomScrollView), typeof(Obberio.UI.Droid.Renderers.CustomScrollViewRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     public static class MeasureSpecFactory

@@ -12,6 +12,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(TabbedPage), typeof(Obberio.UI.Droid.Renderers.CustomTabbedPageRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

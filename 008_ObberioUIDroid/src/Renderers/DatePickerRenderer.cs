@@ -10,6 +10,8 @@ using Obberio.UI.Core.Extensions;
 using Obberio.UI.Droid.Extensions;
 using DatePicker = Xamarin.Forms.DatePicker;
 
+[assembly: ExportRenderer(typeof(DatePicker), typeof(Obberio.UI.Droid.Renderers.DatePickerRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

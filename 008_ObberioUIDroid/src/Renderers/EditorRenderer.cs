@@ -15,6 +15,8 @@ using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 using EditorExtensions = Obberio.UI.Core.Extensions.EditorExtensions;
 
+[assembly: ExportRenderer(typeof(Editor), typeof(Obberio.UI.Droid.Renderers.EditorRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     public class EditorRenderer : Xamarin.Forms.Platform.Android.EditorRenderer

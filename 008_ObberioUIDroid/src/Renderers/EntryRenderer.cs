@@ -12,6 +12,8 @@ using Xamarin.Forms.Platform.Android;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Droid.Extensions;
 
+[assembly: ExportRenderer(typeof(Entry), typeof(Obberio.UI.Droid.Renderers.EntryRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     public class EntryRenderer : Xamarin.Forms.Platform.Android.EntryRenderer

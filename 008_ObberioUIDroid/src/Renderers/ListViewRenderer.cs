@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Obberio.UI.Core.Extensions;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.ListView), typeof(Obberio.UI.Droid.Renderers.ListViewRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

@@ -10,6 +10,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(NavigationPage), typeof(Obberio.UI.Droid.Renderers.NavigationPageRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>
@@ -277,7 +279,7 @@ namespace Obberio.UI.Droid.Renderers
                 primaryButton = null;
             }
 
-            primaryButton = FindViewById<Android.Widget.Button>(Resource.Id.obberio_primaryButton);
+            primaryButton = FindViewById<Android.Widget.Button>(Resource.Id.toolbarPrimaryButton);
             primaryButton.Click += PrimaryButton_Click;
         }
 
@@ -341,7 +343,7 @@ namespace Obberio.UI.Droid.Renderers
                 customCancelButton = null;
             }
 
-            customCancelButton = FindViewById<Android.Widget.Button>(Resource.Id.obberio_customCancelButton);
+            customCancelButton = FindViewById<Android.Widget.Button>(Resource.Id.toolbarCustomCancelButton);
             customCancelButton.Click += CustomCancelButton_Click;
         }
 

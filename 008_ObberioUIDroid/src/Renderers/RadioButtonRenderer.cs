@@ -14,6 +14,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Xamarin.Forms.Color;
 
+[assembly: ExportRenderer(typeof(CustomRadioButton), typeof(Obberio.UI.Droid.Renderers.RadioButtonRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

@@ -8,6 +8,8 @@ using Obberio.UI.Core.Controls;
 using AndroidX.Core.Content;
 using Plugin.CurrentActivity;
 
+[assembly: ExportRenderer(typeof(SearchBar), typeof(Obberio.UI.Droid.Renderers.SearchBarRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     public class SearchBarRenderer : Xamarin.Forms.Platform.Android.SearchBarRenderer, Android.Views.View.IOnTouchListener

@@ -13,6 +13,8 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using Obberio.UI.Droid.Extensions;
 
+[assembly: ExportRenderer(typeof(SegmentedPage), typeof(Obberio.UI.Droid.Renderers.SegmentedPageRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     /// <summary>

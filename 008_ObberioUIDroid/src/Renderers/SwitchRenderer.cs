@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(Switch), typeof(Obberio.UI.Droid.Renderers.SwitchRenderer))]
+
 namespace Obberio.UI.Droid.Renderers
 {
     public class SwitchRenderer : Xamarin.Forms.Platform.Android.AppCompat.SwitchRenderer

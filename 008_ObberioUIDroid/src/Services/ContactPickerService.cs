@@ -10,6 +10,7 @@ using Android.Telephony;
 using Java.Interop;
 using Obberio.Repository.Services;
 using Obberio.Domain.Logging;
+using Obberio.Infrastructure.Services;
 using Obberio.UI.Droid.Messages;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Services;
@@ -68,7 +69,7 @@ namespace Obberio.UI.Droid.Services
             Intent pickContactIntent = new Intent(Intent.ActionPick, ContactsContract.Contacts.ContentUri);
             // Subscribes before starting the activity so the result message cannot arrive with no
             // handler in place.
-            messageService.SubscribeOnUiThread<ActivityResultMessage>(
+            messageService.SubscribeOnMainThread<ActivityResultMessage>(
                 this,
                 async m => await OnActivityResultMessage(m));
             ((Activity)Forms.Context).StartActivityForResult(pickContactIntent, PickContactRequestCode);
@@ -315,7 +316,7 @@ namespace Obberio.UI.Droid.Services
 
             permissionTCS = new TaskCompletionSource<bool>();
             // Subscribes before requesting so the response cannot be missed.
-            messageService.SubscribeOnUiThread<PermissionResponseMessage>(
+            messageService.SubscribeOnMainThread<PermissionResponseMessage>(
                 this,
                 async m => await OnPermissionResponseMessage(m));
             AndroidX.Core.App.ActivityCompat.RequestPermissions(

@@ -286,6 +286,11 @@ namespace AndroidStandIn
         {
             var root = RootPage;
             var page = CurrentPage;
+            // A page on screen has a platform, so its alerts and action sheets are shown at once.
+            if (Application?.MainPage != null)
+                Application.MainPage.IsPlatformEnabled = true;
+            for (Element e = page; e is Page p && !p.IsPlatformEnabled; e = e.Parent)
+                p.IsPlatformEnabled = true;
             if (root != shownRoot)
             {
                 if (shownRoot != null)

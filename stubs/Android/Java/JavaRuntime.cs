@@ -261,8 +261,17 @@ namespace Java.Util
     }
 }
 
-namespace Java.Util.Concurrent { }
-namespace Java.Util.Concurrent.Atomic { }
+namespace Java.Util.Concurrent
+{
+    /// <summary>Present so the namespace exists; the code imports it without calling into it.</summary>
+    public enum TimeUnit { Milliseconds, Seconds }
+}
+
+namespace Java.Util.Concurrent.Atomic
+{
+    /// <summary>Present so the namespace exists; the code imports it without calling into it.</summary>
+    public sealed class AtomicInteger : Java.Lang.Object { }
+}
 
 namespace Android.Runtime
 {
