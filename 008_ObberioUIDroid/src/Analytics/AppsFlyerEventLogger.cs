@@ -15,12 +15,11 @@ namespace Obberio.UI.Droid.Analytics
     public class AppsFlyerEventLogger : IPlatformEventLogger
     {
         /// <summary>
-        /// The SDK call is made before returning, and the returned task is already complete.
+        /// The SDK call is made before returning.
         /// </summary>
-        public Task TrackEvent(string eventName, Dictionary<string, string> properties)
+        public void TrackEvent(string eventName, Dictionary<string, string> properties)
         {
             AppsFlyerLib.Instance.LogEvent(MainActivity.Activity.ApplicationContext, eventName, new Dictionary<string, Object>());
-            return Task.CompletedTask;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Obberio.UI.Droid.Analytics
     /// </summary>
     public class FacebookEventLogger : IPlatformEventLogger
     {
-        public Task TrackEvent(string eventName, Dictionary<string, string> properties)
+        public void TrackEvent(string eventName, Dictionary<string, string> properties)
         {
             // SDK failures are written to the console and swallowed, so tracking never throws to
             // the caller.
@@ -24,7 +24,6 @@ namespace Obberio.UI.Droid.Analytics
             {
                 Console.WriteLine("Error logging events via facebook sdk", e);
             }
-            return Task.CompletedTask;
         }
     }
 }

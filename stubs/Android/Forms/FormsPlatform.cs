@@ -225,7 +225,7 @@ namespace AndroidStandIn
 
         internal static void Init()
         {
-            MessagingCenter.Subscribe<Page, AlertArguments>(Application.Current ?? (object)typeof(Display), Page.AlertSignalName, (_, args) => Open(args));
+            MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Display), Page.AlertSignalName, (_, args) => Open(args));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(typeof(Display), Page.ActionSheetSignalName, (_, args) => Open(args));
         }
 
