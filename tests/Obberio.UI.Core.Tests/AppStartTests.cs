@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using Akavache;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -25,8 +27,10 @@ namespace Obberio.UI.Core.Tests
         /// The core registrations plus the two services the backend part brings (environment and
         /// HTTP client factory), which the welcome screen's view models take.
         /// </summary>
-        private static App StartApp()
+        internal static App StartApp()
         {
+            // A fresh cache file, so no earlier run's settings (a signed-in user) carry over.
+            BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
             return new App(new ContainerService(() =>
             {
                 UnityIOC.Configure();
