@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Closes a trade and returns the outcome, including any rejection reason.
     /// </summary>
-    public interface ICloseTradeCommand
+    public interface ICloseTradeCommand : IInstructionCommand<TradeClosedInstruction, CloseTradeRequest>
     {
         Task<TradeClosedInstruction> Execute(CloseTradeRequest request);
     }
