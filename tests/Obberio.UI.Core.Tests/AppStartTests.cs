@@ -27,17 +27,22 @@ namespace Obberio.UI.Core.Tests
         /// The core registrations plus the two services the backend part brings (environment and
         /// HTTP client factory), which the welcome screen's view models take.
         /// </summary>
-        internal static App StartApp()
+        internal static App StartApp() => StartApp(out _);
+
+        private static App StartApp(out ContainerService containerService)
         {
-            // A fresh cache file, so no earlier run's settings (a signed-in user) carry over.
+            // A fresh cache file and container, so no earlier run's settings (a signed-in user)
+            // or registrations carry over.
+            UnityIOC.Container = null;
             BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
-            return new App(new ContainerService(() =>
+            containerService = new ContainerService(() =>
             {
                 UnityIOC.Configure();
                 CoreBootstrapper.Bootstrap(UnityIOC.Container);
                 UnityIOC.Container.RegisterType<IEnvironmentManager, PlainEnvironmentManager>();
                 UnityIOC.Container.RegisterInstance<IObberioHttpClientFactory>(new LocalHttpClientFactory());
-            }));
+            });
+            return new App(containerService);
         }
 
         [Fact]
@@ -66,6 +71,27 @@ namespace Obberio.UI.Core.Tests
 
             await navigationService.Close();
             Assert.IsType<WelcomeView>(navigationPage.CurrentPage);
+        }
+
+        /// <summary>
+        /// What the account commands do after switching the trading account: a rebuilt container,
+        /// and for the signed-in user the main page.
+        /// </summary>
+        [Fact]
+        public void AppInit_AfterRebuild_ShowsMainPageForSignedInUser()
+        {
+            var app = StartApp(out var containerService);
+            var firstContainer = UnityIOC.Container;
+            containerService.Resolve<Obberio.Domain.ISettingsService>().SetCurrentUserId("user-1");
+
+            containerService.Clear();
+            containerService.Init();
+            App.Init(containerService);
+
+            Assert.NotSame(firstContainer, UnityIOC.Container);
+            var navigationPage = Assert.IsType<NavigationPage>(app.MainPage);
+            Assert.IsType<MainView>(navigationPage.CurrentPage);
+            Assert.IsType<MainViewModel>(navigationPage.CurrentPage.BindingContext);
         }
 
         private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)

@@ -61,6 +61,8 @@ namespace Obberio.UI.Core.Bootstrapper
 
             // Services
             container.RegisterSingleton<ISettingsService, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IUserSettings, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IExecutionSettings, SettingsService>();
             container.RegisterSingleton<INavigationService, NavigationService>();
 
             container.RegisterInstance<IBlobCache>(BlobCache.Secure, new ExternallyControlledLifetimeManager());

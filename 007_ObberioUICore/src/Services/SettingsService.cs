@@ -7,14 +7,16 @@ using System.Threading.Tasks;
 using Akavache;
 using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
+using Obberio.Infrastructure;
 
 namespace Obberio.UI.Core.Services
 {
     /// <summary>
     /// The app's settings, kept in the secure blob cache (Xamarin.Essentials Preferences and
-    /// SecureStorage do not work on this platform). A missing key reads as null.
+    /// SecureStorage do not work on this platform). A missing key reads as null. The execution
+    /// providers and the later port read the same store through IUserSettings and IExecutionSettings.
     /// </summary>
-    public class SettingsService : ISettingsService
+    public class SettingsService : ISettingsService, IUserSettings, IExecutionSettings
     {
         private const string CurrentUserIdKey = "CurrentUserId";
         private const string CurrentUserNameKey = "CurrentUserName";
@@ -41,6 +43,13 @@ namespace Obberio.UI.Core.Services
         private const string ExecutionAccountIdKey = "ExecutionAccountIdKey";
         private const string ExecutionAccountCurrencyCodeKey = "ExecutionAccountCurrencyCodeKey";
         private const string ExecutionOffsetKey = "ExecutionOffset";
+        private const string ProfileIdKey = "ProfileId";
+        private const string CopierIdKey = "CopierId";
+        private const string StrategyIdKey = "StrategyId";
+        private const string RiskProfileKey = "RiskProfile";
+        private const string CountryCodeKey = "CountryCode";
+        private const string HasAcceptedRiskWarningKey = "HasAcceptedRiskWarning";
+        private const string HasAcceptedSimulatedWarningKey = "HasAcceptedSimulatedWarning";
 
         private readonly IBlobCache cache;
 
@@ -197,5 +206,47 @@ namespace Obberio.UI.Core.Services
         public Task SetBrokerCode(string brokerCode) => SetSecure(BrokerCodeKey, brokerCode);
 
         public Task<string> GetBrokerCode() => GetSecure(BrokerCodeKey);
+
+        public void Clear() => ClearAll();
+
+        public void SetUserId(string value) => SetCurrentUserId(value);
+
+        public string GetUserId() => GetCurrentUserId();
+
+        public void SetProfileId(int value) => Set(ProfileIdKey, value.ToString(CultureInfo.InvariantCulture));
+
+        public int? GetProfileId() => ParseInt(Get(ProfileIdKey));
+
+        public void SetCopierId(int? value) => Set(CopierIdKey, value?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
+
+        public int? GetCopierId() => ParseInt(Get(CopierIdKey));
+
+        public void SetStrategyId(int? value) => Set(StrategyIdKey, value?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
+
+        public int? GetStrategyId() => ParseInt(Get(StrategyIdKey));
+
+        public void SetRiskProfile(RiskProfile? riskProfile) => Set(RiskProfileKey, riskProfile?.ToString() ?? string.Empty);
+
+        public RiskProfile? GetRiskProfile()
+        {
+            return Enum.TryParse<RiskProfile>(Get(RiskProfileKey), out var riskProfile) ? riskProfile : (RiskProfile?)null;
+        }
+
+        public void SetCountryCode(string value) => Set(CountryCodeKey, value);
+
+        public string GetCountryCode() => Get(CountryCodeKey);
+
+        public void SetHasAcceptedRiskWarning() => Set(HasAcceptedRiskWarningKey, true.ToString());
+
+        public bool GetHasAcceptedRiskWarning() => bool.TryParse(Get(HasAcceptedRiskWarningKey), out var flag) && flag;
+
+        public void SetHasAcceptedSimulatedWarning() => Set(HasAcceptedSimulatedWarningKey, true.ToString());
+
+        public bool GetHasAcceptedSimulatedWarning() => bool.TryParse(Get(HasAcceptedSimulatedWarningKey), out var flag) && flag;
+
+        private static int? ParseInt(string value)
+        {
+            return int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out var number) ? number : (int?)null;
+        }
     }
 }
