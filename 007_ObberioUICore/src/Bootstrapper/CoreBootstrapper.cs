@@ -86,10 +86,10 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
             // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
-            // container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
-            // container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
+            container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
+            container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
             // container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
-            // container.RegisterType<IDrawdownQuery, DrawdownQuery>();
+            container.RegisterType<IDrawdownQuery, DrawdownQuery>();
 
             SetupDb(container);
             RegisterChat(container);
@@ -158,16 +158,16 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
-            // container.RegisterType<ILikeCommand, LikeTradeCommand>();
+            container.RegisterType<ILikeCommand, LikeTradeCommand>();
             // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             // container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
             // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
-            // container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
+            container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
             // container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
-            // container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
+            container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
             // container.RegisterType<IUpdateSuitabilityCommand, UpdateSuitabilityCommand>();
             // container.RegisterType<IUpdateCopierCommand, UpdateCopierCommand>();
             // container.RegisterType<IUpdateSignalProviderPlanCommand, UpdateSignalProviderPlanCommand>();
@@ -181,7 +181,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
-            // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
+            container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             // container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             // container.RegisterType<IFollowsQuery, FollowsQuery>();
@@ -191,8 +191,8 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
-            // container.RegisterType<IUserIdQuery, UserIdQuery>();
-            // container.RegisterType<INotificationListQuery, NotificationListQuery>();
+            container.RegisterType<IUserIdQuery, UserIdQuery>();
+            container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
@@ -206,9 +206,9 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
             // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
-            // container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
+            container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
-            // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
+            container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             // container.RegisterType<ICopierQuery, CopierQuery>();
             // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
