@@ -1,21 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using Akavache;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
-using Obberio.Infrastructure;
 using Obberio.UI.Core.Services;
 using ObberioApi;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Obberio.Api.Tests
 {
     /// <summary>
-    /// The API stand-in, started in-process on a free loopback port for each test class, and the
-    /// app's own HTTP plumbing (ObberioHttpClientFactory, ApiHttpHandler) pointed at it.
+    /// The API stand-in, started in-process on a free loopback port, and signed-in users each
+    /// with the app's own settings store and HTTP plumbing pointed at it.
     /// </summary>
     public sealed class ApiServer : IAsyncDisposable
     {
@@ -26,15 +29,37 @@ namespace Obberio.Api.Tests
             app = Server.Build(new[] { "--urls", "http://127.0.0.1:0" }.Concat(args).ToArray());
             app.StartAsync().GetAwaiter().GetResult();
             Uri = new Uri(app.Urls.First() + "/");
+            Obberio.UI.AppConfig.Settings.ApiUrl = Uri.ToString();
         }
 
         public Uri Uri { get; }
 
-        public Store Store => app.Services.GetRequiredService<Store>();
+        /// <summary>
+        /// The SMS code last sent to the user, as the user reads it from the text message.
+        /// </summary>
+        public string SmsCode(string userId)
+        {
+            var store = app.Services.GetRequiredService<Store>();
+            return store.Locked(() => store.Codes[userId]);
+        }
 
         /// <summary>
-        /// Registers a user and signs them in as the app does: the SMS code (read from the
-        /// server, as the user reads it from the text message) exchanged at the token endpoint.
+        /// Exchanges the SMS code at the token endpoint and stores the session as the login does.
+        /// </summary>
+        public async Task SignIn(SettingsService settings, string userId, string mobile)
+        {
+            using var http = new HttpClient { BaseAddress = Uri };
+            var response = await http.PostAsync("connect/token", new FormUrlEncodedContent(new Dictionary<string, string> {
+                ["grant_type"] = "password", ["username"] = mobile, ["password"] = SmsCode(userId) }));
+            response.EnsureSuccessStatusCode();
+            var tokens = JsonNode.Parse(await response.Content.ReadAsStringAsync());
+            settings.SetCurrentUserId(userId);
+            await settings.SetSessionToken(tokens["access_token"].ToString());
+            await settings.SetRefreshToken(tokens["refresh_token"].ToString());
+        }
+
+        /// <summary>
+        /// A new user, registered and signed in.
         /// </summary>
         public async Task<User> SignUp(string firstName, string mobile)
         {
@@ -42,43 +67,15 @@ namespace Obberio.Api.Tests
             (await http.PostAsJsonAsync("api/account/register", new { FirstName = firstName, LastName = "Test", Mobile = mobile })).EnsureSuccessStatusCode();
             (await http.PostAsJsonAsync("api/account/verificationcode", new { Username = mobile })).EnsureSuccessStatusCode();
             var id = await http.GetFromJsonAsync<string>($"api/account/id?username={Uri.EscapeDataString(mobile)}");
-            var code = Store.Locked(() => Store.Codes[id]);
-            var response = await http.PostAsync("connect/token", new FormUrlEncodedContent(new Dictionary<string, string> {
-                ["grant_type"] = "password", ["username"] = mobile, ["password"] = code }));
-            response.EnsureSuccessStatusCode();
-            var tokens = JsonNode.Parse(await response.Content.ReadAsStringAsync());
-            var auth = new AuthSettings();
-            await auth.SetAccessToken(tokens["access_token"].ToString());
-            await auth.SetRefreshToken(tokens["refresh_token"].ToString());
-            var config = new Config(Uri);
-            return new User(id, auth, new ObberioHttpClientFactory(new ApiHttpHandler(auth, config), config));
+            var cache = new FileBlobCache(Path.Combine(Path.GetTempPath(), $"obberio-api-tests-{Guid.NewGuid():N}.json"));
+            var settings = new SettingsService(cache);
+            await SignIn(settings, id, mobile);
+            var config = new ApiClientConfig();
+            return new User(id, settings, cache, new ObberioHttpClientFactory(new ApiHttpHandler(settings, config), config));
         }
 
         public async ValueTask DisposeAsync() => await app.DisposeAsync();
 
-        public record User(string Id, AuthSettings Auth, ObberioHttpClientFactory Http);
-
-        private sealed class Config(Uri uri) : Obberio.Domain.IApiClientConfig, Obberio.Infrastructure.IApiClientConfig
-        {
-            public Uri GetUri() => uri;
-        }
-
-        /// <summary>
-        /// The stored auth settings, in memory.
-        /// </summary>
-        public sealed class AuthSettings : IAuthSettings
-        {
-            private string access, identity, refresh;
-            private DateTime? expiry;
-            public Task SetAccessToken(string token) { access = token; return Task.CompletedTask; }
-            public Task<string> GetAccessToken() => Task.FromResult(access);
-            public Task SetIdentityToken(string token) { identity = token; return Task.CompletedTask; }
-            public Task<string> GetIdentityToken() => Task.FromResult(identity);
-            public Task SetRefreshToken(string token) { refresh = token; return Task.CompletedTask; }
-            public Task<string> GetRefreshToken() => Task.FromResult(refresh);
-            public void SetSessionTokenExpiry(DateTime? value) => expiry = value;
-            public DateTime? GetSessionTokenExpiry() => expiry;
-            public void Clear() { access = identity = refresh = null; expiry = null; }
-        }
+        public record User(string Id, SettingsService Settings, IObjectBlobCache Cache, ObberioHttpClientFactory Http);
     }
 }
