@@ -22,8 +22,9 @@ namespace Obberio.Api.Tests
             var container = new UnityContainer();
             CoreBootstrapper.Bootstrap(container);
             container.RegisterInstance<Obberio.Domain.Analytics.IEventLogger>(new NoEvents());
+            // A store of its own, not the app's file that other test runs may be using.
+            container.RegisterInstance<Akavache.IBlobCache>(new Akavache.FileBlobCache(System.IO.Path.GetTempFileName()));
             var settings = (SettingsService)container.Resolve<ISettingsService>();
-            settings.ClearAll();
             var requestCode = container.Resolve<IRequestVerificationCodeCommand>();
             var details = new SignUpDetailsModel { FirstName = "Ann", LastName = "Lee", MobileNum = "+447700900001" };
 
