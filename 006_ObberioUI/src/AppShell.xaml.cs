@@ -3,6 +3,8 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Execution;
 using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Views.Positions;
+using Obberio.UI.Core.Views.Trade.List;
 using Obberio.UI.Extensions;
 using Obberio.UI.Resources.Localization;
 using Obberio.UI.Views;

@@ -1,5 +1,6 @@
 using Microsoft.AppCenter;
 using Obberio.Infrastructure;
+using Obberio.UI.Core.Views.Discover;
 using Obberio.UI.Commands;
 using Obberio.UI.Extensions;
 using Obberio.UI.Services;

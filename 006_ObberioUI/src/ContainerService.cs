@@ -1,32 +1,58 @@
 using System;
+using Obberio.Infrastructure;
+using Obberio.Infrastructure.Execution;
 using Obberio.Infrastructure.IOC;
 using Obberio.UI.Bootstrapper;
 using Obberio.UI.Commands;
 using Obberio.UI.Services;
+using Obberio.UI.Views.Account;
 using Unity;
 using Unity.Lifetime;
 
 namespace Obberio.UI.Shared.Services;
 
 /// <summary>
-/// The container behind UnityIOC for the iOS head: Init registers the app's services, Clear starts a new
-/// container (after logout or an account switch), and InitExecutionProvider registers the execution
-/// services of the linked broker.
+/// The iOS head's container service. Init fills UnityIOC.Container (the one AppDelegate configured, or a
+/// new one after Clear) with 007's core registrations and the MAUI app's own services, then starts the
+/// execution provider of the stored vendor. 007's ContainerService bootstraps only an empty UnityIOC, which
+/// AppDelegate has already set, so this one fills the given container.
 /// </summary>
 public class ContainerService : IContainerService
 {
     public void Init()
     {
+        if (UnityIOC.Container == null)
+            UnityIOC.Configure();
+
         var container = UnityIOC.Container;
-        container.RegisterInstance<IContainerService>(this);
-        container.RegisterType<IViewFactory, ViewFactory>(new ContainerControlledLifetimeManager());
-        container.RegisterType<INavigationService, NavigationService>(new ContainerControlledLifetimeManager());
+        Core.Bootstrapper.CoreBootstrapper.Bootstrap(container);
+        container.RegisterInstance<IContainerService>(this, new ExternallyControlledLifetimeManager());
+        container.RegisterInstance<Domain.IOC.IContainerService>(new Core.Services.ContainerService(), new ContainerControlledLifetimeManager());
+        container.RegisterSingleton<SettingsService>();
+        container.RegisterFactory<IUserSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterFactory<IAuthSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterFactory<IExecutionSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterType<IViewFactory, ViewFactory>();
+        container.RegisterSingleton<INavigationService, NavigationService>();
         container.RegisterInstance<IAlertService>(AlertService.Instance);
+        container.RegisterType<IOidcClientFactory, OidcClientFactory>();
+        container.RegisterType<ILoginCommand, LoginCommand>();
+        container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
         container.RegisterType<IRegisterForPushNotificationsCommand, RegisterForPushNotificationsCommand>();
+        container.RegisterSingleton<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
+        container.RegisterType<AccountViewModel>();
+
+        InitExecutionProvider();
     }
 
     public void InitExecutionProvider()
     {
+        var vendor = Resolve<IExecutionSettings>().GetExecutionVendor();
+        if (string.IsNullOrEmpty(vendor))
+            return;
+
+        ExecutionBootstrapperFactory.GetExecutionBootstrapper(vendor).Bootstrap(UnityIOC.Container);
+        Resolve<IExecutionServiceManager>().Start();
     }
 
     public T Resolve<T>() where T : class => UnityIOC.Container.Resolve<T>();
@@ -36,6 +62,6 @@ public class ContainerService : IContainerService
     public void Clear()
     {
         UnityIOC.Container?.Dispose();
-        UnityIOC.Configure();
+        UnityIOC.Container = null;
     }
 }

@@ -1,5 +1,6 @@
 using AppsFlyerXamarinBinding;
 using Obberio.Infrastructure;
+using Obberio.UI.Core.Views.Profile;
 using Obberio.UI.Services;
 using Obberio.UI.Views.Profile;
 using System;

@@ -1,6 +1,8 @@
 using Foundation;
 using Microsoft.Maui.ApplicationModel;
 using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Views.Activity.Groups.Chat;
+using Obberio.UI.Core.Views.Trade;
 using Obberio.UI.Services;
 using Obberio.UI.Views.Activity.Groups.Chat;
 using Obberio.UI.Views.Trade;

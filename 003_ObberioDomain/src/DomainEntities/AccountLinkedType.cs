@@ -6,6 +6,8 @@ namespace Obberio.Domain.DomainEntities
     public enum AccountLinkedType
     {
         Copier,
-        SignalProvider
+        SignalProvider,
+        Strategy = SignalProvider,
+        Follower = Copier
     }
 }

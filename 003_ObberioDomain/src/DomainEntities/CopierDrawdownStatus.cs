@@ -11,6 +11,8 @@ namespace Obberio.Domain.DomainEntities
 
 		SoftStop = 1,
 
-		HardStop = 2
+		HardStop = 2,
+
+		Ok = None
 	}
 }

@@ -8,6 +8,8 @@ namespace Obberio.Domain.Enums
         /// </summary>
         Admin = 0,
         Member = 1,
+        GroupAdmin = Admin,
+        GroupMember = Member,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -25,6 +25,8 @@ public class SettingsService : IUserSettings, IAuthSettings, Infrastructure.IExe
     private const string ExecutionAccountUsernameKey = "ExecutionAccountUsernameKey";
     private const string ExecutionAccountPasswordKey = "ExecutionAccountPasswordKey";
     private const string ExecutionLinkTypeKey = "ExecutionLinkTypeKey";
+    private const string ExecutionAccountModeKey = "ExecutionAccountModeKey";
+    private const string ExecutionProductTypeKey = "ExecutionProductTypeKey";
     private const string ExecutionProviderKey = "ExecutionProviderKey";
     private const string ExecutionAccountIdKey = "ExecutionAccountIdKey";
     private const string ExecutionAccountCurrencyCodeKey = "ExecutionAccountCurrencyCodeKey";
@@ -257,6 +259,27 @@ public class SettingsService : IUserSettings, IAuthSettings, Infrastructure.IExe
     public void SetExecutionLinkType(AccountLinkedType? linkType)
     {
         Set(ExecutionLinkTypeKey, linkType?.ToString("G") ?? string.Empty);
+    }
+
+    public ExecutionAccountMode GetExecutionAccountMode()
+    {
+        // A missing value reads as Demo, the first member.
+        return Enum.TryParse<ExecutionAccountMode>(Get(ExecutionAccountModeKey), true, out var mode) ? mode : default;
+    }
+
+    public void SetExecutionAccountMode(ExecutionAccountMode mode)
+    {
+        Set(ExecutionAccountModeKey, mode.ToString("G"));
+    }
+
+    public ProductType? GetExecutionProductType()
+    {
+        return Enum.TryParse<ProductType>(Get(ExecutionProductTypeKey), true, out var productType) ? productType : null;
+    }
+
+    public void SetExecutionProductType(ProductType? accountType)
+    {
+        Set(ExecutionProductTypeKey, accountType?.ToString("G") ?? string.Empty);
     }
 
     public void SetExecutionAccountId(string accountId)
