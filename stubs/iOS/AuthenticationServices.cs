@@ -61,7 +61,7 @@ namespace AuthenticationServices
             return await result.Task;
         }
 
-        internal static void Install()
+        public static void Install()
             => typeof(WebAuthenticator).GetMethod("SetDefault", BindingFlags.Static | BindingFlags.NonPublic)?.Invoke(null, new object[] { new ASWebAuthenticationSession() });
     }
 }

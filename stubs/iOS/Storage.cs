@@ -38,7 +38,7 @@ namespace Foundation
             => values.TryGetValue(Key(key, sharedName), out var value) && value is T typed ? typed : defaultValue;
 
         /// <summary>Installs this store and a keychain as MAUI's Preferences.Default and SecureStorage.Default.</summary>
-        internal static void Install()
+        public static void Install()
         {
             Install(typeof(Preferences), StandardUserDefaults);
             Install(typeof(SecureStorage), Keychain.Default);

@@ -19,6 +19,6 @@ namespace UIKit
             _ => 17,
         };
 
-        internal static void Install() => DependencyService.RegisterSingleton<IFontNamedSizeService>(new UIFont());
+        public static void Install() => DependencyService.RegisterSingleton<IFontNamedSizeService>(new UIFont());
     }
 }

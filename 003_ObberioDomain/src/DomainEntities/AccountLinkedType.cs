@@ -8,6 +8,7 @@ namespace Obberio.Domain.DomainEntities
         Copier,
         SignalProvider,
         Strategy = SignalProvider,
-        Follower = Copier
+        Follower = Copier,
+        Provider = SignalProvider
     }
 }
