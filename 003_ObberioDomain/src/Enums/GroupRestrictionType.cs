@@ -9,6 +9,8 @@ namespace Obberio.Domain.Enums
         Open = 0,
         AdminCanRestrict = 1,
         Messages = 2,
+        ViewOnly = 3,
+        AdminOnly = 4,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Obberio.Domain;
 using Obberio.Domain.Analytics;
 using Obberio.Domain.Rpc;
-using Obberio.UI.Core.Interfaces.ForCommands;
 
 namespace Obberio.UI.Core.Commands
 {

@@ -2,6 +2,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Obberio.Domain.Rpc;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Commands
 {

@@ -1,6 +1,5 @@
 using Obberio.Domain;
 using Obberio.UI.Core.Extensions;
-using Obberio.UI.Core.Utils;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

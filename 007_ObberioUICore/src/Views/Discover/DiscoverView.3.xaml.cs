@@ -9,6 +9,16 @@ namespace Obberio.UI.Core.Views.Discover
     {
         private sealed partial class DiscoverItemTemplate
         {
+            /// <summary>
+            /// The elements whose resources are searched before the application's, nearest first.
+            /// </summary>
+            private readonly object[] parentValues;
+
+            internal DiscoverItemTemplate(params object[] parentValues)
+            {
+                this.parentValues = parentValues;
+            }
+
             internal object LoadDataTemplate()
             {
                 var root = new Grid

@@ -15,6 +15,11 @@ namespace Obberio.UI.Core.Views.Discover
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DiscoverView : BaseView
     {
+        /// <summary>
+        /// The frame of the title bar, switched between its active and inactive looks.
+        /// </summary>
+        private readonly Frame BorderFrame = new Frame { HasShadow = false, Padding = 0 };
+
         public DiscoverView()
         {
             try
@@ -112,7 +117,7 @@ namespace Obberio.UI.Core.Views.Discover
                 IsVisible = true,
                 BackgroundColor = FindResource<Color>("BackgroundColor"),
                 IsGrouped = true,
-                GroupHeaderTemplate = new DataTemplate(LoadGroupHeaderTemplate),
+                GroupHeaderTemplate = LoadDataTemplate(),
                 ItemTemplate = new DataTemplate(LoadItemTemplate),
             };
             Grid.SetRow(itemsView, 0);
@@ -126,7 +131,7 @@ namespace Obberio.UI.Core.Views.Discover
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 ItemSizingStrategy = ItemSizingStrategy.MeasureFirstItem,
                 BackgroundColor = FindResource<Color>("BackgroundColor"),
-                ItemTemplate = new DataTemplate(LoadSearchResultTemplate),
+                ItemTemplate = new DataTemplate(new DiscoverItemTemplate(this).LoadDataTemplate),
             };
             Grid.SetRow(searchResultsView, 1);
             searchResultsView.SetBinding(IsVisibleProperty, "ShowSearchResults");
@@ -158,6 +163,8 @@ namespace Obberio.UI.Core.Views.Discover
         /// key missing from both throws from the application dictionary, and a value of another
         /// type throws on the cast.
         /// </summary>
+        private static void Track(Exception ex) => ex.Log();
+
         T FindResource<T>(string key)
         {
             return Resources.TryGetValue(key, out var value)
