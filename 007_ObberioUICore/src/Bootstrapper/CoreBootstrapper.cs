@@ -17,6 +17,7 @@ using Obberio.Domain.Rpc;
 // using Obberio.Repository.SqliteDb.Repositories;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Queries.ProfileQuery;
 using Obberio.UI.Core.Services;
 // using Obberio.UI.Core.Streams;
 // using Obberio.UI.Core.StreamRecorders;
@@ -56,6 +57,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
+            container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
             container.RegisterType<IMessageService, MessageService>();
             // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
@@ -86,10 +88,10 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
             // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
-            // container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
-            // container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
+            container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
+            container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
             // container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
-            // container.RegisterType<IDrawdownQuery, DrawdownQuery>();
+            container.RegisterType<IDrawdownQuery, DrawdownQuery>();
 
             SetupDb(container);
             RegisterChat(container);
@@ -137,7 +139,7 @@ namespace Obberio.UI.Core.Bootstrapper
 
             // container.RegisterType<NavigateToExecutionSignUpCommand>();
             // container.RegisterType<NavigateToExecutionLinkCommand>();
-            // container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
+            container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
             // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             // container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
             // container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
@@ -165,12 +167,12 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
             // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
-            // container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
-            // container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
-            // container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
-            // container.RegisterType<IUpdateSuitabilityCommand, UpdateSuitabilityCommand>();
-            // container.RegisterType<IUpdateCopierCommand, UpdateCopierCommand>();
-            // container.RegisterType<IUpdateSignalProviderPlanCommand, UpdateSignalProviderPlanCommand>();
+            container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
+            container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
+            container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
+            container.RegisterType<IUpdateSuitabilityCommand, UpdateSuitabilityCommand>();
+            container.RegisterType<IUpdateCopierCommand, UpdateCopierCommand>();
+            container.RegisterType<IUpdateSignalProviderPlanCommand, UpdateSignalProviderPlanCommand>();
         }
 
         private static void RegisterQueries(IUnityContainer container)
@@ -182,9 +184,9 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
             // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
-            // container.RegisterType<IProfileQuery, ProfileQuery>();
+            container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
-            // container.RegisterType<IFollowsQuery, FollowsQuery>();
+            container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
@@ -196,8 +198,8 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
-            // container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
-            // container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
+            container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
+            container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
@@ -206,10 +208,10 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
             // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
-            // container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
+            container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
-            // container.RegisterType<ICopierQuery, CopierQuery>();
+            container.RegisterType<ICopierQuery, CopierQuery>();
             // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
 
