@@ -9,7 +9,7 @@ public static partial class Server
 {
     internal static JsonObject UserView(Store s, JsonObject u, string viewer) => new()
     {
-        ["Id"] = Str(u, "Id"), ["FirstName"] = Str(u, "FirstName"), ["LastName"] = Str(u, "LastName"),
+        ["Id"] = Str(u, "Id"), ["UserId"] = Str(u, "Id"), ["FirstName"] = Str(u, "FirstName"), ["LastName"] = Str(u, "LastName"),
         ["LastPhotoUpload"] = u["LastPhotoUpload"]?.DeepClone(), ["IsDemo"] = Bool(u, "IsDemo"),
         ["IsFollowing"] = s.Follows.Contains((viewer, Str(u, "Id"))), ["IsMentor"] = Bool(u, "IsMentor")
     };
