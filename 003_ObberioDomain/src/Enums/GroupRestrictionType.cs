@@ -11,7 +11,8 @@ namespace Obberio.Domain.Enums
         Messages = 2,
         FullEngagement = Open,
         AdminEngagement = AdminCanRestrict,
-        ViewOnly = Messages,
+        ViewOnly = 3,
+        AdminOnly = 4,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }
