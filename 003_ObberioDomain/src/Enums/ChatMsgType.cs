@@ -11,5 +11,10 @@ namespace Obberio.Domain.Enums
         Trade = 0b_0000_0100,
         Event = 0b_0000_1000,
         Media = 0b_0100_0000,
+        Invitation = 0b_0001_0000,
+        TextMsg = Text, TextMessage = Text,
+        TradeMsg = Trade, TradeMessage = Trade,
+        EventMsg = Event, EventMessage = Event,
+        MediaMsg = Media, MediaMessage = Media,
     }
 }

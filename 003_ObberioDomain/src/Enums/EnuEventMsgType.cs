@@ -14,6 +14,15 @@ namespace Obberio.Domain.Enums
         AdminRemovedMember,
         Date,
         NewMessages,
-        MoreNewMessages
+        MoreNewMessages,
+        None = 0,
+        Custom = 10,
+        GroupChanged,
+        LastMessageRead,
+        OldestChatMsgReached,
+        NEWMSG,
+        BACKTOMSG,
+        Left = LeftGroup, Added = AddMember, BecameAdmin = BecomeAdmin, GroupCreated = CreateGroup,
+        ChangedGroupIcon = UpdatedIcon, Removed = AdminRemovedMember, DateChange = Date,
     }
 }

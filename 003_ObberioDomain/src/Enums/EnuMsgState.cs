@@ -9,6 +9,7 @@ namespace Obberio.Domain.Enums
         Sending = 1000,
         Resending = 1500,
         Sent = 2000,
+        Filled = 3000,
         UnableToSendToServer = 4000,
         Unknown = 2147483646,
         Last = 2147483647,

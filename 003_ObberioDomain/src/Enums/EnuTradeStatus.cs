@@ -32,6 +32,9 @@ namespace Obberio.Domain.Enums
         PendingOrder,
         PendingMarketOrder,
         CanceledPendingOrder,
-        Opened
+        Opened,
+        Filled,
+        Amended,
+        PartialClosed = PartClosed,
     }
 }

@@ -8,6 +8,7 @@ namespace Obberio.Domain.Enums
         /// </summary>
         Up = 0,
         Down = 1,
+        None = 2,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -13,13 +13,13 @@ using Obberio.Domain.Queries;
 using Obberio.Domain.Rpc;
 // using Obberio.Repository;
 // using Obberio.Repository.Services;
-// using Obberio.Repository.SqliteDb;
-// using Obberio.Repository.SqliteDb.Repositories;
+using Obberio.Repository.SqliteDb;
+using Obberio.Repository.SqliteDb.Repositories;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
-// using Obberio.UI.Core.Streams;
-// using Obberio.UI.Core.StreamRecorders;
+using Obberio.UI.Core.Streams;
+using Obberio.UI.Core.StreamRecorders;
 // using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.OnBoarding;
 // using Obberio.UI.Core.Views.Profile;
@@ -102,18 +102,18 @@ namespace Obberio.UI.Core.Bootstrapper
         private static void SetupDb(IUnityContainer container)
         {
             // Db
-            // container.RegisterType<IDbManager, SqliteDbManager>();
-            // container.RegisterType<IGroupRepository, GroupRepository>();
+            container.RegisterSingleton<IDbManager, SqliteDbManager>();
+            container.RegisterType<IGroupRepository, GroupRepository>();
         }
 
         private static void RegisterChat(IUnityContainer container)
         {
-            // container.RegisterType<IGroupStream, GroupStream>();
+            container.RegisterType<IGroupStream, GroupStream>();
             container.RegisterType<IMediaAdapter, WebMediaAdapter>();
 
             // Services
             // container.RegisterType<IChatEntryReceivedVisitor, ChatEntryReceivedVisitor>();
-            // container.RegisterType<IGroupMessagesChatItemParser, GroupMessagesChatItemParser>();
+            container.RegisterType<IGroupMessagesChatItemParser, GroupMessagesChatItemParser>();
         }
 
         private static void RegisterServices(IUnityContainer container)
@@ -126,7 +126,7 @@ namespace Obberio.UI.Core.Bootstrapper
 
             // Chat
             // container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
-            // container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
+            container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
 
             // container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
         }
@@ -139,7 +139,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<NavigateToExecutionLinkCommand>();
             // container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
             // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
-            // container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
+            container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
             // container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
             // container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
             // container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
@@ -155,7 +155,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             // container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
             // container.RegisterType<IInviteCommand, InviteCommand>();
-            // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
+            container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
             // container.RegisterType<ILikeCommand, LikeTradeCommand>();
@@ -188,7 +188,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
-            // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
+            container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             // container.RegisterType<IUserIdQuery, UserIdQuery>();

@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Obberio.Repository.SqliteDb.Repositories;
-using Obberio.Repository.SqliteDb.TableModels;
-using Obberio.UI.Core.Interfaces.ForCommands;
 using Obberio.UI.Core.StreamRecorders;
 
 namespace Obberio.UI.Core.Commands

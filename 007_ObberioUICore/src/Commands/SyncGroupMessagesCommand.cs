@@ -10,10 +10,11 @@ using Obberio.Domain.Tables;
 using Obberio.Repository.SqliteDb;
 using SQLite;
 using Obberio.Tables;
-using Enums = Obberio.Domain.Enums;
 
 namespace Obberio.UI.Core.Commands
 {
+	using Enums = Obberio.Domain.Enums;
+
 	public class SyncGroupMessagesCommand : ISyncGroupMessagesCommand
 	{
 		private readonly IDbManager dbManager;

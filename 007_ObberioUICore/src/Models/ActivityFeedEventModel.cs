@@ -6,5 +6,6 @@ namespace Obberio.UI.Core.Models
     public class ActivityFeedEventModel : FeedEventModel
     {
         public ActivityType ActivityType { get; set; }
+        public string AssociatedUserId { get; set; }
     }
 }

@@ -10,7 +10,6 @@ using Obberio.Chat.Rpc;
 using Obberio.Domain.DomainEntities.GroupChat;
 using Obberio.Domain.DomainEntities.GroupChat.Interfaces;
 using Obberio.Domain.Logging;
-using Obberio.Domain.Query;
 using Obberio.Domain.Rpc;
 using Obberio.Repository.SqliteDb;
 using Obberio.UI.Core.Commands;
@@ -162,10 +161,10 @@ namespace Obberio.UI.Core.Queries
         {
             try
             {
-                // Scrolling up asks for entries strictly older than the timestamp, and any other
-                // direction asks for strictly newer ones. Both are newest first, capped at
+                // Scrolling down the newest-first chat asks for entries strictly older than the
+                // timestamp, and any other direction asks for strictly newer ones. Both are newest first, capped at
                 // pageSize.
-                var filterDirection = direction == ScrollDirection.Up ? "lt" : "gt";
+                var filterDirection = direction == ScrollDirection.Down ? "lt" : "gt";
                 // The "o" round-trip format keeps the full precision and the offset or Z marker of
                 // the timestamp in the filter.
                 var pageEndpoint = $"api/groups/{groupId}/messages?$filter=EventTimeUtc {filterDirection} {fromTimestamp:o}&$top={pageSize}&$orderby=EventTimeUtc desc";
