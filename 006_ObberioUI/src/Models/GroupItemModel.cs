@@ -1,3 +1,4 @@
+using System;
 using Obberio.Domain.Enums;
 
 namespace Obberio.UI.Models;

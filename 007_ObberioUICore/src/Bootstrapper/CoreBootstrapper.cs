@@ -15,6 +15,7 @@ using Obberio.Domain.Rpc;
 // using Obberio.Repository.Services;
 using Obberio.Repository.SqliteDb;
 using Obberio.Repository.SqliteDb.Repositories;
+using Obberio.Repository.Wrappers;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
@@ -104,6 +105,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // Db
             container.RegisterSingleton<IDbManager, SqliteDbManager>();
             container.RegisterType<IGroupRepository, GroupRepository>();
+            container.RegisterType<IFileManager, FileManager>();
         }
 
         private static void RegisterChat(IUnityContainer container)
@@ -120,7 +122,7 @@ namespace Obberio.UI.Core.Bootstrapper
         {
             // Onboarding
             // container.RegisterType<IStripePublicKeyProvider, StripePublicKeyProvider>();
-            // container.RegisterType<IPhotoService, PhotoService>();
+            container.RegisterType<IPhotoService, PhotoService>();
             // container.RegisterType<IFeatureToggles, FeatureToggles>();
             // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
@@ -138,12 +140,12 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<NavigateToExecutionSignUpCommand>();
             // container.RegisterType<NavigateToExecutionLinkCommand>();
             // container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
-            // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
+            container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
-            // container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
+            container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
             // container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
-            // container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
-            // container.RegisterType<IRemoveMembersFromGroupCommand, RemoveMembersFromGroupCommand>();
+            container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
+            container.RegisterType<IRemoveMembersFromGroupCommand, RemoveMembersFromGroupCommand>();
             // container.RegisterType<ILeaveGroupCommand, LeaveGroupCommand>();
             // container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
             // container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
@@ -152,14 +154,14 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             // container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
-            // container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
-            // container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
+            container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
+            container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
             // container.RegisterType<IInviteCommand, InviteCommand>();
             container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
             // container.RegisterType<ILikeCommand, LikeTradeCommand>();
-            // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
+            container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             // container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
@@ -175,12 +177,12 @@ namespace Obberio.UI.Core.Bootstrapper
 
         private static void RegisterQueries(IUnityContainer container)
         {
-            // container.RegisterType<ILoggedInUserQuery, LoggedInUserQuery>();
-            // container.RegisterType<IGroupQuery, GroupQuery>();
-            // container.RegisterType<IGroupFiltersQuery, GroupFiltersQuery>();
+            container.RegisterType<ILoggedInUserQuery, LoggedInUserQuery>();
+            container.RegisterType<IGroupQuery, GroupQuery>();
+            container.RegisterType<IGroupFiltersQuery, GroupFiltersQuery>();
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
-            // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
+            container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
             // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             // container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
@@ -192,14 +194,14 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             // container.RegisterType<IUserIdQuery, UserIdQuery>();
-            // container.RegisterType<INotificationListQuery, NotificationListQuery>();
+            container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             // container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             // container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
-            // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
+            container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
             // container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
             // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();

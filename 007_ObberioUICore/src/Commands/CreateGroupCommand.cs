@@ -9,7 +9,6 @@ using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.Domain.Rpc;
-using Obberio.UI.Core.Interfaces.ForCommands;
 using Obberio.UI.Core.Queries;
 
 namespace Obberio.UI.Core.Commands

@@ -10,7 +10,6 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.DomainEntities.GroupChat;
 using Obberio.Domain.Enums;
 using Obberio.Domain.Rpc;
-using Obberio.UI.Core.Interfaces.ForCommands;
 using Group = Obberio.Domain.DomainEntities.GroupChat.Group;
 using static System.Reactive.Threading.Tasks.TaskObservableExtensions;
 

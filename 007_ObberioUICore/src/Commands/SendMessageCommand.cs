@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Akavache;
 using Newtonsoft.Json;
 using Obberio.Chat;
-using Obberio.Chat.Enums;
 using Obberio.Domain;
 using Obberio.Domain.Analytics;
 using Obberio.Domain.DomainEntities;

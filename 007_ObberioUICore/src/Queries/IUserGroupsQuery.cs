@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Queries
 {

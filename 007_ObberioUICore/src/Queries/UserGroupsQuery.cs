@@ -2,6 +2,7 @@ using Akavache;
 using Newtonsoft.Json;
 using Obberio.Domain.Rpc;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
