@@ -9,6 +9,9 @@ namespace Obberio.Domain.Enums
         Open = 0,
         AdminCanRestrict = 1,
         Messages = 2,
+        FullEngagement = 3,
+        ViewOnly = 4,
+        AdminEngagement = 5,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Akavache;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Obberio.Domain;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.DomainEntities.GroupChat;
+using Obberio.Domain.Enums;
+using Obberio.Repository.SqliteDb;
+using Obberio.Tables;
+using Obberio.UI.Core.Bootstrapper;
+using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Models;
+using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Streams;
+using ObberioApi;
+using Unity;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// Groups and group chat jobs through the commands and queries the core bootstrapper
+    /// registers, for users signed in against the API stand-in (in-process, on a free loopback
+    /// port), each with their own settings cache and chat store.
+    /// </summary>
+    public class GroupsChatTests : IAsyncLifetime
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "obberio-groups-" + Guid.NewGuid().ToString("N"));
+        private WebApplication server;
+        private Uri uri;
+
+        public async Task InitializeAsync()
+        {
+            Directory.CreateDirectory(folder);
+            server = Server.Build(new[] { "--urls", "http://127.0.0.1:0" });
+            await server.StartAsync();
+            uri = new Uri(server.Urls.First() + "/");
+        }
+
+        public async Task DisposeAsync() => await server.DisposeAsync();
+
+        [Fact]
+        public async Task CreateGroup_MakesTheCreatorAdminWithTheChosenMembers()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var bob = await SignUp("Bob", "+447700900002");
+
+            var groupId = await CreateGroup(ann, bob);
+
+            var group = await ann.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
+            Assert.Equal("Traders", group.Name);
+            Assert.Equal(new[] { ann.Id, bob.Id }.OrderBy(x => x), group.Contacts.Select(c => c.UserId).OrderBy(x => x));
+            Assert.Equal(GroupRole.Admin, group.Contacts.Single(c => c.UserId == ann.Id).Role);
+        }
+
+        [Fact]
+        public async Task Invite_AddsTheMemberToTheGroup()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var bob = await SignUp("Bob", "+447700900002");
+            var groupId = await CreateGroup(ann);
+
+            await ann.Resolve<IInviteMembersToGroupCommand>().Execute(groupId, new List<DeUserCompact> { new DeUserCompact { UserId = bob.Id } });
+
+            var group = await bob.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
+            Assert.Contains(group.Contacts, c => c.UserId == bob.Id && c.Role == GroupRole.Member);
+        }
+
+        [Fact]
+        public async Task SendTextMessage_ReachesTheOtherMembersStreamAndTheirChat()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var bob = await SignUp("Bob", "+447700900002");
+            var groupId = await CreateGroup(ann, bob);
+            var bobStream = bob.Resolve<IGroupStream>();
+            var received = bobStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(10)).ToTask();
+            await bobStream.SubscribeAsync(groupId);
+
+            await ann.Resolve<ISendMessageCommand>().SendTextMessage(groupId, "Long EURUSD");
+
+            var message = await received;
+            Assert.Equal(groupId, message.GroupId);
+            Assert.Equal("Long EURUSD", Assert.IsType<CommentFeedEventModel>(message.FeedEventModel).Text);
+            var bobChat = await bob.Resolve<IGroupChatMessagesQuery>().GetByGroupId(groupId, DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20).LastAsync();
+            var text = Assert.Single(bobChat.OfType<DeTextMsg>());
+            Assert.Equal("Long EURUSD", text.TextMsg);
+            Assert.Equal(ann.Id, text.Sender.UserId);
+            Assert.Contains(bobChat.OfType<DeEventMsg>(), e => e.EventMsgType == EnuEventMsgType.GroupCreated && e.Sender.UserId == ann.Id);
+            await bobStream.UnsubscribeAsync(groupId);
+        }
+
+        [Fact]
+        public async Task ReadAllGroupMessages_RecordsTheLastDisplayedMessage()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var bob = await SignUp("Bob", "+447700900002");
+            var groupId = await CreateGroup(ann, bob);
+            await ann.Resolve<ISendMessageCommand>().SendTextMessage(groupId, "Hello");
+            var bobChat = await WaitForMessages(bob, groupId, 2);
+            var messageId = bobChat.OfType<DeTextMsg>().Single().ChatMsgId;
+
+            await bob.Resolve<IReadAllGroupMessagesCommand>().Execute(groupId, messageId);
+
+            var group = await bob.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
+            Assert.Equal(messageId, group.DisplayedToId);
+        }
+
+        [Fact]
+        public async Task DeleteUnsentMessage_RemovesItFromTheStoredChat()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var groupId = "local-group";
+            var unsent = new DeTextMsg
+            {
+                ChatMsgId = "temp_1",
+                Sender = new DeUserCompact { UserId = ann.Id },
+                ClientMsgSendingDateTimeUtc = DateTime.UtcNow,
+                ChatMsgType = ChatMsgType.Text,
+                ReadStatus = EnuChatMsgReadStatus.FailedToSend,
+                TextMsg = "unsent"
+            };
+            await ann.Resolve<ISyncGroupMessagesCommand>().Execute(new[] { groupId }, unsent);
+            var store = ann.Resolve<IDbManager>().Uw.ChatMsgRepo;
+            Assert.Single(await store.GetChatEntries(groupId, DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20));
+
+            await ann.Resolve<IDeleteUnsentMessageCommand>().Execute(groupId, "temp_1");
+
+            Assert.Empty(await store.GetChatEntries(groupId, DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20));
+        }
+
+        [Fact]
+        public async Task PublishToGroup_PostsTheTradeAsATradeMessage()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var bob = await SignUp("Bob", "+447700900002");
+            var groupId = await CreateGroup(ann, bob);
+
+            await ann.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" });
+
+            var chat = await WaitForMessages(bob, groupId, 2);
+            var trade = Assert.Single(chat.OfType<DeTradeMsg>());
+            Assert.Equal("T-1", trade.Trade.TradeId);
+            Assert.Equal(EnuTradeStatus.TradeShared, trade.TradeUpdateStatus);
+        }
+
+        [Fact]
+        public async Task ChatStoreTransaction_RollsBackItsWritesWhenTheActionFails()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+            var dbManager = ann.Resolve<IDbManager>();
+
+            await Assert.ThrowsAsync<InvalidOperationException>(() => dbManager.Uw.RunInTransaction(c =>
+            {
+                c.Insert(new TbChatMsg { ChatMsgId = "m1", ChatMsgType = ChatMsgType.Text, ClientMsgSendingDateTimeUtc = DateTime.UtcNow });
+                c.Insert(new TbGroupChatMsg("m1", "g1"));
+                throw new InvalidOperationException("failed mid-way");
+            }));
+
+            Assert.Empty(await dbManager.Uw.ChatMsgRepo.GetChatEntries("g1", DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20));
+        }
+
+        private static Task<string> CreateGroup(AppUser admin, params AppUser[] members) =>
+            admin.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", new[] { admin }.Concat(members)
+                .Select(m => new DeUserCompact { UserId = m.Id }).ToList(), GroupType.Private, false, "Full engagement");
+
+        /// <summary>
+        /// The chat page as the screen asks for it after a send: from now, older messages.
+        /// </summary>
+        private static async Task<List<Obberio.Domain.DomainEntities.GroupChat.Interfaces.IChatItem>> WaitForMessages(AppUser user, string groupId, int count)
+        {
+            for (var attempt = 0; ; attempt++)
+            {
+                var items = (await user.Resolve<IGroupChatMessagesQuery>()
+                    .GetByGroupId(groupId, DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20).LastAsync()).ToList();
+                if (items.Count >= count || attempt == 50)
+                {
+                    return items;
+                }
+
+                await Task.Delay(100);
+            }
+        }
+
+        /// <summary>
+        /// Signs a new user up and in as the app does (SMS code read from the server's store), and
+        /// configures the app's container for them.
+        /// </summary>
+        private async Task<AppUser> SignUp(string firstName, string mobile)
+        {
+            using var http = new HttpClient { BaseAddress = uri };
+            (await http.PostAsJsonAsync("api/account/register", new { FirstName = firstName, LastName = "Test", Mobile = mobile })).EnsureSuccessStatusCode();
+            (await http.PostAsJsonAsync("api/account/verificationcode", new { Username = mobile })).EnsureSuccessStatusCode();
+            var id = await http.GetFromJsonAsync<string>($"api/account/id?username={Uri.EscapeDataString(mobile)}");
+            var store = server.Services.GetRequiredService<Store>();
+            var code = store.Locked(() => store.Codes[id]);
+            var response = await http.PostAsync("connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["grant_type"] = "password", ["username"] = mobile, ["password"] = code
+            }));
+            response.EnsureSuccessStatusCode();
+            var token = JsonNode.Parse(await response.Content.ReadAsStringAsync())["access_token"].ToString();
+
+            var container = new UnityContainer();
+            CoreBootstrapper.Bootstrap(container);
+            var cache = new FileBlobCache(Path.Combine(folder, id, "secret.blob"));
+            container.RegisterInstance<IBlobCache>(cache);
+            container.RegisterInstance<IObjectBlobCache>(cache);
+            var config = new Config(uri);
+            container.RegisterInstance<Obberio.Domain.IApiClientConfig>(config);
+            container.RegisterInstance<Obberio.Infrastructure.IApiClientConfig>(config);
+            container.RegisterInstance<IDbManager>(new SqliteDbManager(Path.Combine(folder, id + ".db3")));
+
+            var settings = container.Resolve<ISettingsService>();
+            settings.SetCurrentUserId(id);
+            await container.Resolve<Obberio.Infrastructure.IAuthSettings>().SetAccessToken(token);
+            return new AppUser(id, container);
+        }
+
+        private sealed record AppUser(string Id, IUnityContainer Container)
+        {
+            public T Resolve<T>() => Container.Resolve<T>();
+        }
+
+        private sealed class Config(Uri uri) : Obberio.Domain.IApiClientConfig, Obberio.Infrastructure.IApiClientConfig
+        {
+            public Uri GetUri() => uri;
+        }
+    }
+}
