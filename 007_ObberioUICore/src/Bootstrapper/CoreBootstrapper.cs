@@ -21,6 +21,7 @@ using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
 using Obberio.UI.Core.StreamRecorders;
+using Obberio.UI.Core.Views.Activity.Groups.Chat;
 // using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.OnBoarding;
 // using Obberio.UI.Core.Views.Profile;
@@ -127,7 +128,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
             // Chat
-            // container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
+            container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
             container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
 
             // container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
@@ -143,20 +144,20 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
             container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
-            // container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
+            container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
             container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
             container.RegisterType<IRemoveMembersFromGroupCommand, RemoveMembersFromGroupCommand>();
-            // container.RegisterType<ILeaveGroupCommand, LeaveGroupCommand>();
-            // container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
-            // container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
-            // container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
+            container.RegisterType<ILeaveGroupCommand, LeaveGroupCommand>();
+            container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
+            container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
+            container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
-            // container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
+            container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
-            // container.RegisterType<IInviteCommand, InviteCommand>();
+            container.RegisterType<IInviteCommand, InviteCommand>();
             container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
@@ -183,7 +184,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
-            // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
+            container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             // container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             // container.RegisterType<IFollowsQuery, FollowsQuery>();
@@ -197,7 +198,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
-            // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
+            container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             // container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             // container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
@@ -207,7 +208,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
-            // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
+            container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             // container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
@@ -218,7 +219,7 @@ namespace Obberio.UI.Core.Bootstrapper
         private static void RegisterFacades(IUnityContainer container)
         {
             // container.RegisterSingleton<ICategoryPriceHandler, CategoryPriceHandler>();
-            // container.RegisterType<IEventMessageProvider, EventMessageProvider>();
+            container.RegisterType<IEventMessageProvider, EventMessageProvider>();
         }
     }
 }

@@ -7,6 +7,7 @@ using Akavache;
 using Newtonsoft.Json;
 using Obberio.Domain.Rpc;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Queries
 {
