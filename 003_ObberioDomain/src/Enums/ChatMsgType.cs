@@ -12,6 +12,7 @@ namespace Obberio.Domain.Enums
         Event = 0b_0000_1000,
         Media = 0b_0100_0000,
         Invitation = 0b_0001_0000,
+        AlertMessage = 0b_0010_0000,
         TextMsg = Text, TextMessage = Text,
         TradeMsg = Trade, TradeMessage = Trade,
         EventMsg = Event, EventMessage = Event,

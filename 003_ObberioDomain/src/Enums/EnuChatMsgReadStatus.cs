@@ -10,9 +10,10 @@ namespace Obberio.Domain.Enums
         None = 2,
         Error = 3,
         Sending = 4,
-        SendingInProgress = 5,
-        FailedToSend = 6,
-        Imported = 7,
+        Sent = 5,
+        SendingInProgress = Sending,
+        FailedToSend = Error,
+        Imported = Sent,
         Unknown = 2147483646,
         Last = 2147483647
     }

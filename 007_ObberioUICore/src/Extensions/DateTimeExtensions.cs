@@ -12,5 +12,18 @@ namespace Obberio.UI.Core.Extensions
 
         public static DateTime? EnsureDateTimeKindUtc(this DateTime? dateTime) =>
             dateTime?.EnsureDateTimeKindUtc();
+
+        /// <summary>
+        /// The chat's day separator: Today, Yesterday, the weekday within the last week, else the
+        /// date (with the year when it is not this year's).
+        /// </summary>
+        public static string ToDisplayDate(this DateTime date)
+        {
+            var today = DateTime.Today;
+            if (date.Date == today) return "Today";
+            if (date.Date == today.AddDays(-1)) return "Yesterday";
+            if (date > today.AddDays(-7) && date < today) return date.ToString("dddd");
+            return date.ToString(date.Year == today.Year ? "dd MMM" : "dd MMM yyyy");
+        }
     }
 }

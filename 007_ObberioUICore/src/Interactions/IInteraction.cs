@@ -1,4 +1,5 @@
 using System;
+using Obberio.UI.Interactions;
 
 namespace Obberio.UI.Core.Interactions
 {

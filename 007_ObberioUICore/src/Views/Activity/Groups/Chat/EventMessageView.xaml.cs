@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.PlatformConfiguration;
+using Obberio.UI.Core.Views.Groups.Chat;
 
 namespace Obberio.UI.Core.Views.Activity.Groups.Chat
 {
