@@ -1,7 +1,6 @@
 using System.Reactive.Linq;
 using Obberio.Domain.DomainEntities.GroupChat;
 using Obberio.UI.Core.Resx;
-using Syncfusion.SfChart.XForms;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Groups.Chat

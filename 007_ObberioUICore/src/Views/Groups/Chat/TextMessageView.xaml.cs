@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Obberio.UI.Core.Views.Groups.Chat
 {
-    [XamlFilePath("Views/Activity/Groups/Chat/TextMessageView.xaml")]
     public partial class TextMessageView : ViewCell
     {
         public TextMessageView()
