@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Obberio.Chat;
+using Obberio.Domain.DomainEntities.GroupChat;
 
 namespace Obberio.UI.Core.Commands
 {
