@@ -79,12 +79,12 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IEnvironmentManager, EnvironmentManager>();
 
             container.RegisterType<IAlertService, AlertService>();
-            // container.RegisterType<ILoginCommand, LoginCommand>();
-            // container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
+            container.RegisterType<ILoginCommand, LoginCommand>();
+            container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
             container.RegisterType<ISignUpCommand, SignUpCommand>();
 
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
-            // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
+            container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
             // container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
             // container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
@@ -208,7 +208,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             // container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
-            // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
+            container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             // container.RegisterType<ICopierQuery, CopierQuery>();
             // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
