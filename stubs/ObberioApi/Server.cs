@@ -68,7 +68,7 @@ public static partial class Server
             return s.Locked(() =>
             {
                 var mobile = Str(b, "Mobile");
-                if (string.IsNullOrEmpty(Digits(mobile)) || s.FindUser(mobile) != null)
+                if (string.IsNullOrEmpty(Digits(mobile)) || s.FindUser("+" + Store.International(mobile, Str(b, "Country"))) != null)
                     return Results.BadRequest("Duplicate phone number");
                 var user = new JsonObject
                 {
@@ -319,14 +319,29 @@ public class Store(IConfiguration config)
         AccessTokens.TryGetValue(token ?? "", out var t) && t.Expires > DateTime.UtcNow ? t.UserId : null;
 
     /// <summary>
-    /// Users are found by phone number (digits only, so "+44 7700" and "447700" match) or e-mail.
+    /// Users are found by phone number in its international form (so "+44 7700", "0044 7700" and a
+    /// national "07700" registered with country 44 match) or e-mail.
     /// </summary>
     public JsonObject FindUser(string username)
     {
-        var digits = Server.Digits(username);
+        var digits = International(username, null);
         return Users.Values.FirstOrDefault(u =>
-            (digits.Length > 0 && Server.Digits(Server.Str(u, "Mobile")) == digits) ||
+            (digits.Length > 0 && International(Server.Str(u, "Mobile"), Server.Str(u, "Country")) == digits) ||
             (!string.IsNullOrEmpty(username) && string.Equals(Server.Str(u, "Email"), username, StringComparison.OrdinalIgnoreCase)));
+    }
+
+    /// <summary>
+    /// The number's digits after the country code: "+44..." and "0044..." keep theirs, a national
+    /// number takes the country's dialing code in place of its leading zeros.
+    /// </summary>
+    public static string International(string number, string country)
+    {
+        var digits = Server.Digits(number);
+        if ((number ?? "").TrimStart().StartsWith('+'))
+            return digits;
+        if (digits.StartsWith("00"))
+            return digits[2..];
+        return string.IsNullOrEmpty(country) || digits.Length == 0 ? digits : country + digits.TrimStart('0');
     }
 
     /// <summary>

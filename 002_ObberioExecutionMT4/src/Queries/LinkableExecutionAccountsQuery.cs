@@ -66,7 +66,14 @@ namespace Obberio.Execution.MT4.Queries
                     Password = password,
 
                     Vendor = "MT4",
-                    ExecutionUrl = executionUri
+                    ExecutionUrl = executionUri,
+
+                    // The login is the one trading account it can link.
+                    TradingAccounts = new List<TradingAccountModel> {new()
+                    {
+                        AccountId = client.User.ToString(), Username = client.User.ToString(), Password = password,
+                        ExecutionProvider = executionProvider, CurrencyCode = currency, Vendor = "MT4", ExecutionUrl = executionUri
+                    }}
                 }};
             }).ConfigureAwait(false);
 

@@ -72,7 +72,18 @@ namespace Obberio.Execution.MT5.Queries
                             Username = loginId.ToString(),
                             Password = password,
                             Vendor = "MT5",
-                            ExecutionUrl = executionServerName
+                            ExecutionUrl = executionServerName,
+
+                            // The login is the one trading account it can link.
+                            TradingAccounts = new List<TradingAccountModel>
+                            {
+                                new()
+                                {
+                                    AccountId = loginId.ToString(), Username = loginId.ToString(), Password = password,
+                                    ExecutionProvider = executionProvider, CurrencyCode = mt5API.AccountCurrency, Vendor = "MT5",
+                                    ExecutionUrl = executionServerName
+                                }
+                            }
                         }
                     };
                 }

@@ -1,0 +1,156 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Threading.Tasks;
+using Obberio.Domain;
+using Obberio.Domain.DomainEntities;
+using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.OnBoarding;
+using Obberio.UI.Core.Views.OnBoarding.Broker;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// Sign-up, login, broker link and logout, from the welcome screen, against the backend
+    /// stand-in and the in-process brokers.
+    /// </summary>
+    public sealed class OnboardingTests : IAsyncLifetime
+    {
+        private readonly ScreenHost host = new ScreenHost();
+
+        public Task InitializeAsync() => Task.CompletedTask;
+
+        public async Task DisposeAsync()
+        {
+            AppConfig.Settings.IsAssignExecutionAccount = true;
+            await host.DisposeAsync();
+        }
+
+        [Fact]
+        public async Task SignUp_CreatesTheAccountAndOpensTheMainPageOnTheAssignedDemoAccount()
+        {
+            await SignUpThroughScreens("Ann", "7700900201");
+
+            await host.UntilShown<MainView>();
+            var settings = host.Resolve<ISettingsService>();
+            Assert.Equal("Ann", host.Store.Locked(() => host.Store.Users[settings.GetCurrentUserId()]["FirstName"].ToString()));
+            Assert.Equal("50001", await settings.GetExecutionAccountUsername());
+            Assert.Equal("MT4", settings.GetExecutionVendor());
+        }
+
+        [Fact]
+        public async Task LogIn_AWrongCodeIsRefusedAndTheTextedCodeOpensTheMainPage()
+        {
+            await host.Register("Bob", "+447700900202");
+            host.Start();
+
+            await RequestLoginCode("7700900202");
+            var verify = host.Screen<LoginVerifyCodeViewModel>();
+            var code = host.CodeFor("+447700900202");
+            verify.VerificationCode = code == "000000" ? "111111" : "000000";
+            verify.VerifyCommand.Execute(null);
+            await ScreenHost.Until(() => host.Alerts.Contains(Resources.EnterVerificationCodeView_InvalidCodeTitle));
+            Assert.IsType<LoginVerifyCodeView>(host.Current);
+            Assert.Null(host.Resolve<ISettingsService>().GetCurrentUserId());
+
+            verify.VerificationCode = code;
+            verify.VerifyCommand.Execute(null);
+
+            await host.UntilShown<MainView>();
+            Assert.Equal(host.Store.Locked(() => host.Store.FindUser("+447700900202")["Id"].ToString()),
+                host.Resolve<ISettingsService>().GetCurrentUserId());
+        }
+
+        [Fact]
+        public async Task LinkBroker_AWrongPasswordIsRefusedAndTheRightOneListsTheTradingAccount()
+        {
+            AppConfig.Settings.IsAssignExecutionAccount = false;
+            await SignUpThroughScreens("Cy", "7700900203");
+            await host.UntilShown<BrokerView>();
+            var brokers = host.Screen<BrokerViewModel>();
+            await ScreenHost.Until(() => brokers.Brokers?.Any() == true);
+            brokers.SelectedBroker = brokers.Brokers.First();
+            brokers.OnBrokerSelectedCommand.Execute(null);
+            await host.UntilShown<BrokerLoginView>();
+
+            var login = host.Screen<BrokerLoginViewModel>();
+            Assert.Equal("MT4", login.ExecutionProvider.ExecutionProviderVendor);
+            login.LinkedType = AccountLinkedType.Copier;
+            login.Username = "50001";
+            login.Password = "wrong";
+            login.BottomButtonCommand.Execute(null);
+            await ScreenHost.Until(() => host.Alerts.Contains(Resources.LoginFailedException_Title));
+            Assert.IsType<BrokerLoginView>(host.Current);
+
+            login.Password = "demo123";
+            login.BottomButtonCommand.Execute(null);
+
+            await host.UntilShown<ChooseTradingAccountView>();
+            var account = Assert.Single(host.Screen<ChooseTradingAccountViewModel>().TradingAccounts);
+            Assert.Equal("50001", account.AccountId);
+        }
+
+        [Fact]
+        public async Task LogOut_EndsTheSessionAndReturnsToTheWelcomeScreen()
+        {
+            await host.Register("Dee", "+447700900204");
+            host.Start();
+            await RequestLoginCode("7700900204");
+            var verify = host.Screen<LoginVerifyCodeViewModel>();
+            verify.VerificationCode = host.CodeFor("+447700900204");
+            verify.VerifyCommand.Execute(null);
+            await host.UntilShown<MainView>();
+            var token = await host.Resolve<Obberio.Infrastructure.IAuthSettings>().GetAccessToken();
+
+            await host.Resolve<ILogoutCommand>().Execute();
+
+            Assert.IsType<WelcomeView>(host.Current);
+            Assert.Null(host.Resolve<ISettingsService>().GetCurrentUserId());
+            using var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await http.GetAsync("api/users")).StatusCode);
+        }
+
+        private async Task RequestLoginCode(string mobile)
+        {
+            var welcome = host.Screen<WelcomeViewModel>();
+            welcome.PhoneNumber.SelectedCountry = welcome.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+            welcome.PhoneNumber.MobileNumber = mobile;
+            welcome.LoginCommand.Execute(null);
+            await host.UntilShown<LoginVerifyCodeView>();
+        }
+
+        /// <summary>
+        /// Welcome, terms, the account form, then the texted code on the verification screen.
+        /// </summary>
+        private async Task SignUpThroughScreens(string firstName, string mobile)
+        {
+            host.Start();
+            host.Screen<WelcomeViewModel>().SignUpCommand.Execute(null);
+            await host.UntilShown<TermsAndConditionView>();
+            host.Screen<TermsAndConditionViewModel>().AgreeAndContinueCommand.Execute(null);
+            await host.UntilShown<CreateAccountView>();
+
+            var form = host.Screen<CreateAccountViewModel>();
+            form.Title = form.Titles.First();
+            form.FirstName = firstName;
+            form.Surname = "Test";
+            form.Email = firstName.ToLowerInvariant() + "@example.com";
+            form.DateOfBirth = new DateTime(1990, 5, 17);
+            form.PhoneNumber.SelectedCountry = form.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+            form.PhoneNumber.MobileNumber = mobile;
+            form.BottomButtonCommand.Execute(null);
+            await host.UntilShown<SignUpVerifyCodeView>();
+
+            var verify = host.Screen<SignUpVerifyCodeViewModel>();
+            await ScreenHost.Until(() => host.CodeFor("+44" + mobile) != null);
+            verify.VerificationCode = host.CodeFor("+44" + mobile);
+            verify.VerifyCommand.Execute(null);
+        }
+    }
+}
