@@ -47,19 +47,25 @@ namespace Obberio.UI.Core.Tests
         public async Task LogIn_AWrongCodeIsRefusedAndTheTextedCodeOpensTheMainPage()
         {
             await host.Register("Bob", "+447700900202");
-            host.Start();
+            await host.Start();
 
             await RequestLoginCode("7700900202");
             var verify = host.Screen<LoginVerifyCodeViewModel>();
             var code = host.CodeFor("+447700900202");
-            verify.VerificationCode = code == "000000" ? "111111" : "000000";
-            verify.VerifyCommand.Execute(null);
-            await ScreenHost.Until(() => host.Alerts.Contains(Resources.EnterVerificationCodeView_InvalidCodeTitle));
+            await host.OnMain(() =>
+            {
+                verify.VerificationCode = code == "000000" ? "111111" : "000000";
+                verify.VerifyCommand.Execute(null);
+            });
+            await host.Until(() => host.Alerts.Contains(Resources.EnterVerificationCodeView_InvalidCodeTitle));
             Assert.IsType<LoginVerifyCodeView>(host.Current);
             Assert.Null(host.Resolve<ISettingsService>().GetCurrentUserId());
 
-            verify.VerificationCode = code;
-            verify.VerifyCommand.Execute(null);
+            await host.OnMain(() =>
+            {
+                verify.VerificationCode = code;
+                verify.VerifyCommand.Execute(null);
+            });
 
             await host.UntilShown<MainView>();
             Assert.Equal(host.Store.Locked(() => host.Store.FindUser("+447700900202")["Id"].ToString()),
@@ -73,22 +79,31 @@ namespace Obberio.UI.Core.Tests
             await SignUpThroughScreens("Cy", "7700900203");
             await host.UntilShown<BrokerView>();
             var brokers = host.Screen<BrokerViewModel>();
-            await ScreenHost.Until(() => brokers.Brokers?.Any() == true);
-            brokers.SelectedBroker = brokers.Brokers.First();
-            brokers.OnBrokerSelectedCommand.Execute(null);
+            await host.Until(() => brokers.Brokers?.Any() == true);
+            await host.OnMain(() =>
+            {
+                brokers.SelectedBroker = brokers.Brokers.First();
+                brokers.OnBrokerSelectedCommand.Execute(null);
+            });
             await host.UntilShown<BrokerLoginView>();
 
             var login = host.Screen<BrokerLoginViewModel>();
             Assert.Equal("MT4", login.ExecutionProvider.ExecutionProviderVendor);
-            login.LinkedType = AccountLinkedType.Copier;
-            login.Username = "50001";
-            login.Password = "wrong";
-            login.BottomButtonCommand.Execute(null);
-            await ScreenHost.Until(() => host.Alerts.Contains(Resources.LoginFailedException_Title));
+            await host.OnMain(() =>
+            {
+                login.LinkedType = AccountLinkedType.Copier;
+                login.Username = "50001";
+                login.Password = "wrong";
+                login.BottomButtonCommand.Execute(null);
+            });
+            await host.Until(() => host.Alerts.Contains(Resources.LoginFailedException_Title));
             Assert.IsType<BrokerLoginView>(host.Current);
 
-            login.Password = "demo123";
-            login.BottomButtonCommand.Execute(null);
+            await host.OnMain(() =>
+            {
+                login.Password = "demo123";
+                login.BottomButtonCommand.Execute(null);
+            });
 
             await host.UntilShown<ChooseTradingAccountView>();
             var account = Assert.Single(host.Screen<ChooseTradingAccountViewModel>().TradingAccounts);
@@ -99,17 +114,20 @@ namespace Obberio.UI.Core.Tests
         public async Task LogOut_EndsTheSessionAndReturnsToTheWelcomeScreen()
         {
             await host.Register("Dee", "+447700900204");
-            host.Start();
+            await host.Start();
             await RequestLoginCode("7700900204");
             var verify = host.Screen<LoginVerifyCodeViewModel>();
-            verify.VerificationCode = host.CodeFor("+447700900204");
-            verify.VerifyCommand.Execute(null);
+            await host.OnMain(() =>
+            {
+                verify.VerificationCode = host.CodeFor("+447700900204");
+                verify.VerifyCommand.Execute(null);
+            });
             await host.UntilShown<MainView>();
             var token = await host.Resolve<Obberio.Infrastructure.IAuthSettings>().GetAccessToken();
 
-            await host.Resolve<ILogoutCommand>().Execute();
+            await host.OnMain(() => host.Resolve<ILogoutCommand>().Execute());
 
-            Assert.IsType<WelcomeView>(host.Current);
+            await host.UntilShown<WelcomeView>();
             Assert.Null(host.Resolve<ISettingsService>().GetCurrentUserId());
             using var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
             http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
@@ -119,9 +137,12 @@ namespace Obberio.UI.Core.Tests
         private async Task RequestLoginCode(string mobile)
         {
             var welcome = host.Screen<WelcomeViewModel>();
-            welcome.PhoneNumber.SelectedCountry = welcome.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
-            welcome.PhoneNumber.MobileNumber = mobile;
-            welcome.LoginCommand.Execute(null);
+            await host.OnMain(() =>
+            {
+                welcome.PhoneNumber.SelectedCountry = welcome.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+                welcome.PhoneNumber.MobileNumber = mobile;
+                welcome.LoginCommand.Execute(null);
+            });
             await host.UntilShown<LoginVerifyCodeView>();
         }
 
@@ -130,27 +151,33 @@ namespace Obberio.UI.Core.Tests
         /// </summary>
         private async Task SignUpThroughScreens(string firstName, string mobile)
         {
-            host.Start();
-            host.Screen<WelcomeViewModel>().SignUpCommand.Execute(null);
+            await host.Start();
+            await host.OnMain(() => host.Screen<WelcomeViewModel>().SignUpCommand.Execute(null));
             await host.UntilShown<TermsAndConditionView>();
-            host.Screen<TermsAndConditionViewModel>().AgreeAndContinueCommand.Execute(null);
+            await host.OnMain(() => host.Screen<TermsAndConditionViewModel>().AgreeAndContinueCommand.Execute(null));
             await host.UntilShown<CreateAccountView>();
 
             var form = host.Screen<CreateAccountViewModel>();
-            form.Title = form.Titles.First();
-            form.FirstName = firstName;
-            form.Surname = "Test";
-            form.Email = firstName.ToLowerInvariant() + "@example.com";
-            form.DateOfBirth = new DateTime(1990, 5, 17);
-            form.PhoneNumber.SelectedCountry = form.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
-            form.PhoneNumber.MobileNumber = mobile;
-            form.BottomButtonCommand.Execute(null);
+            await host.OnMain(() =>
+            {
+                form.Title = form.Titles.First();
+                form.FirstName = firstName;
+                form.Surname = "Test";
+                form.Email = firstName.ToLowerInvariant() + "@example.com";
+                form.DateOfBirth = new DateTime(1990, 5, 17);
+                form.PhoneNumber.SelectedCountry = form.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+                form.PhoneNumber.MobileNumber = mobile;
+                form.BottomButtonCommand.Execute(null);
+            });
             await host.UntilShown<SignUpVerifyCodeView>();
 
             var verify = host.Screen<SignUpVerifyCodeViewModel>();
-            await ScreenHost.Until(() => host.CodeFor("+44" + mobile) != null);
-            verify.VerificationCode = host.CodeFor("+44" + mobile);
-            verify.VerifyCommand.Execute(null);
+            await host.Until(() => host.CodeFor("+44" + mobile) != null && !verify.IsBusy);
+            await host.OnMain(() =>
+            {
+                verify.VerificationCode = host.CodeFor("+44" + mobile);
+                verify.VerifyCommand.Execute(null);
+            });
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Reactive.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Akavache;
 using Microsoft.AspNetCore.Builder;
@@ -19,19 +22,19 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
-// The app's container, settings cache and Application.Current are process-wide.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Obberio.UI.Core.Tests
 {
     /// <summary>
     /// The backend stand-in started in-process on a free loopback port with the app's settings
-    /// pointed at it, and the app started on an empty settings cache. Alerts are answered with
+    /// pointed at it, and the app run on a main thread of its own (as a device's UI thread, with
+    /// its synchronization context) on a cache file of its own, kept across restarts. A page is
+    /// told it appears once it is on top, as the platform tells it. Alerts are answered with
     /// their cancel button and their titles kept.
     /// </summary>
     public sealed class ScreenHost : IAsyncDisposable
     {
         private readonly WebApplication server;
+        private readonly MainThread main = new MainThread();
 
         public ScreenHost()
         {
@@ -44,9 +47,7 @@ namespace Obberio.UI.Core.Tests
                 Alerts.Add(args.Title);
                 args.SetResult(false);
             });
-            Registrations.Start("Obberio");
-            BlobCache.Secure.InvalidateAll().Wait();
-            new ContainerService().Clear();
+            BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
         }
 
         public Store Store => server.Services.GetRequiredService<Store>();
@@ -59,7 +60,7 @@ namespace Obberio.UI.Core.Tests
         /// Starts (or restarts) the app as the platform does: the core registrations and the
         /// event logger that the platform's bootstrapper adds.
         /// </summary>
-        public App Start()
+        public Task Start() => OnMain(() =>
         {
             new ContainerService().Clear();
             App = new App(new ContainerService(() =>
@@ -76,8 +77,12 @@ namespace Obberio.UI.Core.Tests
                 }
             };
             App.MainPage.IsPlatformEnabled = true;
-            return App;
-        }
+        });
+
+        /// <summary>
+        /// Runs a user's action (a tap, typing) on the main thread.
+        /// </summary>
+        public Task OnMain(Action action) => main.Run(action);
 
         public T Resolve<T>() => UnityIOC.Container.Resolve<T>();
 
@@ -96,19 +101,25 @@ namespace Obberio.UI.Core.Tests
         public TViewModel Screen<TViewModel>() => (TViewModel)Current.BindingContext;
 
         /// <summary>
-        /// Waits for a tapped command's work to show (commands run on their own).
+        /// Waits for a tapped command's work to show (commands run on their own); an exception
+        /// that escaped to the main thread fails the wait.
         /// </summary>
-        public static async Task Until(Func<bool> condition)
+        public async Task Until(Func<bool> condition)
         {
-            for (var i = 0; i < 300 && !condition(); i++)
+            for (var i = 0; i < 300 && !condition() && main.Error == null; i++)
             {
                 await Task.Delay(50);
             }
 
-            Assert.True(condition());
+            Assert.Null(main.Error);
+            Assert.True(condition(), $"On {Current?.GetType().Name}, alerts: {string.Join(", ", Alerts)}");
         }
 
-        public Task UntilShown<TView>() => Until(() => Current is TView);
+        public async Task UntilShown<TView>() where TView : Page
+        {
+            await Until(() => Current is TView);
+            await OnMain(() => Current.SendAppearing());
+        }
 
         /// <summary>
         /// The SMS code the server sent to the number, read as the user reads the text message.
@@ -128,9 +139,62 @@ namespace Obberio.UI.Core.Tests
         public async ValueTask DisposeAsync()
         {
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
-            new ContainerService().Clear();
-            BlobCache.Secure.InvalidateAll().Wait();
+            await OnMain(() => new ContainerService().Clear());
+            main.Dispose();
             await server.DisposeAsync();
+        }
+
+        /// <summary>
+        /// One thread that runs posted work in order, with itself as the synchronization context.
+        /// </summary>
+        private sealed class MainThread : SynchronizationContext, IDisposable
+        {
+            private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+            public MainThread()
+            {
+                new Thread(() =>
+                {
+                    SetSynchronizationContext(this);
+                    foreach (var work in queue.GetConsumingEnumerable())
+                    {
+                        try
+                        {
+                            work();
+                        }
+                        catch (Exception e)
+                        {
+                            Error ??= e;
+                        }
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public Exception Error { get; private set; }
+
+            public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => Run(() => d(state)).Wait();
+
+            public Task Run(Action action)
+            {
+                var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+                queue.Add(() =>
+                {
+                    try
+                    {
+                        action();
+                        done.SetResult();
+                    }
+                    catch (Exception e)
+                    {
+                        done.SetException(e);
+                    }
+                });
+                return done.Task;
+            }
+
+            public void Dispose() => queue.CompleteAdding();
         }
     }
 }
