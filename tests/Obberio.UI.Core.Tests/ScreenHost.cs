@@ -11,10 +11,7 @@ using System.Threading.Tasks;
 using Akavache;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
-using Obberio.Domain.Analytics;
 using Obberio.Infrastructure.IOC;
-using Obberio.UI.Core.Analytics;
-using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Services;
 using ObberioApi;
 using Unity;
@@ -57,18 +54,12 @@ namespace Obberio.UI.Core.Tests
         public App App { get; private set; }
 
         /// <summary>
-        /// Starts (or restarts) the app as the platform does: the core registrations and the
-        /// event logger that the platform's bootstrapper adds.
+        /// Starts (or restarts) the app on the core registrations.
         /// </summary>
         public Task Start() => OnMain(() =>
         {
             new ContainerService().Clear();
-            App = new App(new ContainerService(() =>
-            {
-                UnityIOC.Configure();
-                CoreBootstrapper.Bootstrap(UnityIOC.Container);
-                UnityIOC.Container.RegisterType<IEventLogger, EventLogger>();
-            }));
+            App = new App(new ContainerService());
             App.PropertyChanged += (_, e) =>
             {
                 if (e.PropertyName == nameof(Application.MainPage))
