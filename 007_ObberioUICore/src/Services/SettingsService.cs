@@ -14,8 +14,8 @@ namespace Obberio.UI.Core.Services
     /// <summary>
     /// The app's settings, kept in the secure blob cache (Xamarin.Essentials Preferences and
     /// SecureStorage do not work on this platform). A missing key reads as null. The execution
-    /// providers and the later port read the same store through IUserSettings and IExecutionSettings.
-    /// As the stored auth settings, the access token is the session token.
+    /// providers and the later port read the same store through IUserSettings and IExecutionSettings;
+    /// as the stored auth settings, the access token is the session token.
     /// </summary>
     public class SettingsService : ISettingsService, IUserSettings, IExecutionSettings, Obberio.Infrastructure.IAuthSettings
     {

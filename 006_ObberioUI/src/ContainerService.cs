@@ -1,0 +1,67 @@
+using System;
+using Obberio.Infrastructure;
+using Obberio.Infrastructure.Execution;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Bootstrapper;
+using Obberio.UI.Commands;
+using Obberio.UI.Services;
+using Obberio.UI.Views.Account;
+using Unity;
+using Unity.Lifetime;
+
+namespace Obberio.UI.Shared.Services;
+
+/// <summary>
+/// The iOS head's container service. Init fills UnityIOC.Container (the one AppDelegate configured, or a
+/// new one after Clear) with 007's core registrations and the MAUI app's own services, then starts the
+/// execution provider of the stored vendor. 007's ContainerService bootstraps only an empty UnityIOC, which
+/// AppDelegate has already set, so this one fills the given container.
+/// </summary>
+public class ContainerService : IContainerService
+{
+    public void Init()
+    {
+        if (UnityIOC.Container == null)
+            UnityIOC.Configure();
+
+        var container = UnityIOC.Container;
+        Core.Bootstrapper.CoreBootstrapper.Bootstrap(container);
+        container.RegisterInstance<IContainerService>(this, new ExternallyControlledLifetimeManager());
+        container.RegisterInstance<Domain.IOC.IContainerService>(new Core.Services.ContainerService(), new ContainerControlledLifetimeManager());
+        container.RegisterSingleton<SettingsService>();
+        container.RegisterFactory<IUserSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterFactory<IAuthSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterFactory<IExecutionSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterType<IViewFactory, ViewFactory>();
+        container.RegisterSingleton<INavigationService, NavigationService>();
+        container.RegisterInstance<IAlertService>(AlertService.Instance);
+        container.RegisterType<IOidcClientFactory, OidcClientFactory>();
+        container.RegisterType<ILoginCommand, LoginCommand>();
+        container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
+        container.RegisterType<IRegisterForPushNotificationsCommand, RegisterForPushNotificationsCommand>();
+        container.RegisterSingleton<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
+        container.RegisterType<AccountViewModel>();
+
+        InitExecutionProvider();
+    }
+
+    public void InitExecutionProvider()
+    {
+        var vendor = Resolve<IExecutionSettings>().GetExecutionVendor();
+        if (string.IsNullOrEmpty(vendor))
+            return;
+
+        ExecutionBootstrapperFactory.GetExecutionBootstrapper(vendor).Bootstrap(UnityIOC.Container);
+        Resolve<IExecutionServiceManager>().Start();
+    }
+
+    public T Resolve<T>() where T : class => UnityIOC.Container.Resolve<T>();
+
+    public object Resolve(Type type) => UnityIOC.Container.Resolve(type);
+
+    public void Clear()
+    {
+        UnityIOC.Container?.Dispose();
+        UnityIOC.Container = null;
+    }
+}
