@@ -113,16 +113,7 @@ namespace Obberio.UI.Core.Tests
         [Fact]
         public async Task LogOut_EndsTheSessionAndReturnsToTheWelcomeScreen()
         {
-            await host.Register("Dee", "+447700900204");
-            await host.Start();
-            await RequestLoginCode("7700900204");
-            var verify = host.Screen<LoginVerifyCodeViewModel>();
-            await host.OnMain(() =>
-            {
-                verify.VerificationCode = host.CodeFor("+447700900204");
-                verify.VerifyCommand.Execute(null);
-            });
-            await host.UntilShown<MainView>();
+            await host.LogIn("Dee", "7700900204");
             var token = await host.Resolve<Obberio.Infrastructure.IAuthSettings>().GetAccessToken();
 
             await host.OnMain(() => host.Resolve<ILogoutCommand>().Execute());

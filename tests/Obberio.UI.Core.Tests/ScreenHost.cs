@@ -127,6 +127,30 @@ namespace Obberio.UI.Core.Tests
             (await http.PostAsJsonAsync("api/account/register", new { FirstName = firstName, LastName = "Test", Mobile = mobile })).EnsureSuccessStatusCode();
         }
 
+        /// <summary>
+        /// A user that signed up earlier logs in from the welcome screen with the texted code.
+        /// </summary>
+        public async Task LogIn(string firstName, string mobile)
+        {
+            await Register(firstName, "+44" + mobile);
+            await Start();
+            var welcome = Screen<Views.WelcomeViewModel>();
+            await OnMain(() =>
+            {
+                welcome.PhoneNumber.SelectedCountry = welcome.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+                welcome.PhoneNumber.MobileNumber = mobile;
+                welcome.LoginCommand.Execute(null);
+            });
+            await UntilShown<Views.OnBoarding.LoginVerifyCodeView>();
+            var verify = Screen<Views.OnBoarding.LoginVerifyCodeViewModel>();
+            await OnMain(() =>
+            {
+                verify.VerificationCode = CodeFor("+44" + mobile);
+                verify.VerifyCommand.Execute(null);
+            });
+            await UntilShown<Views.MainView>();
+        }
+
         public async ValueTask DisposeAsync()
         {
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);

@@ -168,7 +168,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
-            // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
+            container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
             container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
             // container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
             container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
@@ -205,7 +205,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
-            // container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
+            container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
             // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
