@@ -60,6 +60,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
+            container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterType<IMessageService, MessageService>();
             // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
@@ -85,12 +86,12 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IEnvironmentManager, EnvironmentManager>();
 
             container.RegisterType<IAlertService, AlertService>();
-            // container.RegisterType<ILoginCommand, LoginCommand>();
-            // container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
+            container.RegisterType<ILoginCommand, LoginCommand>();
+            container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
             container.RegisterType<ISignUpCommand, SignUpCommand>();
 
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
-            // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
+            container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
             container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
             container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
@@ -171,7 +172,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
-            // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
+            container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
             container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
             container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
             container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
@@ -208,7 +209,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
-            // container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
+            container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
             // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
