@@ -126,7 +126,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
             // Chat
-            // container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
+            container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
             // container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
 
             // container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();

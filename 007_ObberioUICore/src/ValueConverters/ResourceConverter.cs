@@ -1,0 +1,28 @@
+using System;
+using System.Globalization;
+using Obberio.UI.Core.Resx;
+using Xamarin.Forms;
+
+namespace Obberio.UI.Core.ValueConverters
+{
+    /// <summary>
+    /// The string whose key is the parameter (a key prefix) followed by the value; the value itself when there is no such string.
+    /// </summary>
+    public class ResourceConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+
+            return Resources.ResourceManager.GetString($"{parameter}{value}", Resources.Culture) ?? value.ToString();
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
