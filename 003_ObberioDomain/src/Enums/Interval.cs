@@ -10,6 +10,12 @@ namespace Obberio.Domain.Enums
         FiveMin = 5,
         OneHour = 60,
         OneDay = 60 * 24,
+        OneMinute = OneMin,
+        FiveMinute = FiveMin,
+        M1 = OneMin,
+        M5 = FiveMin,
+        H1 = OneHour,
+        D1 = OneDay,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }
