@@ -6,11 +6,9 @@ using Xamarin.Forms;
 namespace Obberio.UI.Core.Behaviors
 {
     /// <summary>
-    /// Runs Command when the named event of the element fires. The command gets CommandParameter,
-    /// else the event arguments through Converter, else the event arguments. Bindings resolve
-    /// against the element's binding context.
+    /// Runs Command when the attached view raises the event named EventName.
     /// </summary>
-    public class EventToCommandBehavior : Behavior<VisualElement>
+    public class EventToCommandBehavior : Behavior<View>
     {
         public static readonly BindableProperty EventNameProperty =
             BindableProperty.Create(nameof(EventName), typeof(string), typeof(EventToCommandBehavior));
@@ -18,15 +16,9 @@ namespace Obberio.UI.Core.Behaviors
         public static readonly BindableProperty CommandProperty =
             BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(EventToCommandBehavior));
 
-        public static readonly BindableProperty CommandParameterProperty =
-            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(EventToCommandBehavior));
-
-        public static readonly BindableProperty ConverterProperty =
-            BindableProperty.Create(nameof(Converter), typeof(IValueConverter), typeof(EventToCommandBehavior));
-
-        private VisualElement element;
-        private Delegate handler;
+        private View view;
         private EventInfo eventInfo;
+        private Delegate handler;
 
         public string EventName
         {
@@ -40,53 +32,37 @@ namespace Obberio.UI.Core.Behaviors
             set => SetValue(CommandProperty, value);
         }
 
-        public object CommandParameter
-        {
-            get => GetValue(CommandParameterProperty);
-            set => SetValue(CommandParameterProperty, value);
-        }
-
-        public IValueConverter Converter
-        {
-            get => (IValueConverter)GetValue(ConverterProperty);
-            set => SetValue(ConverterProperty, value);
-        }
-
-        protected override void OnAttachedTo(VisualElement bindable)
+        protected override void OnAttachedTo(View bindable)
         {
             base.OnAttachedTo(bindable);
-            element = bindable;
+            view = bindable;
             BindingContext = bindable.BindingContext;
-            bindable.BindingContextChanged += OnElementBindingContextChanged;
+            bindable.BindingContextChanged += OnViewBindingContextChanged;
 
             eventInfo = bindable.GetType().GetRuntimeEvent(EventName)
-                ?? throw new ArgumentException($"EventToCommandBehavior: no event '{EventName}' on {bindable.GetType().Name}");
-            var method = typeof(EventToCommandBehavior).GetTypeInfo().GetDeclaredMethod(nameof(OnEvent));
-            handler = method.CreateDelegate(eventInfo.EventHandlerType, this);
+                ?? throw new ArgumentException($"{bindable.GetType().Name} has no event {EventName}");
+            handler = new EventHandler(OnEvent);
             eventInfo.AddEventHandler(bindable, handler);
         }
 
-        protected override void OnDetachingFrom(VisualElement bindable)
+        protected override void OnDetachingFrom(View bindable)
         {
             eventInfo?.RemoveEventHandler(bindable, handler);
-            bindable.BindingContextChanged -= OnElementBindingContextChanged;
-            element = null;
+            bindable.BindingContextChanged -= OnViewBindingContextChanged;
+            view = null;
             base.OnDetachingFrom(bindable);
         }
 
-        private void OnElementBindingContextChanged(object sender, EventArgs e)
+        private void OnViewBindingContextChanged(object sender, EventArgs e)
         {
-            BindingContext = element?.BindingContext;
+            BindingContext = view?.BindingContext;
         }
 
-        private void OnEvent(object sender, object eventArgs)
+        private void OnEvent(object sender, EventArgs e)
         {
-            var parameter = CommandParameter
-                ?? (Converter != null ? Converter.Convert(eventArgs, typeof(object), null, null) : eventArgs);
-
-            if (Command?.CanExecute(parameter) == true)
+            if (Command?.CanExecute(e) == true)
             {
-                Command.Execute(parameter);
+                Command.Execute(e);
             }
         }
     }

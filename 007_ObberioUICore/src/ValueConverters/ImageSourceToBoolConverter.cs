@@ -11,7 +11,23 @@ namespace Obberio.UI.Core.ValueConverters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value is ImageSource;
+            return value is ImageSource source && !source.IsEmpty;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+
+    /// <summary>
+    /// True when there is no image to show (the placeholder shows instead).
+    /// </summary>
+    public class ImageSourceToBoolReverseConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return !(value is ImageSource source) || source.IsEmpty;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -6,7 +6,8 @@ using Xamarin.Forms;
 namespace Obberio.UI.Core.ValueConverters
 {
     /// <summary>
-    /// The string whose key is the parameter (a key prefix) followed by the value; the value itself when there is no such string.
+    /// The localized string whose key is the parameter (a prefix) followed by the value; the value
+    /// itself when no such string exists.
     /// </summary>
     public class ResourceConverter : IValueConverter
     {
