@@ -58,6 +58,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
+            container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterType<IMessageService, MessageService>();
             // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
