@@ -1,5 +1,5 @@
 using System;
-using Obberio.Infrastructure.Execution;
+using Obberio.Domain.Execution;
 using Obberio.Execution.MT4;
 using Obberio.Execution.MT5;
 
