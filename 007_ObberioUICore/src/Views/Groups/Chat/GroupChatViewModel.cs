@@ -18,6 +18,7 @@ using Obberio.Domain.Extensions;
 using Obberio.Domain.Logging;
 using Obberio.Domain.Queries;
 using Obberio.Domain.Streaming;
+using Obberio.UI.Core.Behaviors;
 using Obberio.UI.Core.Collections;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
@@ -36,6 +37,8 @@ using Obberio.UI.Core.Views.Trade.List;
 using Obberio.UI.Core.Views.UniversalTrade;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Group = Obberio.Domain.DomainEntities.GroupChat.Group;
+using GroupMember = Obberio.Domain.DomainEntities.GroupChat.GroupMember;
 
 namespace Obberio.UI.Core.Views.Groups.Chat
 {
