@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Obberio.Repository.Services;
 
 namespace Obberio.UI.Core.Services
 {
