@@ -5,6 +5,7 @@ using System.Reactive.Linq;
 using System.Threading;
 using MvvmHelpers;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Views.Activity.Groups.Edit
 {
@@ -215,7 +216,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
         /// Each update replaces every displayed value. Setters raise PropertyChanged only when the
         /// value actually differs, so repeated identical figures cause no redraw.
         /// </summary>
-        private void OnGroupStats(Models.GroupStatsModel model)
+        private void OnGroupStats(GroupStatsModel model)
         {
             TotalPnL = model.Pnl;
             HighestPnL = model.HighestPnl;
@@ -233,7 +234,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
             SetRecentTrades(model);
         }
 
-        private void SetRecentTrades(Models.GroupStatsModel model)
+        private void SetRecentTrades(GroupStatsModel model)
         {
             // A null trade list becomes an empty array, so RecentTrades is never null after an
             // update and HasRecentTrades reads false rather than null-checking.
@@ -263,7 +264,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
         /// Market names are de-duplicated with the default string comparison, which is
         /// case-sensitive, and first occurrence order is kept; for example A, B, A gives A, B.
         /// </summary>
-        private void SetMostTradedMarkets(Models.GroupStatsModel model)
+        private void SetMostTradedMarkets(GroupStatsModel model)
         {
             var mostTradedMarkets = (model.TopTradedMarkets == null
                 ? null
