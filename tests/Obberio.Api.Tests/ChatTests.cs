@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using System.Net.Http.Json;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Obberio.UI.Core.Services;
+using Obberio.UI.Models;
+using Obberio.UI.Views.Activity.Groups.Chat;
+using Xunit;
+
+namespace Obberio.Api.Tests
+{
+    public class ChatTests
+    {
+        [Fact]
+        public async Task AMessageSentToAGroupIsPushedToItsSubscribedMembersOnly()
+        {
+            await using var server = new ApiServer();
+            var ann = await server.SignUp("Ann", "+447700900001");
+            var bob = await server.SignUp("Bob", "+447700900002");
+            var eve = await server.SignUp("Eve", "+447700900003");
+            var created = await ann.Http.Create().PostAsJsonAsync("api/groups", new { Name = "Traders", Visibility = "privateGroup", Members = new[] { new { UserId = bob.Id, Role = "Member" } } });
+            var groupId = (await created.Content.ReadFromJsonAsync<JsonObject>())["GroupId"].ToString();
+
+            var bobStream = new MessageStream(bob.Settings, new ApiClientConfig());
+            var eveStream = new MessageStream(eve.Settings, new ApiClientConfig());
+            var bobGets = bobStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(10)).ToTask();
+            var eveGets = eveStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(2)).ToTask();
+            await bobStream.Subscribe(groupId);
+            await eveStream.Subscribe(groupId);
+
+            (await ann.Http.Create().PostAsJsonAsync($"api/groups/{groupId}/messages/text", new { Id = ann.Id, MessageId = "m1", Text = "hello" })).EnsureSuccessStatusCode();
+
+            var message = await bobGets;
+            Assert.Equal(groupId, message.GroupId);
+            Assert.Equal("hello", Assert.IsType<CommentFeedEventModel>(message.FeedEventModel).Text);
+            Assert.Equal(ann.Id, message.FeedEventModel.UserId);
+            await Assert.ThrowsAsync<TimeoutException>(() => eveGets);
+            await bobStream.Unsubscribe(groupId);
+            await eveStream.Unsubscribe(groupId);
+        }
+    }
+}
