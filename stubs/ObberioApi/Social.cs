@@ -88,7 +88,8 @@ public static partial class Server
 
             app.MapPost($"/api/{kind}/{{id}}/comments", async (string id, HttpContext c) =>
             {
-                var text = Str(await Body(c.Request), "Comment");
+                var body = await Body(c.Request);
+                var text = Str(body, "Comment") ?? Str(body, "CommentText");
                 return s.Locked(() =>
                 {
                     if (string.IsNullOrWhiteSpace(text)) return Results.BadRequest();
