@@ -140,9 +140,9 @@ public static partial class Server
             {
                 if (!s.Groups.TryGetValue(id, out var g)) return Results.NotFound();
                 if (!IsAdmin(g, Me(c))) return Results.StatusCode(StatusCodes.Status403Forbidden);
-                g.Info["Name"] = Str(b, "Name") ?? Str(g.Info, "Name");
+                g.Info["Name"] = Str(b, "Name") ?? Str(b, "GroupName") ?? Str(g.Info, "Name");
                 g.Info["Description"] = Str(b, "Description");
-                g.Info["GroupType"] = Str(b, "Privacy") ?? Str(g.Info, "GroupType");
+                g.Info["GroupType"] = Str(b, "Privacy") ?? Str(b, "GroupType") ?? Str(g.Info, "GroupType");
                 g.Info["GroupRestrictionType"] = b["GroupRestrictionType"] == null ? g.Info["GroupRestrictionType"]?.DeepClone() : Restriction(b["GroupRestrictionType"]);
                 g.Info["HasLeaderboard"] = Bool(b, "HasLeaderboard");
                 return Results.Ok();
@@ -208,7 +208,7 @@ public static partial class Server
             {
                 if (!s.Groups.TryGetValue(id, out var g) || !g.Members.TryGetValue(userId, out var m)) return Results.NotFound();
                 if (userId != Me(c)) return Results.StatusCode(StatusCodes.Status403Forbidden);
-                m["HasNotifications"] = b["IsEnabled"]?.GetValue<bool>() ?? !Bool(b, "IsMuted");
+                m["HasNotifications"] = (b["IsEnabled"] ?? b["NotificationsEnabled"])?.GetValue<bool>() ?? true;
                 return Results.Ok();
             });
         });

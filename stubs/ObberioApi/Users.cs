@@ -77,7 +77,8 @@ public static partial class Server
 
         app.MapPut("/api/users/{id}/profile/follows", async (string id, HttpContext c) =>
         {
-            var other = Str(await Body(c.Request), "UserIdEntityToFollow");
+            var body = await Body(c.Request);
+            var other = Str(body, "UserIdEntityToFollow") ?? Str(body, "UserId");
             return s.Locked(() =>
             {
                 if (id != Me(c) || other == id) return Results.StatusCode(StatusCodes.Status403Forbidden);
