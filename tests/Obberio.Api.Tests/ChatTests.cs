@@ -1,3 +1,4 @@
+extern alias maui;
 using System;
 using System.Linq;
 using System.Net.Http.Json;
@@ -6,8 +7,8 @@ using System.Reactive.Threading.Tasks;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Services;
-using Obberio.UI.Models;
-using Obberio.UI.Views.Activity.Groups.Chat;
+using maui::Obberio.UI.Models;
+using maui::Obberio.UI.Views.Activity.Groups.Chat;
 using Xunit;
 
 namespace Obberio.Api.Tests

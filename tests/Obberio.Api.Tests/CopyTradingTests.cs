@@ -1,10 +1,11 @@
+extern alias maui;
 using System.Net;
 using System.Net.Http.Json;
 using System.Reactive.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Services;
-using Obberio.UI.Queries;
+using maui::Obberio.UI.Queries;
 using Xunit;
 
 namespace Obberio.Api.Tests

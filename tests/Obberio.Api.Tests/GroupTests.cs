@@ -1,3 +1,4 @@
+extern alias maui;
 using System.Linq;
 using System.Net.Http.Json;
 using System.Reactive.Linq;
@@ -62,7 +63,7 @@ namespace Obberio.Api.Tests
             Assert.True((await new NotificationListQuery(ann.Http, ann.Cache).GetSummary().LastAsync()).HasUnread);
             Assert.Empty(await new NotificationListQuery(bob.Http, bob.Cache).Get().LastAsync());
 
-            await new Obberio.UI.Commands.CommentOnTradeCommand(bob.Http).Execute("T1", "OBBERIO-MT4", "Nice entry");
+            await new maui::Obberio.UI.Commands.CommentOnTradeCommand(bob.Http).Execute("T1", "OBBERIO-MT4", "Nice entry");
             var comment = (await new NotificationListQuery(ann.Http, ann.Cache).Get().LastAsync()).First();
             Assert.Equal(NotificationListQuery.NotificationType.Comment, comment.NotificationType);
             Assert.Equal(bob.Id, comment.MostRecentAssociatedUser.UserId);
@@ -77,12 +78,12 @@ namespace Obberio.Api.Tests
             var group = await CreateGroup(ann, bob);
             var picture = new byte[] { 137, 80, 78, 71, 9 };
 
-            await Assert.ThrowsAsync<Obberio.Infrastructure.Services.MediaAdapterException>(() => new Obberio.UI.Commands.SetGroupPhotoCommand(bob.Http).Execute(group, picture));
-            await new Obberio.UI.Commands.SetGroupPhotoCommand(ann.Http).Execute(group, picture);
-            Assert.Equal(picture, await new Obberio.UI.Commands.GroupPhotoQuery(bob.Http).Get(group));
+            await Assert.ThrowsAsync<Obberio.Infrastructure.Services.MediaAdapterException>(() => new maui::Obberio.UI.Commands.SetGroupPhotoCommand(bob.Http).Execute(group, picture));
+            await new maui::Obberio.UI.Commands.SetGroupPhotoCommand(ann.Http).Execute(group, picture);
+            Assert.Equal(picture, await new maui::Obberio.UI.Commands.GroupPhotoQuery(bob.Http).Get(group));
 
-            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => new Obberio.UI.Commands.RemoveMembersFromGroupCommand(bob.Http).Execute(group, new[] { ann.Id }));
-            await new Obberio.UI.Commands.RemoveMembersFromGroupCommand(ann.Http).Execute(group, new[] { bob.Id });
+            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => new maui::Obberio.UI.Commands.RemoveMembersFromGroupCommand(bob.Http).Execute(group, new[] { ann.Id }));
+            await new maui::Obberio.UI.Commands.RemoveMembersFromGroupCommand(ann.Http).Execute(group, new[] { bob.Id });
             Assert.Empty(await bob.Http.Create().GetFromJsonAsync<JsonArray>($"api/v2/users/{bob.Id}/groups"));
         }
 
