@@ -10,6 +10,10 @@ namespace Obberio.Domain.Enums
         None = 2,
         Error = 3,
         Sending = 4,
+        Sent = 5,
+        SendingInProgress = Sending,
+        FailedToSend = Error,
+        Imported = Sent,
         Unknown = 2147483646,
         Last = 2147483647
     }

@@ -13,14 +13,16 @@ using Obberio.Domain.Queries;
 using Obberio.Domain.Rpc;
 // using Obberio.Repository;
 // using Obberio.Repository.Services;
-// using Obberio.Repository.SqliteDb;
-// using Obberio.Repository.SqliteDb.Repositories;
+using Obberio.Repository.SqliteDb;
+using Obberio.Repository.SqliteDb.Repositories;
+using Obberio.Repository.Wrappers;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Queries.ProfileQuery;
 using Obberio.UI.Core.Services;
-// using Obberio.UI.Core.Streams;
-// using Obberio.UI.Core.StreamRecorders;
+using Obberio.UI.Core.Streams;
+using Obberio.UI.Core.StreamRecorders;
+using Obberio.UI.Core.Views.Activity.Groups.Chat;
 // using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.OnBoarding;
 // using Obberio.UI.Core.Views.Profile;
@@ -58,6 +60,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
+            container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterType<IMessageService, MessageService>();
             // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
@@ -83,12 +86,12 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IEnvironmentManager, EnvironmentManager>();
 
             container.RegisterType<IAlertService, AlertService>();
-            // container.RegisterType<ILoginCommand, LoginCommand>();
-            // container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
+            container.RegisterType<ILoginCommand, LoginCommand>();
+            container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
             container.RegisterType<ISignUpCommand, SignUpCommand>();
 
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
-            // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
+            container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
             container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
             container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
@@ -106,31 +109,32 @@ namespace Obberio.UI.Core.Bootstrapper
         private static void SetupDb(IUnityContainer container)
         {
             // Db
-            // container.RegisterType<IDbManager, SqliteDbManager>();
-            // container.RegisterType<IGroupRepository, GroupRepository>();
+            container.RegisterSingleton<IDbManager, SqliteDbManager>();
+            container.RegisterType<IGroupRepository, GroupRepository>();
+            container.RegisterType<IFileManager, FileManager>();
         }
 
         private static void RegisterChat(IUnityContainer container)
         {
-            // container.RegisterType<IGroupStream, GroupStream>();
+            container.RegisterType<IGroupStream, GroupStream>();
             container.RegisterType<IMediaAdapter, WebMediaAdapter>();
 
             // Services
             // container.RegisterType<IChatEntryReceivedVisitor, ChatEntryReceivedVisitor>();
-            // container.RegisterType<IGroupMessagesChatItemParser, GroupMessagesChatItemParser>();
+            container.RegisterType<IGroupMessagesChatItemParser, GroupMessagesChatItemParser>();
         }
 
         private static void RegisterServices(IUnityContainer container)
         {
             // Onboarding
             // container.RegisterType<IStripePublicKeyProvider, StripePublicKeyProvider>();
-            // container.RegisterType<IPhotoService, PhotoService>();
+            container.RegisterType<IPhotoService, PhotoService>();
             // container.RegisterType<IFeatureToggles, FeatureToggles>();
             // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
             // Chat
-            // container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
-            // container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
+            container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();
+            container.RegisterSingleton<IGroupsUpdateListener, GroupsUpdateListener>();
 
             // container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
         }
@@ -142,33 +146,33 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<NavigateToExecutionSignUpCommand>();
             // container.RegisterType<NavigateToExecutionLinkCommand>();
             container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
-            // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
-            // container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
-            // container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
-            // container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
-            // container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
-            // container.RegisterType<IRemoveMembersFromGroupCommand, RemoveMembersFromGroupCommand>();
-            // container.RegisterType<ILeaveGroupCommand, LeaveGroupCommand>();
-            // container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
-            // container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
-            // container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
+            container.RegisterType<ISendMessageCommand, SendMessageCommand>();
+            container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
+            container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
+            container.RegisterType<IJoinGroupCommand, JoinGroupCommand>();
+            container.RegisterType<IInviteMembersToGroupCommand, InviteMembersToGroupCommand>();
+            container.RegisterType<IRemoveMembersFromGroupCommand, RemoveMembersFromGroupCommand>();
+            container.RegisterType<ILeaveGroupCommand, LeaveGroupCommand>();
+            container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
+            container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
+            container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
-            // container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
-            // container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
-            // container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
-            // container.RegisterType<IInviteCommand, InviteCommand>();
-            // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
+            container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
+            container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
+            container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
+            container.RegisterType<IInviteCommand, InviteCommand>();
+            container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
             container.RegisterType<ILikeCommand, LikeTradeCommand>();
-            // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
+            container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             // container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
-            // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
+            container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
             container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
             container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
             container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
@@ -179,12 +183,12 @@ namespace Obberio.UI.Core.Bootstrapper
 
         private static void RegisterQueries(IUnityContainer container)
         {
-            // container.RegisterType<ILoggedInUserQuery, LoggedInUserQuery>();
-            // container.RegisterType<IGroupQuery, GroupQuery>();
-            // container.RegisterType<IGroupFiltersQuery, GroupFiltersQuery>();
+            container.RegisterType<ILoggedInUserQuery, LoggedInUserQuery>();
+            container.RegisterType<IGroupQuery, GroupQuery>();
+            container.RegisterType<IGroupFiltersQuery, GroupFiltersQuery>();
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
-            // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
+            container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
             container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
@@ -192,24 +196,24 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
-            // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
+            container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             container.RegisterType<IUserIdQuery, UserIdQuery>();
             container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
-            // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
+            container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
-            // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
+            container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
-            // container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
+            container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
             // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
-            // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
+            container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
@@ -220,7 +224,7 @@ namespace Obberio.UI.Core.Bootstrapper
         private static void RegisterFacades(IUnityContainer container)
         {
             // container.RegisterSingleton<ICategoryPriceHandler, CategoryPriceHandler>();
-            // container.RegisterType<IEventMessageProvider, EventMessageProvider>();
+            container.RegisterType<IEventMessageProvider, EventMessageProvider>();
         }
     }
 }
