@@ -1,4 +1,3 @@
-extern alias maui;
 using System;
 using System.Linq;
 using System.Net.Http.Json;
@@ -7,8 +6,8 @@ using System.Reactive.Threading.Tasks;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Services;
-using maui::Obberio.UI.Models;
-using maui::Obberio.UI.Views.Activity.Groups.Chat;
+using Obberio.UI.Core.Models;
+using Obberio.UI.Core.Streams;
 using Xunit;
 
 namespace Obberio.Api.Tests
@@ -25,12 +24,12 @@ namespace Obberio.Api.Tests
             var created = await ann.Http.Create().PostAsJsonAsync("api/groups", new { Name = "Traders", Visibility = "privateGroup", Members = new[] { new { UserId = bob.Id, Role = "Member" } } });
             var groupId = (await created.Content.ReadFromJsonAsync<JsonObject>())["GroupId"].ToString();
 
-            var bobStream = new MessageStream(bob.Settings, new ApiClientConfig());
-            var eveStream = new MessageStream(eve.Settings, new ApiClientConfig());
+            var bobStream = new GroupStream(bob.Settings, new ApiClientConfig());
+            var eveStream = new GroupStream(eve.Settings, new ApiClientConfig());
             var bobGets = bobStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(10)).ToTask();
             var eveGets = eveStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(2)).ToTask();
-            await bobStream.Subscribe(groupId);
-            await eveStream.Subscribe(groupId);
+            await bobStream.SubscribeAsync(groupId);
+            await eveStream.SubscribeAsync(groupId);
 
             (await ann.Http.Create().PostAsJsonAsync($"api/groups/{groupId}/messages/text", new { Id = ann.Id, MessageId = "m1", Text = "hello" })).EnsureSuccessStatusCode();
 
@@ -39,8 +38,8 @@ namespace Obberio.Api.Tests
             Assert.Equal("hello", Assert.IsType<CommentFeedEventModel>(message.FeedEventModel).Text);
             Assert.Equal(ann.Id, message.FeedEventModel.UserId);
             await Assert.ThrowsAsync<TimeoutException>(() => eveGets);
-            await bobStream.Unsubscribe(groupId);
-            await eveStream.Unsubscribe(groupId);
+            await bobStream.UnsubscribeAsync(groupId);
+            await eveStream.UnsubscribeAsync(groupId);
         }
     }
 }
