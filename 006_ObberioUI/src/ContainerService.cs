@@ -13,7 +13,8 @@ namespace Obberio.UI.Shared.Services;
 
 /// <summary>
 /// The iOS head's container service. Init fills UnityIOC.Container (the one AppDelegate configured, or a
-/// new one after Clear) with 007's core registrations and the MAUI app's own services, then starts the
+/// new one after Clear) with 007's core registrations (its SettingsService is the one store of the user,
+/// auth and execution settings) and the MAUI app's own services, then starts the
 /// execution provider of the stored vendor. 007's ContainerService bootstraps only an empty UnityIOC, which
 /// AppDelegate has already set, so this one fills the given container.
 /// </summary>
@@ -28,10 +29,7 @@ public class ContainerService : IContainerService
         Core.Bootstrapper.CoreBootstrapper.Bootstrap(container);
         container.RegisterInstance<IContainerService>(this, new ExternallyControlledLifetimeManager());
         container.RegisterInstance<Domain.IOC.IContainerService>(new Core.Services.ContainerService(), new ContainerControlledLifetimeManager());
-        container.RegisterSingleton<SettingsService>();
-        container.RegisterFactory<IUserSettings>(c => c.Resolve<SettingsService>());
-        container.RegisterFactory<IAuthSettings>(c => c.Resolve<SettingsService>());
-        container.RegisterFactory<IExecutionSettings>(c => c.Resolve<SettingsService>());
+        container.RegisterSingleton<Infrastructure.Services.ICopyTradeHttpClientFactory, Core.Services.CopyTradeHttpClientFactory>();
         container.RegisterType<IViewFactory, ViewFactory>();
         container.RegisterSingleton<INavigationService, NavigationService>();
         container.RegisterInstance<IAlertService>(AlertService.Instance);
