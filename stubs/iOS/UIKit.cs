@@ -52,6 +52,7 @@ namespace UIKit
             queue.BecomeMain();
             NSUserDefaults.Install();
             UIFont.Install();
+            UIDevice.Install();
             AuthenticationServices.ASWebAuthenticationSession.Install();
             var application = SharedApplication = new UIApplication();
             application.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateType);
@@ -76,10 +77,22 @@ namespace UIKit
         }
     }
 
-    public class UIDevice
+    /// <summary>The phone: iOS 17 on an iPhone; installed as MAUI's DeviceInfo as MAUI's iOS build does.</summary>
+    public class UIDevice : Microsoft.Maui.Devices.IDeviceInfo
     {
         public static UIDevice CurrentDevice { get; } = new UIDevice();
         public string SystemVersion => "17.0";
+        public string Model => "iPhone";
+        public string Manufacturer => "Apple";
+        public string Name => "iPhone";
+        public string VersionString => SystemVersion;
+        public Version Version => new Version(SystemVersion);
+        public Microsoft.Maui.Devices.DevicePlatform Platform => Microsoft.Maui.Devices.DevicePlatform.iOS;
+        public Microsoft.Maui.Devices.DeviceIdiom Idiom => Microsoft.Maui.Devices.DeviceIdiom.Phone;
+        public Microsoft.Maui.Devices.DeviceType DeviceType => Microsoft.Maui.Devices.DeviceType.Virtual;
+
+        public static void Install()
+            => typeof(Microsoft.Maui.Devices.DeviceInfo).GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)?.Invoke(null, new object[] { CurrentDevice });
 
         public bool CheckSystemVersion(int major, int minor)
             => new Version(SystemVersion) >= new Version(major, minor);
