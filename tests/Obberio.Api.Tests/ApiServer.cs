@@ -12,7 +12,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Obberio.UI.Core.Services;
 using ObberioApi;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Obberio.Api.Tests
 {
@@ -34,13 +33,14 @@ namespace Obberio.Api.Tests
 
         public Uri Uri { get; }
 
+        public Store Store => app.Services.GetRequiredService<Store>();
+
         /// <summary>
         /// The SMS code last sent to the user, as the user reads it from the text message.
         /// </summary>
         public string SmsCode(string userId)
         {
-            var store = app.Services.GetRequiredService<Store>();
-            return store.Locked(() => store.Codes[userId]);
+            return Store.Locked(() => Store.Codes[userId]);
         }
 
         /// <summary>
