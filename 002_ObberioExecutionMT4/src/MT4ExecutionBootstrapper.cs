@@ -25,6 +25,8 @@ namespace Obberio.Execution.MT4
             container.RegisterFactory<Obberio.Domain.IExecutionServiceManager>(c => c.Resolve<ExecutionServiceManager>());
 
             container.RegisterSingleton<ITradeStream, TradeStream>();
+            container.RegisterType<IPriceStream, PriceStream>();
+            container.RegisterType<IAccountResourcesStream, AccountResourcesStream>();
 
             container.RegisterType<IAccountQuery, AccountQuery>();
             container.RegisterType<ICategoryQuery, CategoryQuery>();

@@ -6,6 +6,7 @@ using Obberio.Execution.MT5.Commands;
 using Obberio.Execution.MT5.Queries;
 using Obberio.Execution.MT5.Services;
 using Obberio.Execution.MT5.Stream;
+using Obberio.Domain.Streaming;
 using Obberio.Infrastructure.Execution;
 using Unity;
 using IExecutionServiceManager = Obberio.Infrastructure.Execution.IExecutionServiceManager;
@@ -40,6 +41,7 @@ namespace Obberio.Execution.MT5
             container.RegisterType<IFundsRequiredQuery, FundsRequiredQuery>();
             container.RegisterType<IOrderHistoryQuery, OrderHistoryQuery>();
             container.RegisterType<IAccountResourcesService, AccountResourcesService>();
+            container.RegisterType<IAccountResourcesStream, AccountResourcesStream>();
             container.RegisterType<ICurrencyProvider, CurrencyProvider>();
 
             container.RegisterType<ICloseTradeCommand, CloseTradeInstructionCommand>();

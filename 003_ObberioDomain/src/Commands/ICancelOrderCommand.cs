@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Cancels an order and returns the outcome, including any rejection reason.
     /// </summary>
-    public interface ICancelOrderCommand
+    public interface ICancelOrderCommand : IInstructionCommand<OrderCancelledInstruction, CancelOrderRequest>
     {
         Task<OrderCancelledInstruction> Execute(CancelOrderRequest request);
     }

@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Places an order and returns the booking.
     /// </summary>
-    public interface ICreateOrderCommand
+    public interface ICreateOrderCommand : IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>
     {
         Task<OrderCreatedInstruction> Execute(CreateOrderRequest request);
     }

@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Changes an order and returns the new and cancelled bookings.
     /// </summary>
-    public interface IEditOrderCommand
+    public interface IEditOrderCommand : IInstructionCommand<OrderEditedInstruction, EditOrderRequest>
     {
         Task<OrderEditedInstruction> Execute(EditOrderRequest request);
     }

@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Changes a trade's stop or limit and returns the outcome.
     /// </summary>
-    public interface IEditTradeCommand
+    public interface IEditTradeCommand : IInstructionCommand<TradeEditedInstruction, EditTradeRequest>
     {
         Task<TradeEditedInstruction> Execute(EditTradeRequest request);
     }

@@ -7,7 +7,7 @@ namespace Obberio.Domain.Commands
     /// <summary>
     /// Opens a trade and returns the booking.
     /// </summary>
-    public interface IOpenTradeCommand
+    public interface IOpenTradeCommand : IInstructionCommand<TradeOpenedInstruction, OpenTradeRequest>
     {
         Task<TradeOpenedInstruction> Execute(OpenTradeRequest request);
     }

@@ -6,9 +6,13 @@ namespace Obberio.Domain.Enums
     public enum EnuTradeDirection
     {
         Null = -2147483648,
+        NONE = 0,
+        None = NONE,
+        NotSet = NONE,
         Buy = 1,
         Sell,
         Long = Buy,
         Short = Sell,
+        Bearish = Sell,
     }
 }

@@ -32,6 +32,10 @@ namespace Obberio.Domain.Enums
         PendingOrder,
         PendingMarketOrder,
         CanceledPendingOrder,
-        Opened
+        Opened,
+        LimitOrder,
+        StopOrder,
+        StoppedOut = HitStop,
+        TargetHit = HitLimit,
     }
 }

@@ -1,3 +1,6 @@
+using System.Net.Http;
+using System.Threading.Tasks;
+using Obberio.UI.Core.Commands;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Extensions;
 using Obberio.Infrastructure.Services;

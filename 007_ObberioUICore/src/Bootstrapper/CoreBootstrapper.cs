@@ -7,15 +7,18 @@ using Splat;
 // using Obberio.Chat;
 using Obberio.Domain;
 using Obberio.Domain.Commands;
+using Obberio.Domain.DomainEntities;
 using Obberio.Domain.DomainEntities.GroupChat;
 using Obberio.Domain.Logging;
 using Obberio.Domain.Queries;
+using Obberio.Domain.RequestAndResponse;
 using Obberio.Domain.Rpc;
 // using Obberio.Repository;
 // using Obberio.Repository.Services;
 // using Obberio.Repository.SqliteDb;
 // using Obberio.Repository.SqliteDb.Repositories;
 using Obberio.UI.Core.Commands;
+using Obberio.UI.Commands;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
 // using Obberio.UI.Core.Streams;
@@ -68,6 +71,10 @@ namespace Obberio.UI.Core.Bootstrapper
 
 
             container.RegisterFactory<Obberio.Infrastructure.IAuthSettings>(c => c.Resolve<ISettingsService>());
+            container.RegisterFactory<Obberio.Infrastructure.IExecutionSettings>(c => c.Resolve<ISettingsService>());
+            container.RegisterFactory<Obberio.Infrastructure.IUserSettings>(c => c.Resolve<ISettingsService>());
+            container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
+            container.RegisterFactory<Obberio.Infrastructure.Services.IObberioHttpClientFactory>(c => c.Resolve<IObberioHttpClientFactory>());
             container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
             container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
 
@@ -121,7 +128,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // Onboarding
             // container.RegisterType<IStripePublicKeyProvider, StripePublicKeyProvider>();
             // container.RegisterType<IPhotoService, PhotoService>();
-            // container.RegisterType<IFeatureToggles, FeatureToggles>();
+            container.RegisterType<IFeatureToggles, FeatureToggles>();
             // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
             // Chat
@@ -134,6 +141,13 @@ namespace Obberio.UI.Core.Bootstrapper
         private static void RegisterCommands(IUnityContainer container)
         {
             container.RegisterType<IAssignExecutionAccountCommand, AssignExecutionAccountCommand>();
+
+            // The instruction commands the trade screens take are the execution provider's.
+            container.RegisterFactory<IInstructionCommand<TradeOpenedInstruction, OpenTradeRequest>>(c => c.Resolve<IOpenTradeCommand>());
+            container.RegisterFactory<IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>>(c => c.Resolve<ICreateOrderCommand>());
+            container.RegisterFactory<IInstructionCommand<TradeEditedInstruction, EditTradeRequest>>(c => c.Resolve<IEditTradeCommand>());
+            container.RegisterFactory<IInstructionCommand<OrderEditedInstruction, EditOrderRequest>>(c => c.Resolve<IEditOrderCommand>());
+            container.RegisterFactory<IInstructionCommand<OrderCancelledInstruction, CancelOrderRequest>>(c => c.Resolve<ICancelOrderCommand>());
 
             // container.RegisterType<NavigateToExecutionSignUpCommand>();
             // container.RegisterType<NavigateToExecutionLinkCommand>();
@@ -153,17 +167,17 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             // container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             // container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
-            // container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
+            container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
             // container.RegisterType<IInviteCommand, InviteCommand>();
             // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
             // container.RegisterType<ILikeCommand, LikeTradeCommand>();
             // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
-            // container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
-            // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
-            // container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
-            // container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
+            container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
+            container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
+            container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
+            container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
             // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
             // container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
             // container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();

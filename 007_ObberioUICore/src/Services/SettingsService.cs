@@ -15,7 +15,7 @@ namespace Obberio.UI.Core.Services
     /// SecureStorage do not work on this platform). A missing key reads as null. As the stored
     /// auth settings, the access token is the session token.
     /// </summary>
-    public class SettingsService : ISettingsService, Obberio.Infrastructure.IAuthSettings
+    public class SettingsService : ISettingsService, Obberio.Infrastructure.IAuthSettings, Obberio.Infrastructure.IExecutionSettings, Obberio.Infrastructure.IUserSettings
     {
         private const string CurrentUserIdKey = "CurrentUserId";
         private const string CurrentUserNameKey = "CurrentUserName";
@@ -45,6 +45,13 @@ namespace Obberio.UI.Core.Services
         private const string ExecutionAccountIdKey = "ExecutionAccountIdKey";
         private const string ExecutionAccountCurrencyCodeKey = "ExecutionAccountCurrencyCodeKey";
         private const string ExecutionOffsetKey = "ExecutionOffset";
+        private const string CopierIdKey = "CopierId";
+        private const string StrategyIdKey = "StrategyId";
+        private const string ProfileIdKey = "ProfileId";
+        private const string RiskProfileKey = "RiskProfile";
+        private const string CountryCodeKey = "CountryCode";
+        private const string HasAcceptedRiskWarningKey = "HasAcceptedRiskWarning";
+        private const string HasAcceptedSimulatedWarningKey = "HasAcceptedSimulatedWarning";
 
         private readonly IBlobCache cache;
 
@@ -221,5 +228,37 @@ namespace Obberio.UI.Core.Services
         public Task SetBrokerCode(string brokerCode) => SetSecure(BrokerCodeKey, brokerCode);
 
         public Task<string> GetBrokerCode() => GetSecure(BrokerCodeKey);
+
+        public void SetCopierId(int? value) => Set(CopierIdKey, value?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
+
+        public int? GetCopierId() => int.TryParse(Get(CopierIdKey), NumberStyles.Integer, CultureInfo.InvariantCulture, out var id) ? id : null;
+
+        public void SetStrategyId(int? value) => Set(StrategyIdKey, value?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
+
+        public int? GetStrategyId() => int.TryParse(Get(StrategyIdKey), NumberStyles.Integer, CultureInfo.InvariantCulture, out var id) ? id : null;
+
+        public void SetUserId(string value) => SetCurrentUserId(value);
+
+        public string GetUserId() => GetCurrentUserId();
+
+        public void SetProfileId(int value) => Set(ProfileIdKey, value.ToString(CultureInfo.InvariantCulture));
+
+        public int? GetProfileId() => int.TryParse(Get(ProfileIdKey), NumberStyles.Integer, CultureInfo.InvariantCulture, out var id) ? id : null;
+
+        public void SetRiskProfile(RiskProfile? riskProfile) => Set(RiskProfileKey, riskProfile?.ToString("G") ?? string.Empty);
+
+        public RiskProfile? GetRiskProfile() => Enum.TryParse<RiskProfile>(Get(RiskProfileKey), out var riskProfile) ? riskProfile : null;
+
+        public void SetCountryCode(string value) => Set(CountryCodeKey, value);
+
+        public string GetCountryCode() => Get(CountryCodeKey);
+
+        public void SetHasAcceptedRiskWarning() => Set(HasAcceptedRiskWarningKey, bool.TrueString);
+
+        public bool GetHasAcceptedRiskWarning() => Get(HasAcceptedRiskWarningKey) == bool.TrueString;
+
+        public void SetHasAcceptedSimulatedWarning() => Set(HasAcceptedSimulatedWarningKey, bool.TrueString);
+
+        public bool GetHasAcceptedSimulatedWarning() => Get(HasAcceptedSimulatedWarningKey) == bool.TrueString;
     }
 }

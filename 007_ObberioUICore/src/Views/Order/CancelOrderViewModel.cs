@@ -5,8 +5,6 @@ using Obberio.Domain.RequestAndResponse;
 using Obberio.Domain.Streaming;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Resx.Extensions;
-using Obberio.UI.Core.ViewModels;
 using System;
 using System.Globalization;
 using System.Reactive.Concurrency;

@@ -166,15 +166,15 @@ namespace Obberio.UI.Core.Views.Positions
                     {
                         switch (update.TradeStatus)
                         {
-                            case Domain.Enums.EnuTradeStatus.New:
-                            case Domain.Enums.EnuTradeStatus.Update:
-                            case Domain.Enums.EnuTradeStatus.PartiallyMatched:
+                            case Domain.Enums.EnuTradeStatus.Open:
+                            case Domain.Enums.EnuTradeStatus.Active:
+                            case Domain.Enums.EnuTradeStatus.Modified:
                                 AddOrUpdatePosition(update);
                                 break;
-                            // A matched trade is no longer open, so every row with its id is
+                            // A closed trade is no longer open, so every row with its id is
                             // removed; the list is copied first because removing while enumerating
                             // Positions would throw.
-                            case Domain.Enums.EnuTradeStatus.Match:
+                            case Domain.Enums.EnuTradeStatus.Closed:
                                 //Remove from open positions
                                 Positions.Where(p => p.Id == update.Id).ToList().ForEach(r => Positions.Remove(r));
                                 break;

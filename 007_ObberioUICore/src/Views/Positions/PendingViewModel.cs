@@ -157,12 +157,15 @@ namespace Obberio.UI.Core.Views.Positions
                 {
                     switch (update.TradeStatus)
                     {
-                        // An Unknown status is treated as a live pending order.
-                        case Domain.Enums.EnuTradeStatus.Order:
-                        case Domain.Enums.EnuTradeStatus.Unknown:
+                        case Domain.Enums.EnuTradeStatus.PendingOrder:
+                        case Domain.Enums.EnuTradeStatus.Pending:
+                        case Domain.Enums.EnuTradeStatus.PendingModified:
                             HandleOrder(update);
                             break;
+                        // A filled order comes back as an active trade with the order's id.
+                        case Domain.Enums.EnuTradeStatus.Active:
                         case Domain.Enums.EnuTradeStatus.Cancelled:
+                        case Domain.Enums.EnuTradeStatus.CanceledPendingOrder:
                         case Domain.Enums.EnuTradeStatus.Closed:
                             // The matches are copied before removal because a collection cannot
                             // change while it is being enumerated. Every item with the id is

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
-using Obberio.UI.Core.Interfaces.Navigation;
 using Obberio.UI.Core.Views.Trade;
 
 namespace Obberio.UI.Core.Views.Positions
@@ -53,7 +52,7 @@ namespace Obberio.UI.Core.Views.Positions
 			viewmodel.TradeStatus = model.TradeStatus;
 		}
 
-		public static async Task ExecuteMoreCommand(this Core.ViewModels.BaseViewModel baseViewModel, TradeItemViewModel model, ISettingsService settingsService)
+		public static async Task ExecuteMoreCommand(this BaseViewModel baseViewModel, TradeItemViewModel model, ISettingsService settingsService)
 		{
 			// Marks the screen busy for the whole navigation; the finally block clears it even
 			// when opening the detail page throws.

@@ -10,7 +10,6 @@ using MvvmHelpers.Commands;
 using Obberio.Domain.Commands;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
-using Obberio.Domain.Events;
 using Obberio.Domain.Extensions;
 using Obberio.Domain.Logging;
 using Obberio.Domain.Queries;

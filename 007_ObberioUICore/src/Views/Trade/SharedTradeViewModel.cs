@@ -1,8 +1,6 @@
 using FluentValidation;
-using Obberio.Domain.CommandHandlers.Commands;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
-using Obberio.Domain.Exceptions;
 using Obberio.UI.Core.Resx;
 using System;
 using System.Linq;

@@ -7,9 +7,6 @@ namespace Obberio.UI.Core.Views.Trade
     using Obberio.Domain.DomainEntities;
     using Obberio.Domain.Enums;
     using Obberio.Domain.Extensions;
-    using Obberio.Repository.Messaging;
-    using Obberio.UI.Core.Abstractions;
-    using Obberio.UI.Core.Abstractions.Services;
     using Obberio.UI.Core.Resx;
     using Obberio.UI.Core.Views.UniversalTrade;
     using Xamarin.Forms;

@@ -1,5 +1,4 @@
 using Obberio.Domain.Enums;
-using Obberio.Repository;
 
 namespace Obberio.UI.Core.Views.Trade
 {
