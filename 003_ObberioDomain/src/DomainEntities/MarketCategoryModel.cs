@@ -9,5 +9,9 @@ namespace Obberio.Domain.DomainEntities
         public string Name { get; set; }
         public string ExecutionProvider { get; set; }
         public bool HasChildren { get; set; }
+        /// <summary>
+        /// Null where the provider has no subcategories.
+        /// </summary>
+        public System.Collections.Generic.List<MarketCategoryModel> Subcategories { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace Obberio.Domain.DomainEntities
     public class PriceUpdateModel
     {
         public string MarketId { get; set; }
+        public string PriceId { get; set; }
         public decimal? Buy { get; set; }
         public decimal? Sell { get; set; }
         public decimal MidPrice { get; set; }

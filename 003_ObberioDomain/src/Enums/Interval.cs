@@ -12,6 +12,10 @@ namespace Obberio.Domain.Enums
         OneDay = 60 * 24,
         OneMinute = OneMin,
         FiveMinute = FiveMin,
+        Minute = OneMin,
+        FiveMinutes = FiveMin,
+        Hour = OneHour,
+        Day = OneDay,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -9,6 +9,8 @@ namespace Obberio.Domain.Enums
         Stop = 0,
         Limit = 1,
         StopLimit = Limit,
+        Market = 2,
+        MarketBetting = Market,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

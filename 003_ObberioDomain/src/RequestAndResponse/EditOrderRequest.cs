@@ -17,6 +17,16 @@ namespace Obberio.Domain.RequestAndResponse
         /// </summary>
         public string MarketId { get; set; }
 
+        public string PriceId { get; set; }
+
+        public decimal? StopDistance { get; set; }
+
+        public decimal? LimitDistance { get; set; }
+
+        public string StopOrderId { get; set; }
+
+        public string LimitOrderId { get; set; }
+
         /// <summary>
         /// Gets or sets the execution account id.
         /// </summary>

@@ -48,7 +48,7 @@ public static class StringExtensions
     /// </summary>
     /// <param name="value">The string.</param>
     /// <returns>The abbreviation, or null if the string is empty.</returns>
-    public static string CreateAvatarAbbreviation(string value)
+    public static string CreateAvatarAbbreviation(this string value)
     {
         if (string.IsNullOrEmpty(value))
         {

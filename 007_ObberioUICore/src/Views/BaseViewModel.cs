@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Obberio.Infrastructure.IOC;
@@ -66,6 +67,22 @@ namespace Obberio.UI.Core.Views
             OnPropertyChanged(propertyName);
             onChanged?.Invoke();
             return true;
+        }
+
+        /// <summary>
+        /// SetProperty under the name the older screens call it by.
+        /// </summary>
+        protected bool Set<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = null)
+        {
+            return SetProperty(ref backingStore, value, null, propertyName);
+        }
+
+        /// <summary>
+        /// The name of the property the expression reads, as in Expr(v => Prices).
+        /// </summary>
+        protected static string Expr<T>(Expression<Func<object, T>> property)
+        {
+            return ((MemberExpression)property.Body).Member.Name;
         }
 
         protected Task Show<TViewModel>(object parameter = null, bool animate = true, bool hasNavigationBar = true) where TViewModel : class

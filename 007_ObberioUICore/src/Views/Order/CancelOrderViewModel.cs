@@ -4,6 +4,7 @@ using Obberio.Domain.Enums;
 using Obberio.Domain.RequestAndResponse;
 using Obberio.Domain.Streaming;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Resx;
 using System;
 using System.Globalization;

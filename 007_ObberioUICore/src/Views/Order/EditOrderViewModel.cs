@@ -12,6 +12,7 @@ using Obberio.Domain.Queries;
 using Obberio.Domain.RequestAndResponse;
 using Obberio.Domain.Streaming;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.Base;
 using Xamarin.Forms;

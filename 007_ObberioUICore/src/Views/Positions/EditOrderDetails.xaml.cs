@@ -3,7 +3,6 @@ namespace Obberio.UI.Core.Views.Positions
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [global::Xamarin.Forms.Xaml.XamlFilePath("Views/Positions/EditOrderDetails.xaml")]
     public partial class EditOrderDetails : global::Xamarin.Forms.ContentView
     {
         /// <summary>

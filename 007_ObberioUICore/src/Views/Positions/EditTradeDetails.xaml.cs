@@ -7,7 +7,6 @@ using Obberio.UI.Core.Controls;
 
 namespace Obberio.UI.Core.Views.Positions
 {
-    [XamlFilePath("Views/Positions/EditTradeDetails.xaml")]
     public partial class EditTradeDetails : ContentView
     {
         [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")] private Entry StopEntry;

@@ -60,7 +60,7 @@ namespace Obberio.UI.Core.Views.Positions
 
 			try
 			{
-				await baseViewModel.Show<TradeDetailViewModel>(new TradeDetailViewModel.NavObj()
+				await baseViewModel.NavigationService.Show<TradeDetailViewModel>(new TradeDetailViewModel.NavObj()
 				{
 					ExecutionProvider = model.ExecutionProvider,
 					IsOrder = model.IsOrder,

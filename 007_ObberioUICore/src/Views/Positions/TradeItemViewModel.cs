@@ -69,7 +69,5 @@ namespace Obberio.UI.Core.Views.Positions
         public bool IsCurrentUser { get; set; }
 
         public bool IsNotCurrentUser => !this.IsCurrentUser;
-
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 }

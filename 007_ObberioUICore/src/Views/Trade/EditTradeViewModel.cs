@@ -9,6 +9,7 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Extensions;
 using Obberio.Domain.Streaming;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Views.Base;
 using Obberio.UI.Core.Resx;
 

@@ -7,6 +7,8 @@ namespace Obberio.UI.Core.Views.Trade
         /// </summary>
         Trade,
         Copy,
-        Inverse
+        Inverse,
+        Standard = Trade,
+        Normal = Trade,
     }
 }

@@ -424,7 +424,7 @@ namespace Obberio.UI.Core.Views.Trade
                 {
                     // On failure, the user either retries, which runs the whole lookup again, or
                     // the screen closes.
-                    var retry = await ((INavigationAware)this).DisplayAlert(Resources.TradeCloseView_GetMarketAlert_Title,
+                    var retry = await this.DisplayAlert(Resources.TradeCloseView_GetMarketAlert_Title,
                         Resources.TradeCloseView_GetMarketAlert_Message, Resources.AlertMessage_Retry, Resources.AlertMessage_Cancel);
                     if (retry)
                     {

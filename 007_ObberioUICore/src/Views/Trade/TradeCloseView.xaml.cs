@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Obberio.UI.Core.Views.Trade
 {
-    [XamlFilePath("Views/Trade/TradeCloseView.xaml")]
     public partial class TradeCloseView : BaseView
     {
         public TradeCloseView()

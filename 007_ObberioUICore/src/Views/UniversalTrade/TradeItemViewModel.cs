@@ -4,6 +4,7 @@ using System.Globalization;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Xamarin.Forms;
 using Obberio.Domain.Extensions;
 using TextResources = Obberio.UI.Core.Resx.Resources;

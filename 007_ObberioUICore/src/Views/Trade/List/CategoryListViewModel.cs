@@ -13,6 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 using Unity;
 
 namespace Obberio.UI.Core.Views.Trade.List
@@ -371,7 +372,7 @@ namespace Obberio.UI.Core.Views.Trade.List
                 });
         }
 
-        private async Task<List<MarketSearchResult>> OnSearch(string term, CancellationToken token)
+        private async Task<List<MarketSearchResultModel>> OnSearch(string term, CancellationToken token)
         {
             // Each term clears the previous search error before it runs, including blank terms.
             this.ShowSearchError = false;
@@ -379,22 +380,22 @@ namespace Obberio.UI.Core.Views.Trade.List
             // A blank term skips the query, and Results_OnNext then empties the results list.
             if (string.IsNullOrWhiteSpace(term))
             {
-                return new List<MarketSearchResult>();
+                return new List<MarketSearchResultModel>();
             }
 
             try
             {
-                return await this.searchQuery.Get(term, token);
+                return (await this.searchQuery.Get(term, token)).ToList();
             }
             catch
             {
                 this.ShowSearchError = true;
 
-                return new List<MarketSearchResult>();
+                return new List<MarketSearchResultModel>();
             }
         }
 
-        private void Results_OnNext(List<MarketSearchResult> results)
+        private void Results_OnNext(List<MarketSearchResultModel> results)
         {
             this.SearchResults.Clear();
             this.SearchResults.AddRange(
@@ -405,7 +406,7 @@ namespace Obberio.UI.Core.Views.Trade.List
             this.SearchResultsHasItems = results.Count > 0;
         }
 
-        private TradeListItem CreateSearchResult(MarketSearchResult source)
+        private TradeListItem CreateSearchResult(MarketSearchResultModel source)
         {
             return new TradeListItem
             {
@@ -488,7 +489,7 @@ namespace Obberio.UI.Core.Views.Trade.List
 
                 // A subcategory opens another list of this same kind, one level deeper. A leaf
                 // opens the list of its markets.
-                if (category.HasSubcategories)
+                if (category.HasChildren)
                 {
                     await this.Show<CategoryListViewModel>(new CategoryListViewModel.NavObj()
                     {

@@ -11,8 +11,9 @@ namespace Obberio.UI.Core.Views.Trade.List
     using MvvmHelpers;
     using System.Reactive.Linq;
     using Xamarin.Forms;
+    using Command = Xamarin.Forms.Command;
 
-    public class MarketsListViewModel : BaseViewModel
+    public class MarketsListViewModel : Views.BaseViewModel
     {
         private string marketCategoryName;
         private ObservableRangeCollection<MarketModel> markets;
