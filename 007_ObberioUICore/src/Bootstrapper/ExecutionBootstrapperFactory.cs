@@ -1,7 +1,7 @@
 using System;
 using Obberio.Infrastructure.Execution;
-// using Obberio.Execution.MT4; (with MT4ExecutionBootstrapper)
-// using Obberio.Execution.MT5; (with MT5ExecutionBootstrapper)
+using Obberio.Execution.MT4;
+using Obberio.Execution.MT5;
 
 namespace Obberio.UI.Core.Bootstrapper
 {
@@ -11,12 +11,11 @@ namespace Obberio.UI.Core.Bootstrapper
         {
             switch (executionProviderVendor)
             {
-                // The MT4 and MT5 cases come back once 002 and 004 hold their bootstrappers.
-                // case "MT4":
-                //     return new MT4ExecutionBootstrapper();
+                case "MT4":
+                    return new MT4ExecutionBootstrapper();
 
-                // case "MT5":
-                //     return new MT5ExecutionBootstrapper();
+                case "MT5":
+                    return new MT5ExecutionBootstrapper();
 
                 default:
                     throw new NotSupportedException(

@@ -202,6 +202,19 @@ namespace Obberio.UI.Core.Views.Base
                 .Subscribe(OnPriceReceived, _ => { });
         }
 
+        /// <summary>
+        /// Prices stream while the screen shows: from its appearing to its disappearing.
+        /// </summary>
+        public override void OnViewAppearing()
+        {
+            base.OnViewAppearing();
+
+            if (!string.IsNullOrEmpty(MarketId))
+            {
+                SubscribeMessages();
+            }
+        }
+
         public override void OnViewDisappearing()
         {
             base.OnViewDisappearing();

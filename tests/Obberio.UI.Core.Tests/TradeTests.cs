@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Collections.Concurrent;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Obberio.Domain;
+using Obberio.Domain.Commands;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.Enums;
+using Obberio.Domain.Queries;
+using Obberio.Domain.RequestAndResponse;
+using Obberio.Domain.Streaming;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Bootstrapper;
+using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views.Order;
+using Obberio.UI.Core.Views.Trade;
+using Unity;
+using Xamarin.Forms;
+using Xunit;
+
+// The app's container is static (UnityIOC), so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// The trade, order and position screens as the app joins them: the app's container with the
+    /// MT4 demo account linked (as linking leaves the settings), execution started by the app
+    /// against the MT4 broker stand-in, screens shown through the navigation service and their
+    /// commands run; alerts are answered yes.
+    /// </summary>
+    public class TradeTests : IDisposable
+    {
+        private readonly List<string> alerts = new List<string>();
+        private readonly NavigationPage navigationPage;
+        private readonly INavigationService navigationService;
+
+        public TradeTests()
+        {
+            HeadlessPlatform.Install();
+            UnityIOC.Configure();
+            CoreBootstrapper.Bootstrap(UnityIOC.Container);
+            var settings = UnityIOC.Container.Resolve<ISettingsService>();
+            settings.SetExecutionProvider("MT4Demo");
+            settings.SetExecutionVendor("MT4");
+            settings.SetExecutionUrl("127.0.0.1:443");
+            settings.SetExecutionAccountCurrencyCode("USD");
+            settings.SetExecutionAccountUsername("50001").Wait();
+            settings.SetExecutionAccountPassword("demo123").Wait();
+
+            new App(new ContainerService(() => { }));
+            navigationPage = (NavigationPage)Application.Current.MainPage;
+            // The platform shows the main page: it takes alerts and its pages appear.
+            navigationPage.IsPlatformEnabled = true;
+            ((IPageController)navigationPage).SendAppearing();
+            navigationService = UnityIOC.Container.Resolve<INavigationService>();
+
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (_, alert) =>
+            {
+                lock (alerts)
+                {
+                    alerts.Add(alert.Title ?? alert.Message);
+                }
+
+                alert.SetResult(true);
+            });
+        }
+
+        /// <summary>
+        /// Unlinks the account again (the settings outlive the container), so the next app starts
+        /// with no broker.
+        /// </summary>
+        public void Dispose()
+        {
+            MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName);
+            UnityIOC.Container.Resolve<ISettingsService>().ClearAll();
+            UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>().Stop().Wait();
+            UnityIOC.Container.Dispose();
+            UnityIOC.Container = null;
+        }
+
+        [Fact]
+        public Task EditTrade_MovesTheStopOfAnOpenTrade() => UiThread.Run(async () =>
+        {
+            var tradeId = await OpenTrade();
+            var row = await Row(tradeId);
+            var editTrade = await Show<EditTradeViewModel>(new EditTradeViewModel.NavParameter
+            {
+                TradeId = row.Id, MarketId = row.MarketId, MarketName = row.MarketName, BetPer = row.BetPer, SellPrice = row.SellPrice, BuyPrice = row.BuyPrice,
+                CurrencyCode = row.CurrencyCode, ProductType = row.ProductType, QuantityConversionFactor = row.QuantityConversionFactor
+            });
+            await Until(() => editTrade.OpenPrice != null && editTrade.BuyPrice != null && editTrade.IsStopAndLimitEntriesVisible, () => $"open {editTrade.OpenPrice} buy {editTrade.BuyPrice} vis {editTrade.IsStopAndLimitEntriesVisible} page {navigationPage.CurrentPage}");
+
+            var stop = Math.Round(editTrade.SellPrice.Value - 0.0050m, 5);
+            editTrade.StopValue = stop;
+            editTrade.EditCommand.Execute(null);
+
+            await Until(() => !(navigationPage.CurrentPage.BindingContext is EditTradeViewModel), () => $"busy {editTrade.IsBusy} ebusy {editTrade.EditCommandIsBusy} stop {editTrade.StopValue} {editTrade.Stop?.TriggerPrice} price {editTrade.Price} valid {editTrade.IsStopValid} plat {navigationPage.IsPlatformEnabled}");
+            var trade = await UnityIOC.Container.Resolve<IOpenPositionQuery>().Get(tradeId).FirstAsync().ToTask();
+            Assert.Equal(stop, trade.Stop.TriggerPrice);
+        });
+
+        [Fact]
+        public Task CloseTrade_ClosesTheTradeAtTheBrokerAndItShowsInClosed() => UiThread.Run(async () =>
+        {
+            var tradeId = await OpenTrade();
+            var row = await Row(tradeId);
+            var closeTrade = await Show<TradeCloseViewModel>(new TradeCloseViewModel.NavigationParameter
+            {
+                TradeId = row.Id, Quantity = row.Quantity.GetValueOrDefault(), OpenPrice = row.OpenPrice, CurrentPrice = row.CurrentPrice,
+                CurrentProfitLoss = row.ProfitOrLoss, ExecutionProvider = row.ExecutionProvider, LimitTriggerPrice = row.LimitPrice,
+                StopTriggerPrice = row.StopPrice, TradeDirection = row.TradeDirection, MarketId = row.MarketId, MarketName = row.MarketName,
+                BetPer = row.BetPer, SellPrice = row.SellPrice, BuyPrice = row.BuyPrice, CurrencyCode = row.CurrencyCode,
+                ProductType = row.ProductType, QuantityConversionFactor = row.QuantityConversionFactor
+            });
+            await Until(() => closeTrade.CurrentPrice != null && closeTrade.ProfitLoss != null, () => $"cur {closeTrade.CurrentPrice} pl {closeTrade.ProfitLoss}");
+
+            closeTrade.CloseCommand.Execute(null);
+
+            await Until(() => !(navigationPage.CurrentPage.BindingContext is TradeCloseViewModel));
+            var closed = await UnityIOC.Container.Resolve<IClosedPositionQuery>().Get().LastAsync().ToTask();
+            Assert.Contains(closed, t => t.Id == tradeId);
+        });
+
+        [Fact]
+        public Task EditAndCancelOrder_MoveThePendingOrderThenDeleteIt() => UiThread.Run(async () =>
+        {
+            var price = await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).SelectMany(p => p).FirstAsync().ToTask();
+            var created = await UnityIOC.Container.Resolve<IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>>().Execute(new CreateOrderRequest
+            {
+                MarketId = "EURUSD", MarketName = "EURUSD", TradeDirection = EnuTradeDirection.Buy, Quantity = 0.1m, CurrencyCode = "USD",
+                OrderType = OrderType.Limit, OrderPrice = Math.Round(price.Buy.Value - 0.0100m, 5)
+            });
+            var orderId = created.Order.Id;
+
+            var row = await Row(orderId);
+            var editOrder = await Show<EditOrderViewModel>(new EditOrderViewModel.NavParameter
+            {
+                OrderId = row.Id, MarketId = row.MarketId, MarketName = row.MarketName, BetPer = row.BetPer, SellPrice = row.SellPrice, BuyPrice = row.BuyPrice,
+                CurrencyCode = row.CurrencyCode, ProductType = row.ProductType, QuantityConversionFactor = row.QuantityConversionFactor
+            });
+            await Until(() => editOrder.OrderPrice != null && editOrder.BuyPrice != null && editOrder.IsStopAndLimitEntriesVisible, () => $"op {editOrder.OrderPrice} buy {editOrder.BuyPrice} vis {editOrder.IsStopAndLimitEntriesVisible}");
+            var newPrice = Math.Round(editOrder.OrderPrice.Value - 0.0020m, 5);
+            editOrder.OrderPrice = newPrice;
+            editOrder.EditCommand.Execute(null);
+
+            await Until(() => !(navigationPage.CurrentPage.BindingContext is EditOrderViewModel));
+            var order = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get(orderId).LastAsync().ToTask();
+            Assert.Equal(newPrice, order.OrderPrice);
+
+            row = await Row(orderId);
+            var cancelOrder = await Show<CancelOrderViewModel>(new CancelOrderViewModel.NavigationParameter
+            {
+                OrderId = row.Id, MarketId = row.MarketId, MarketName = row.MarketName, Quantity = row.Quantity.GetValueOrDefault(), OrderPrice = row.OpenPrice,
+                StopTriggerPrice = row.StopPrice, LimitTriggerPrice = row.LimitPrice, TradeDirection = row.TradeDirection, BetPer = row.BetPer,
+                ExecutionProvider = row.ExecutionProvider, ProductType = row.ProductType, QuantityConversionFactor = row.QuantityConversionFactor,
+                SellPrice = row.SellPrice, BuyPrice = row.BuyPrice, CurrencyCode = row.CurrencyCode
+            });
+            cancelOrder.CancelOrderCommand.Execute(null);
+
+            await Until(() => !(navigationPage.CurrentPage.BindingContext is CancelOrderViewModel));
+            var pending = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get().LastAsync().ToTask();
+            Assert.DoesNotContain(pending, o => o.OrderId == orderId);
+        });
+
+        private async Task<string> OpenTrade()
+        {
+            await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
+            var opened = await UnityIOC.Container.Resolve<IInstructionCommand<TradeOpenedInstruction, OpenTradeRequest>>().Execute(new OpenTradeRequest
+            {
+                MarketId = "EURUSD", MarketName = "EURUSD", TradeDirection = EnuTradeDirection.Buy, Quantity = 0.1m, CurrencyCode = "USD"
+            });
+            Assert.True(opened.RejectionReason == null, opened.RejectionReason);
+            return opened.Trade.Id;
+        }
+
+        /// <summary>
+        /// The trade or order as the positions tabs list it: the item of the app's trade stream.
+        /// </summary>
+        private async Task<TradeItemModel> Row(string id)
+        {
+            var items = await UnityIOC.Container.Resolve<ITradeStream>().Subscribe()
+                .Where(batch => batch.Any(t => t.Id == id)).FirstAsync().Timeout(TimeSpan.FromSeconds(10)).ToTask();
+            return items.First(t => t.Id == id);
+        }
+
+        /// <summary>
+        /// Shows the screen, which comes on screen as on the platform: it takes alerts and appears.
+        /// </summary>
+        private async Task<T> Show<T>(object parameter) where T : class
+        {
+            await navigationService.Show<T>(parameter);
+            var page = navigationPage.CurrentPage;
+            page.IsPlatformEnabled = true;
+            ((IPageController)page).SendAppearing();
+            return Assert.IsType<T>(page.BindingContext);
+        }
+
+        private async Task Until(Func<bool> condition, Func<string> state = null)
+        {
+            for (var i = 0; i < 200 && !condition(); i++)
+            {
+                await Task.Delay(50);
+            }
+
+            Assert.True(condition(), "alerts: " + string.Join(" | ", alerts) + " " + state?.Invoke());
+        }
+    }
+
+
+    /// <summary>
+    /// The app's main thread for a test: one thread whose synchronization context runs what is
+    /// posted to it in order, as the platform's UI thread does.
+    /// </summary>
+    internal sealed class UiThread : SynchronizationContext
+    {
+        private readonly BlockingCollection<(SendOrPostCallback, object)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
+
+        public static Task Run(Func<Task> test)
+        {
+            var done = new TaskCompletionSource<bool>();
+            var thread = new Thread(() =>
+            {
+                var context = new UiThread();
+                SetSynchronizationContext(context);
+                context.Post(async _ =>
+                {
+                    try
+                    {
+                        await test();
+                        done.SetResult(true);
+                    }
+                    catch (Exception e)
+                    {
+                        done.SetException(e);
+                    }
+                }, null);
+                while (!done.Task.IsCompleted && context.queue.TryTake(out var item, Timeout.Infinite))
+                {
+                    item.Item1(item.Item2);
+                }
+            });
+            thread.Start();
+            return done.Task;
+        }
+
+        public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
+
+        public override void Send(SendOrPostCallback d, object state) => Post(d, state);
+
+        public override SynchronizationContext CreateCopy() => this;
+    }
+}
