@@ -23,9 +23,6 @@ using Unity;
 using Xamarin.Forms;
 using Xunit;
 
-// The app's container is static (UnityIOC), so the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Obberio.UI.Core.Tests
 {
     /// <summary>

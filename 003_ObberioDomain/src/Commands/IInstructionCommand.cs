@@ -3,11 +3,11 @@ using System.Threading.Tasks;
 namespace Obberio.Domain.Commands
 {
     /// <summary>
-    /// An instruction sent to the broker (open, create, edit or cancel) and its outcome; the
-    /// view models take the instruction commands by this shape.
+    /// A trading instruction sent to the execution provider: the request goes in, the provider's
+    /// answer to it comes back.
     /// </summary>
-    public interface IInstructionCommand<TResult, TRequest>
+    public interface IInstructionCommand<TInstruction, TRequest>
     {
-        Task<TResult> Execute(TRequest request);
+        Task<TInstruction> Execute(TRequest request);
     }
 }

@@ -16,6 +16,10 @@ namespace Obberio.Domain.Enums
         FiveMinutes = FiveMin,
         Hour = OneHour,
         Day = OneDay,
+        M1 = OneMin,
+        M5 = FiveMin,
+        H1 = OneHour,
+        D1 = OneDay,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -20,6 +20,7 @@ using Obberio.Domain.Rpc;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Commands;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Queries.ProfileQuery;
 using Obberio.UI.Core.Services;
 // using Obberio.UI.Core.Streams;
 // using Obberio.UI.Core.StreamRecorders;
@@ -59,11 +60,14 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
+            container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
             container.RegisterType<IMessageService, MessageService>();
             // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
             // Services
             container.RegisterSingleton<ISettingsService, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IUserSettings, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IExecutionSettings, SettingsService>();
             container.RegisterSingleton<INavigationService, NavigationService>();
 
             container.RegisterInstance<IBlobCache>(BlobCache.Secure, new ExternallyControlledLifetimeManager());
@@ -93,10 +97,10 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ILinkExecutionAccountCommand, LinkExecutionAccountCommand>();
             // container.RegisterType<IUnlinkExecutionAccountCommand, UnlinkExecutionAccountCommand>();
 
-            // container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
-            // container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
+            container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
+            container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
             // container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
-            // container.RegisterType<IDrawdownQuery, DrawdownQuery>();
+            container.RegisterType<IDrawdownQuery, DrawdownQuery>();
 
             SetupDb(container);
             RegisterChat(container);
@@ -151,7 +155,7 @@ namespace Obberio.UI.Core.Bootstrapper
 
             // container.RegisterType<NavigateToExecutionSignUpCommand>();
             // container.RegisterType<NavigateToExecutionLinkCommand>();
-            // container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
+            container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
             // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             // container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
             // container.RegisterType<ICreateGroupCommand, CreateGroupCommand>();
@@ -172,19 +176,19 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
-            // container.RegisterType<ILikeCommand, LikeTradeCommand>();
+            container.RegisterType<ILikeCommand, LikeTradeCommand>();
             // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
             container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
             container.RegisterType<IProcessCopiedOrderCommand, ProcessCopiedOrderCommand>();
             container.RegisterType<IProcessInversedOrderCommand, ProcessInversedOrderCommand>();
             // container.RegisterType<ISetNotificationSettingsCommand, SetNotificationSettingsCommand>();
-            // container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
-            // container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
-            // container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
-            // container.RegisterType<IUpdateSuitabilityCommand, UpdateSuitabilityCommand>();
-            // container.RegisterType<IUpdateCopierCommand, UpdateCopierCommand>();
-            // container.RegisterType<IUpdateSignalProviderPlanCommand, UpdateSignalProviderPlanCommand>();
+            container.RegisterType<ICreateAutoCopyCommand, CreateAutoCopyCommand>();
+            container.RegisterType<IUpdateAutoCopyCommand, UpdateAutoCopyCommand>();
+            container.RegisterType<IDeleteAutoCopyCommand, DeleteAutoCopyCommand>();
+            container.RegisterType<IUpdateSuitabilityCommand, UpdateSuitabilityCommand>();
+            container.RegisterType<IUpdateCopierCommand, UpdateCopierCommand>();
+            container.RegisterType<IUpdateSignalProviderPlanCommand, UpdateSignalProviderPlanCommand>();
         }
 
         private static void RegisterQueries(IUnityContainer container)
@@ -195,23 +199,23 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
-            // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
-            // container.RegisterType<IProfileQuery, ProfileQuery>();
+            container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
+            container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
-            // container.RegisterType<IFollowsQuery, FollowsQuery>();
+            container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
-            // container.RegisterType<IUserIdQuery, UserIdQuery>();
-            // container.RegisterType<INotificationListQuery, NotificationListQuery>();
+            container.RegisterType<IUserIdQuery, UserIdQuery>();
+            container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
-            // container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
-            // container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
+            container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
+            container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
@@ -220,10 +224,10 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
             // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
-            // container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
+            container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
-            // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
-            // container.RegisterType<ICopierQuery, CopierQuery>();
+            container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
+            container.RegisterType<ICopierQuery, CopierQuery>();
             // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
 

@@ -1,5 +1,5 @@
 using System;
-using System.Reactive.Concurrency;
+using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,224 +13,316 @@ namespace Obberio.UI.Core.Views.Base
 {
     /// <summary>
     /// Base of the screens that edit a trade or an order: the market and its live prices, the
-    /// direction, the stop and limit entries with their distances and estimates, and the edit
-    /// command. The price panel binds to the prices and direction; the details bind to the rest.
+    /// stop and limit values, and the edit command that runs OnEdit.
     /// </summary>
-    public abstract class BaseInstructionViewModel : BaseBottomButtonViewModel
+    public abstract class BaseInstructionViewModel : BaseViewModel
     {
         private readonly IPriceStream priceStream;
         private IDisposable priceSubscription;
+
         private string marketId;
         private string marketName;
-        private string priceId;
         private string currencyCode;
-        private string executionAccountId;
-        private decimal? buyPrice;
-        private decimal? sellPrice;
-        private decimal? price;
-        private decimal? betPer;
-        private decimal? quantityConversionFactor;
-        private decimal? originalQuantity;
-        private int decimalPlaces;
         private ProductType productType;
         private EnuTradeDirection tradeDirection;
+        private decimal? betPer;
+        private decimal? quantityConversionFactor;
+        private decimal? buyPrice;
+        private decimal? sellPrice;
+        private decimal? stopValue;
+        private decimal? limitValue;
+        private bool editCommandIsBusy;
         private bool isOrder;
         private bool isBuyDirectionSelected;
         private bool isSellDirectionSelected;
-        private bool editCommandIsBusy;
-        private decimal? stopValue;
-        private decimal? limitValue;
+        private int? decimalPlaces;
+        private string priceId;
+        private decimal? price;
+        private string executionAccountId;
+        private decimal? originalQuantity;
         private decimal? stopPointsAway;
         private decimal? limitPointsAway;
         private decimal? stopLoss;
         private decimal? limitProfit;
+        private string bottomButtonText;
 
         protected BaseInstructionViewModel(IPriceStream priceStream)
         {
             this.priceStream = priceStream;
-            EditCommand = new Command(async () => await OnEdit(), () => !EditCommandIsBusy);
+            EditCommand = new Command(async () => await OnEdit());
         }
 
         public ICommand EditCommand { get; }
 
-        public string MarketId { get => marketId; set => SetProperty(ref marketId, value); }
-
-        public string MarketName { get => marketName; set => SetProperty(ref marketName, value); }
-
-        public string PriceId { get => priceId; set => SetProperty(ref priceId, value); }
-
-        public string CurrencyCode { get => currencyCode; set => SetProperty(ref currencyCode, value); }
-
-        public string ExecutionAccountId { get => executionAccountId; set => SetProperty(ref executionAccountId, value); }
-
-        public decimal? BuyPrice { get => buyPrice; set => SetProperty(ref buyPrice, value, OnLevelsChanged); }
-
-        public decimal? SellPrice { get => sellPrice; set => SetProperty(ref sellPrice, value, OnLevelsChanged); }
-
-        /// <summary>
-        /// The price the stop and limit are measured against: the closing price of a trade, the
-        /// order price of an order.
-        /// </summary>
-        public decimal? Price { get => price; set => SetProperty(ref price, value, OnLevelsChanged); }
-
-        public decimal? BetPer { get => betPer; set => SetProperty(ref betPer, value); }
-
-        public decimal? QuantityConversionFactor { get => quantityConversionFactor; set => SetProperty(ref quantityConversionFactor, value); }
-
-        /// <summary>
-        /// The quantity as loaded, before any edit.
-        /// </summary>
-        public decimal? OriginalQuantity { get => originalQuantity; set => SetProperty(ref originalQuantity, value); }
-
-        public int DecimalPlaces { get => decimalPlaces; set => SetProperty(ref decimalPlaces, value); }
-
-        public ProductType ProductType { get => productType; set => SetProperty(ref productType, value); }
-
-        public EnuTradeDirection TradeDirection { get => tradeDirection; set => SetProperty(ref tradeDirection, value); }
-
-        public bool IsOrder { get => isOrder; set => SetProperty(ref isOrder, value); }
-
-        public bool IsBuyDirectionSelected { get => isBuyDirectionSelected; set => SetProperty(ref isBuyDirectionSelected, value, OnLevelsChanged); }
-
-        public bool IsSellDirectionSelected { get => isSellDirectionSelected; set => SetProperty(ref isSellDirectionSelected, value, OnLevelsChanged); }
-
         public bool EditCommandIsBusy
         {
             get => editCommandIsBusy;
-            set => SetProperty(ref editCommandIsBusy, value, () => ((Command)EditCommand).ChangeCanExecute());
+            set => SetProperty(ref editCommandIsBusy, value);
+        }
+
+        public string MarketId
+        {
+            get => marketId;
+            set => SetProperty(ref marketId, value);
+        }
+
+        public string MarketName
+        {
+            get => marketName;
+            set => SetProperty(ref marketName, value);
+        }
+
+        public string CurrencyCode
+        {
+            get => currencyCode;
+            set => SetProperty(ref currencyCode, value);
+        }
+
+        public ProductType ProductType
+        {
+            get => productType;
+            set => SetProperty(ref productType, value);
+        }
+
+        public EnuTradeDirection TradeDirection
+        {
+            get => tradeDirection;
+            set => SetProperty(ref tradeDirection, value);
+        }
+
+        public decimal? BetPer
+        {
+            get => betPer;
+            set => SetProperty(ref betPer, value);
+        }
+
+        public decimal? QuantityConversionFactor
+        {
+            get => quantityConversionFactor;
+            set => SetProperty(ref quantityConversionFactor, value);
+        }
+
+        public decimal? BuyPrice
+        {
+            get => buyPrice;
+            set => SetProperty(ref buyPrice, value);
+        }
+
+        public decimal? SellPrice
+        {
+            get => sellPrice;
+            set => SetProperty(ref sellPrice, value);
         }
 
         /// <summary>
-        /// The stop price entered; null for no stop.
+        /// Setting it recalculates the stop estimate.
         /// </summary>
         public decimal? StopValue
         {
             get => stopValue;
-            set => SetProperty(ref stopValue, value, () => { CalculateStopEst(); OnLevelsChanged(); });
+            set => SetProperty(ref stopValue, value, CalculateStopEst);
         }
 
         /// <summary>
-        /// The limit price entered; null for no limit.
+        /// Setting it recalculates the limit estimate.
         /// </summary>
         public decimal? LimitValue
         {
             get => limitValue;
-            set => SetProperty(ref limitValue, value, () => { CalculateLimitEst(); OnLevelsChanged(); });
+            set => SetProperty(ref limitValue, value, CalculateLimitEst);
         }
 
-        public decimal? StopPointsAway { get => stopPointsAway; set => SetProperty(ref stopPointsAway, value); }
-
-        public decimal? LimitPointsAway { get => limitPointsAway; set => SetProperty(ref limitPointsAway, value); }
-
         /// <summary>
-        /// The loss if the stop is hit.
+        /// Whether the instruction is an order, whose stop and limit are judged against its own
+        /// price (Price) rather than the live prices.
         /// </summary>
-        public decimal? StopLoss { get => stopLoss; set => SetProperty(ref stopLoss, value); }
+        public bool IsOrder
+        {
+            get => isOrder;
+            set => SetProperty(ref isOrder, value);
+        }
+
+        public bool IsBuyDirectionSelected
+        {
+            get => isBuyDirectionSelected;
+            set => SetProperty(ref isBuyDirectionSelected, value);
+        }
+
+        public bool IsSellDirectionSelected
+        {
+            get => isSellDirectionSelected;
+            set => SetProperty(ref isSellDirectionSelected, value);
+        }
+
+        public int? DecimalPlaces
+        {
+            get => decimalPlaces;
+            set => SetProperty(ref decimalPlaces, value);
+        }
 
         /// <summary>
-        /// The profit if the limit is hit.
+        /// The id of the latest quote, sent with the instruction.
         /// </summary>
-        public decimal? LimitProfit { get => limitProfit; set => SetProperty(ref limitProfit, value); }
+        public string PriceId
+        {
+            get => priceId;
+            set => SetProperty(ref priceId, value);
+        }
 
         /// <summary>
-        /// No stop, or no price to judge it by, is valid. An order's stop sits at or beyond its
-        /// order price on the losing side; a trade's at or beyond the price it would close at.
+        /// The price the stop and limit are measured from: the order's price, or the closing price
+        /// of a trade.
+        /// </summary>
+        public decimal? Price
+        {
+            get => price;
+            set => SetProperty(ref price, value);
+        }
+
+        public string ExecutionAccountId
+        {
+            get => executionAccountId;
+            set => SetProperty(ref executionAccountId, value);
+        }
+
+        public decimal? OriginalQuantity
+        {
+            get => originalQuantity;
+            set => SetProperty(ref originalQuantity, value);
+        }
+
+        public decimal? StopPointsAway
+        {
+            get => stopPointsAway;
+            set => SetProperty(ref stopPointsAway, value);
+        }
+
+        public decimal? LimitPointsAway
+        {
+            get => limitPointsAway;
+            set => SetProperty(ref limitPointsAway, value);
+        }
+
+        /// <summary>
+        /// The estimated loss when the stop is hit.
+        /// </summary>
+        public decimal? StopLoss
+        {
+            get => stopLoss;
+            set => SetProperty(ref stopLoss, value);
+        }
+
+        /// <summary>
+        /// The estimated profit when the limit is hit.
+        /// </summary>
+        public decimal? LimitProfit
+        {
+            get => limitProfit;
+            set => SetProperty(ref limitProfit, value);
+        }
+
+        public string BottomButtonText
+        {
+            get => bottomButtonText;
+            set => SetProperty(ref bottomButtonText, value);
+        }
+
+        /// <summary>
+        /// A stop must lie on the losing side: at or below the sell price for a buy, at or above
+        /// the buy price for a sell (for an order, its own price). Without a stop or prices there
+        /// is nothing to judge.
         /// </summary>
         public bool IsStopValid
         {
             get
             {
-                if (StopValue == null || Price == null || SellPrice == null || BuyPrice == null)
+                if (StopValue is null || Price is null || SellPrice is null || BuyPrice is null)
+                {
                     return true;
+                }
 
                 if (IsOrder)
+                {
                     return IsBuyDirectionSelected ? StopValue <= Price : StopValue >= Price;
+                }
 
                 return IsBuyDirectionSelected ? StopValue <= SellPrice : StopValue >= BuyPrice;
             }
         }
 
         /// <summary>
-        /// The mirror of the stop rule, on the winning side.
+        /// The mirror of IsStopValid: a limit lies on the winning side.
         /// </summary>
         public bool IsLimitValid
         {
             get
             {
-                if (LimitValue == null || Price == null || SellPrice == null || BuyPrice == null)
+                if (LimitValue is null || Price is null || SellPrice is null || BuyPrice is null)
+                {
                     return true;
+                }
 
                 if (IsOrder)
+                {
                     return IsBuyDirectionSelected ? LimitValue >= Price : LimitValue <= Price;
+                }
 
                 return IsBuyDirectionSelected ? LimitValue >= SellPrice : LimitValue <= BuyPrice;
             }
         }
 
-        public abstract Task OnEdit();
-
         /// <summary>
-        /// A price of the market; ticks of other markets on the stream are passed on too.
+        /// Sends the instruction.
         /// </summary>
-        public abstract void OnPriceReceived(PriceUpdateModel priceUpdateMessage);
+        public abstract Task OnEdit();
 
         public abstract void CalculateStopEst();
 
         public abstract void CalculateLimitEst();
 
         /// <summary>
-        /// Brings the stop's distance and estimate up to date with the latest price.
+        /// Takes a quote of the shared price stream; quotes of other markets are for the
+        /// subclass to skip.
         /// </summary>
-        public void ShowStopEst() => CalculateStopEst();
+        public abstract void OnPriceReceived(PriceUpdateModel priceUpdateMessage);
 
         /// <summary>
-        /// Brings the limit's distance and estimate up to date with the latest price.
+        /// Recalculates the stop estimate for new prices.
         /// </summary>
-        public void ShowLimitEst() => CalculateLimitEst();
+        protected void ShowStopEst() => CalculateStopEst();
 
         /// <summary>
-        /// Streams the market's prices into OnPriceReceived until the screen goes.
+        /// Recalculates the limit estimate for new prices.
+        /// </summary>
+        protected void ShowLimitEst() => CalculateLimitEst();
+
+        /// <summary>
+        /// Starts the quotes of the market; a previous subscription is dropped first.
         /// </summary>
         protected void SubscribeMessages()
         {
             priceSubscription?.Dispose();
             priceSubscription = priceStream.Subscribe(new[] { MarketId })
-                .SubscribeOn(Scheduler.Default)
-                .SelectMany(prices => prices)
-                .Where(p => p != null)
+                .SelectMany(updates => updates)
+                .Where(update => update != null)
                 .ObserveOn(SynchronizationContext.Current ?? new SynchronizationContext())
-                .Subscribe(OnPriceReceived, _ => { });
+                .Subscribe(OnPriceReceived);
         }
 
         /// <summary>
-        /// Prices stream while the screen shows: from its appearing to its disappearing.
+        /// Quotes flow while the page is shown.
         /// </summary>
         public override void OnViewAppearing()
         {
             base.OnViewAppearing();
-
-            if (!string.IsNullOrEmpty(MarketId))
-            {
-                SubscribeMessages();
-            }
+            SubscribeMessages();
         }
 
         public override void OnViewDisappearing()
         {
             base.OnViewDisappearing();
-
-            if (priceSubscription != null)
-            {
-                priceSubscription.Dispose();
-                priceSubscription = null;
-                priceStream.Unsubscribe(new[] { MarketId });
-            }
-        }
-
-        private void OnLevelsChanged()
-        {
-            OnPropertyChanged(nameof(IsStopValid));
-            OnPropertyChanged(nameof(IsLimitValid));
+            priceSubscription?.Dispose();
+            priceSubscription = null;
         }
     }
 }
