@@ -37,5 +37,8 @@ namespace Obberio.Domain.Enums
         StopOrder,
         StoppedOut = HitStop,
         TargetHit = HitLimit,
+        Filled,
+        Amended,
+        PartialClosed = PartClosed,
     }
 }

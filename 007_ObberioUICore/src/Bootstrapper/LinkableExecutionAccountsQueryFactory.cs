@@ -1,7 +1,6 @@
 using System;
 using Obberio.Domain.Queries;
 using Obberio.Domain.Rpc;
-using Obberio.Infrastructure.Logging;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Models;
 
@@ -9,13 +8,6 @@ namespace Obberio.UI.Core.Bootstrapper
 {
     public class LinkableExecutionAccountsQueryFactory : ILinkableExecutionAccountsQueryFactory
     {
-        private readonly IDebugLogger debugLogger;
-
-        public LinkableExecutionAccountsQueryFactory(IDebugLogger debugLogger)
-        {
-            this.debugLogger = debugLogger;
-        }
-
         public ILinkableExecutionAccountsQuery Create(ExecutionProviderModel executionProvider)
         {
             switch (executionProvider.ExecutionProviderVendor)
@@ -24,7 +16,7 @@ namespace Obberio.UI.Core.Bootstrapper
                     return new Obberio.Execution.MT4.Queries.LinkableExecutionAccountsQuery(
                         executionProvider.ExecutionProviderCode,
                         executionProvider.ExecutionProviderUrl,
-                        debugLogger);
+                        new Obberio.Infrastructure.Logging.DebugLogger());
                 case "MT5":
                     return new Obberio.Execution.MT5.Queries.LinkableExecutionAccountsQuery(
                         executionProvider.ExecutionProviderCode,

@@ -1,11 +1,12 @@
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Rpc;
+using Obberio.UI.Core.Queries;
 
 namespace Obberio.UI.Core.Commands
 {
     /// <summary>
-    /// Posts a trade or an order of the user's broker account to a group's messages.
+    /// Posts a trade or an order to a group's messages, as shared.
     /// </summary>
     public class PublishToGroupCommand : IPublishToGroupCommand
     {
@@ -16,15 +17,20 @@ namespace Obberio.UI.Core.Commands
             this.obberioHttpClientFactory = obberioHttpClientFactory;
         }
 
-        public Task Execute(string groupId, PublishOrderModel orderModel) => Post($"api/groups/{groupId}/messages/order", orderModel);
+        public Task Execute(string groupId, PublishOrderModel orderModel) =>
+            Post(groupId, "order", new { orderModel.OrderId, orderModel.ExecutionProvider, EventDescription = EventDescription.OrderShared.ToString() });
 
-        public Task Execute(string groupId, PublishTradeModel tradeModel) => Post($"api/groups/{groupId}/messages/trade", tradeModel);
+        public Task Execute(string groupId, PublishTradeModel tradeModel) =>
+            Post(groupId, "trade", new { tradeModel.TradeId, tradeModel.ExecutionProvider, EventDescription = EventDescription.TradeShared.ToString() });
 
-        private async Task Post(string requestUrl, object model)
+        private async Task Post(string groupId, string kind, object instruction)
         {
-            using var content = model.ToJsonStringContent();
-            using var response = await obberioHttpClientFactory.Create().PostAsync(requestUrl, content).ConfigureAwait(false);
-            response.EnsureSuccessStatusCode();
+            using (var response = await obberioHttpClientFactory.Create()
+                .PostAsync($"api/groups/{groupId}/messages/{kind}", instruction.ToJsonStringContent())
+                .ConfigureAwait(false))
+            {
+                response.EnsureSuccessStatusCode();
+            }
         }
     }
 }

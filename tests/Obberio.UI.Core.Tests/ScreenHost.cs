@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Reactive.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Akavache;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Services;
+using ObberioApi;
+using Unity;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// The backend stand-in started in-process on a free loopback port with the app's settings
+    /// pointed at it, and the app run on a main thread of its own (as a device's UI thread, with
+    /// its synchronization context) on a cache file of its own, kept across restarts. A page is
+    /// told it appears once it is on top, as the platform tells it. Alerts are answered with
+    /// their cancel button and their titles kept.
+    /// </summary>
+    public sealed class ScreenHost : IAsyncDisposable
+    {
+        private readonly WebApplication server;
+        private readonly MainThread main = new MainThread();
+
+        public ScreenHost()
+        {
+            HeadlessPlatform.Install();
+            server = Server.Build(new[] { "--urls", "http://127.0.0.1:0" });
+            server.StartAsync().GetAwaiter().GetResult();
+            AppConfig.Settings.ApiUrl = server.Urls.First() + "/";
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, args) =>
+            {
+                Alerts.Add(args.Title);
+                args.SetResult(false);
+            });
+            BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
+        }
+
+        public Store Store => server.Services.GetRequiredService<Store>();
+
+        public List<string> Alerts { get; } = new List<string>();
+
+        public App App { get; private set; }
+
+        /// <summary>
+        /// Starts (or restarts) the app on the core registrations.
+        /// </summary>
+        public Task Start() => OnMain(() =>
+        {
+            new ContainerService().Clear();
+            App = new App(new ContainerService());
+            App.PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage))
+                {
+                    App.MainPage.IsPlatformEnabled = true;
+                }
+            };
+            App.MainPage.IsPlatformEnabled = true;
+        });
+
+        /// <summary>
+        /// Runs a user's action (a tap, typing) on the main thread.
+        /// </summary>
+        public Task OnMain(Action action) => main.Run(action);
+
+        public T Resolve<T>() => UnityIOC.Container.Resolve<T>();
+
+        /// <summary>
+        /// The page on top: the current page of the top modal's navigation, else of the main page.
+        /// </summary>
+        public Page Current
+        {
+            get
+            {
+                var top = App.MainPage.Navigation.ModalStack.LastOrDefault() ?? App.MainPage;
+                return top is NavigationPage navigationPage ? navigationPage.CurrentPage : top;
+            }
+        }
+
+        public TViewModel Screen<TViewModel>() => (TViewModel)Current.BindingContext;
+
+        /// <summary>
+        /// Waits for a tapped command's work to show (commands run on their own); an exception
+        /// that escaped to the main thread fails the wait.
+        /// </summary>
+        public async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; i < 300 && !condition() && main.Error == null; i++)
+            {
+                await Task.Delay(50);
+            }
+
+            Assert.Null(main.Error);
+            Assert.True(condition(), $"On {Current?.GetType().Name}, alerts: {string.Join(", ", Alerts)}");
+        }
+
+        public async Task UntilShown<TView>() where TView : Page
+        {
+            await Until(() => Current is TView);
+            await OnMain(() => Current.SendAppearing());
+        }
+
+        /// <summary>
+        /// The SMS code the server sent to the number, read as the user reads the text message.
+        /// </summary>
+        public string CodeFor(string mobile) => Store.Locked(() =>
+            Store.Codes.GetValueOrDefault(Store.FindUser(mobile)?["Id"]?.ToString() ?? ""));
+
+        /// <summary>
+        /// A user that signed up earlier.
+        /// </summary>
+        public async Task Register(string firstName, string mobile)
+        {
+            using var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+            (await http.PostAsJsonAsync("api/account/register", new { FirstName = firstName, LastName = "Test", Mobile = mobile })).EnsureSuccessStatusCode();
+        }
+
+        /// <summary>
+        /// A user that signed up earlier logs in from the welcome screen with the texted code.
+        /// </summary>
+        public async Task LogIn(string firstName, string mobile)
+        {
+            await Register(firstName, "+44" + mobile);
+            await Start();
+            var welcome = Screen<Views.WelcomeViewModel>();
+            await OnMain(() =>
+            {
+                welcome.PhoneNumber.SelectedCountry = welcome.PhoneNumber.Countries.First(c => c.IsoCode == "GB");
+                welcome.PhoneNumber.MobileNumber = mobile;
+                welcome.LoginCommand.Execute(null);
+            });
+            await UntilShown<Views.OnBoarding.LoginVerifyCodeView>();
+            var verify = Screen<Views.OnBoarding.LoginVerifyCodeViewModel>();
+            await OnMain(() =>
+            {
+                verify.VerificationCode = CodeFor("+44" + mobile);
+                verify.VerifyCommand.Execute(null);
+            });
+            await UntilShown<Views.MainView>();
+        }
+
+        public async ValueTask DisposeAsync()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            await OnMain(() => new ContainerService().Clear());
+            main.Dispose();
+            await server.DisposeAsync();
+        }
+
+        /// <summary>
+        /// One thread that runs posted work in order, with itself as the synchronization context.
+        /// </summary>
+        private sealed class MainThread : SynchronizationContext, IDisposable
+        {
+            private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+            public MainThread()
+            {
+                new Thread(() =>
+                {
+                    SetSynchronizationContext(this);
+                    foreach (var work in queue.GetConsumingEnumerable())
+                    {
+                        try
+                        {
+                            work();
+                        }
+                        catch (Exception e)
+                        {
+                            Error ??= e;
+                        }
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public Exception Error { get; private set; }
+
+            public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => Run(() => d(state)).Wait();
+
+            public Task Run(Action action)
+            {
+                var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+                queue.Add(() =>
+                {
+                    try
+                    {
+                        action();
+                        done.SetResult();
+                    }
+                    catch (Exception e)
+                    {
+                        done.SetException(e);
+                    }
+                });
+                return done.Task;
+            }
+
+            public void Dispose() => queue.CompleteAdding();
+        }
+    }
+}
