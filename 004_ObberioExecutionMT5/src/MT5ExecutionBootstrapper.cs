@@ -42,6 +42,7 @@ namespace Obberio.Execution.MT5
             container.RegisterType<IOrderHistoryQuery, OrderHistoryQuery>();
             container.RegisterType<IAccountResourcesService, AccountResourcesService>();
             container.RegisterType<IAccountResourcesStream, AccountResourcesStream>();
+            container.RegisterType<IPriceStream, PriceStream>();
             container.RegisterType<ICurrencyProvider, CurrencyProvider>();
 
             container.RegisterType<ICloseTradeCommand, CloseTradeInstructionCommand>();

@@ -224,6 +224,11 @@ namespace mtapi.mt5
             return order;
         }
 
+        /// <summary>
+        /// The symbol's current bid and ask.
+        /// </summary>
+        public Quote GetQuote(string symbol) => new Quote { Symbol = symbol, Bid = Bid(symbol), Ask = Ask(symbol), Time = Now };
+
         private double Bid(string symbol) => bids[symbol];
 
         private double Ask(string symbol) => Math.Round(bids[symbol] + Symbols.Infos[symbol].Spread * Symbols.Infos[symbol].Points, Symbols.Infos[symbol].Digits);

@@ -122,6 +122,16 @@ namespace mtapi.mt5
         public Order OrderModify(long ticket, string symbol, double volume, double price, OrderType type, double stoploss, double takeprofit) =>
             Server.Modify(Trader, ticket, price, stoploss, takeprofit);
 
+        /// <summary>
+        /// Asks for the symbol's ticks (OnQuote).
+        /// </summary>
+        public void Subscribe(string symbol) => subscriptions[symbol] = true;
+
+        /// <summary>
+        /// The symbol's last quote.
+        /// </summary>
+        public Quote GetQuote(string symbol) => Server.GetQuote(symbol);
+
         public void Unsubscribe(string symbol) => subscriptions.TryRemove(symbol, out _);
 
         private void Broker_Quote(Quote quote)
