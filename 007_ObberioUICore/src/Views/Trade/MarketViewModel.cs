@@ -10,7 +10,6 @@ using MvvmHelpers.Commands;
 using Obberio.Domain.Commands;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
-using Obberio.Domain.Events;
 using Obberio.Domain.Extensions;
 using Obberio.Domain.Logging;
 using Obberio.Domain.Queries;
@@ -425,7 +424,7 @@ namespace Obberio.UI.Core.Views.Trade
                 {
                     // On failure, the user either retries, which runs the whole lookup again, or
                     // the screen closes.
-                    var retry = await ((INavigationAware)this).DisplayAlert(Resources.TradeCloseView_GetMarketAlert_Title,
+                    var retry = await this.DisplayAlert(Resources.TradeCloseView_GetMarketAlert_Title,
                         Resources.TradeCloseView_GetMarketAlert_Message, Resources.AlertMessage_Retry, Resources.AlertMessage_Cancel);
                     if (retry)
                     {
