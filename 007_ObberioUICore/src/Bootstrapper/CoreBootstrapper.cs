@@ -122,7 +122,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IStripePublicKeyProvider, StripePublicKeyProvider>();
             // container.RegisterType<IPhotoService, PhotoService>();
             // container.RegisterType<IFeatureToggles, FeatureToggles>();
-            // container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
+            container.RegisterType<IPhoneNumberFormatterService, PhoneNumberFormatterService>();
 
             // Chat
             // container.RegisterType<IGroupTypeLookupService, GroupTypeLookupService>();

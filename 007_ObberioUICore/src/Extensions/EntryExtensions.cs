@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Extensions
@@ -31,6 +32,18 @@ namespace Obberio.UI.Core.Extensions
         public static readonly BindableProperty SelectAllOnFocusProperty =
             BindableProperty.CreateAttached("SelectAllOnFocus", typeof(bool), typeof(EntryExtensions), false);
 
+        public static readonly BindableProperty IsSquareBorderStyleProperty =
+            BindableProperty.CreateAttached("IsSquareBorderStyle", typeof(bool), typeof(EntryExtensions), false);
+
+        public static readonly BindableProperty EntryPaddingProperty =
+            BindableProperty.CreateAttached("EntryPadding", typeof(Thickness), typeof(EntryExtensions), default(Thickness));
+
+        public static readonly BindableProperty ReturnKeyTypeProperty =
+            BindableProperty.CreateAttached("ReturnKeyType", typeof(ReturnKeyEnum), typeof(EntryExtensions), ReturnKeyEnum.Default);
+
+        public static readonly BindableProperty ReturnKeyCommandProperty =
+            BindableProperty.CreateAttached("ReturnKeyCommand", typeof(ICommand), typeof(EntryExtensions), null);
+
         public static bool GetIsUnderlineStyle(this BindableObject view) => (bool)view.GetValue(IsUnderlineStyleProperty);
 
         public static void SetIsUnderlineStyle(BindableObject view, bool value) => view.SetValue(IsUnderlineStyleProperty, value);
@@ -62,5 +75,21 @@ namespace Obberio.UI.Core.Extensions
         public static bool GetSelectAllOnFocus(this BindableObject view) => (bool)view.GetValue(SelectAllOnFocusProperty);
 
         public static void SetSelectAllOnFocus(BindableObject view, bool value) => view.SetValue(SelectAllOnFocusProperty, value);
+
+        public static bool GetIsSquareBorderStyle(this BindableObject view) => (bool)view.GetValue(IsSquareBorderStyleProperty);
+
+        public static void SetIsSquareBorderStyle(BindableObject view, bool value) => view.SetValue(IsSquareBorderStyleProperty, value);
+
+        public static Thickness GetEntryPadding(this BindableObject view) => (Thickness)view.GetValue(EntryPaddingProperty);
+
+        public static void SetEntryPadding(BindableObject view, Thickness value) => view.SetValue(EntryPaddingProperty, value);
+
+        public static ReturnKeyEnum GetReturnKeyType(this BindableObject view) => (ReturnKeyEnum)view.GetValue(ReturnKeyTypeProperty);
+
+        public static void SetReturnKeyType(BindableObject view, ReturnKeyEnum value) => view.SetValue(ReturnKeyTypeProperty, value);
+
+        public static ICommand GetReturnKeyCommand(this BindableObject view) => (ICommand)view.GetValue(ReturnKeyCommandProperty);
+
+        public static void SetReturnKeyCommand(BindableObject view, ICommand value) => view.SetValue(ReturnKeyCommandProperty, value);
     }
 }

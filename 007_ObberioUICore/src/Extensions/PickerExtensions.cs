@@ -38,7 +38,7 @@ namespace Obberio.UI.Core.Extensions
 
         public static void SetFontFamily(BindableObject view, string value) => view.SetValue(FontFamilyProperty, value);
 
-        public static double GetFontSize(this Picker view) => (double)view.GetValue(FontSizeProperty);
+        public static double GetFontSize(this BindableObject view) => (double)view.GetValue(FontSizeProperty);
 
         public static void SetFontSize(BindableObject view, double value) => view.SetValue(FontSizeProperty, value);
 
@@ -58,11 +58,11 @@ namespace Obberio.UI.Core.Extensions
 
         public static void SetUnderlineColor(BindableObject view, Color value) => view.SetValue(UnderlineColorProperty, value);
 
-        public static string GetPlaceholder(this Picker view) => (string)view.GetValue(PlaceholderProperty);
+        public static string GetPlaceholder(this BindableObject view) => (string)view.GetValue(PlaceholderProperty);
 
         public static void SetPlaceholder(BindableObject view, string value) => view.SetValue(PlaceholderProperty, value);
 
-        public static Color GetPlaceholderColor(this Picker view) => (Color)view.GetValue(PlaceholderColorProperty);
+        public static Color GetPlaceholderColor(this BindableObject view) => (Color)view.GetValue(PlaceholderColorProperty);
 
         public static void SetPlaceholderColor(BindableObject view, Color value) => view.SetValue(PlaceholderColorProperty, value);
 

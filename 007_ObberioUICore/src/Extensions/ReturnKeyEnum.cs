@@ -7,6 +7,9 @@ namespace Obberio.UI.Core.Extensions
     {
         Default,
         Done,
-        Send
+        Send,
+        Normal = Default,
+        ReturnKey = Done,
+        Search = Send
     }
 }

@@ -2,7 +2,7 @@ using Unity;
 using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Shared.Bootstrap;
-using Obberio.UI.Core.Storage;
+using Obberio.UI.Storage;
 using Obberio.UI.Droid.Storage;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Droid.Services.Push;
@@ -42,6 +42,7 @@ namespace Obberio.UI.Droid.Bootstrap
 
             container.RegisterType<IRegisterForPushNotificationsCommand, ObberioFirebaseMessagingService>();
             container.RegisterType<IViewTermsService, ViewTermsService>();
+            container.RegisterType<IContactPickerService, ContactPickerService>();
             container.RegisterSingleton<IMessageHandlerFactory, MessageHandlerFactory>();
             container.RegisterType<ILocalize, Localize>();
 

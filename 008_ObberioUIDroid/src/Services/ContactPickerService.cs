@@ -8,7 +8,6 @@ using Android.Database;
 using Android.Provider;
 using Android.Telephony;
 using Java.Interop;
-using Obberio.Repository.Services;
 using Obberio.Domain.Logging;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Droid.Messages;

@@ -1,5 +1,5 @@
 using System;
-using Obberio.UI.Core.Storage;
+using Obberio.UI.Storage;
 
 namespace Obberio.UI.Droid.Storage
 {

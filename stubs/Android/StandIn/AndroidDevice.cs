@@ -161,6 +161,24 @@ namespace AndroidStandIn
         public static Assembly AppAssembly { get; private set; }
         public static Type ResourceClass { get; set; }
         public static string ResourceDirectory { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
+
+        /// <summary>
+        /// The app's private data folder; once set, the app's home and local application data folders are in
+        /// it, so what the app stores belongs to this device alone.
+        /// </summary>
+        public static string DataDirectory
+        {
+            get => dataDirectory;
+            set
+            {
+                dataDirectory = value;
+                Directory.CreateDirectory(Path.Combine(value, ".local", "share"));
+                Environment.SetEnvironmentVariable("HOME", value);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(value, ".local", "share"));
+            }
+        }
+
+        static string dataDirectory;
         public static NotificationShade Notifications { get; } = new NotificationShade();
         public static ContactsProvider Contacts { get; } = new ContactsProvider();
         public static string PushToken { get; } = Guid.NewGuid().ToString("N");

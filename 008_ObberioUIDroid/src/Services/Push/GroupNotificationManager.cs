@@ -5,7 +5,6 @@ using Android.Content;
 using Firebase.Messaging;
 using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Services;
-using Obberio.UI.Core.Views.Group;
 using Unity;
 using Xamarin.Forms;
 

@@ -10,7 +10,7 @@ using Xamarin.Forms;
 using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Views.Trade;
 using Android;
-using Obberio.UI.Core.Messages;
+using Obberio.UI.Messages;
 using Unity;
 
 namespace Obberio.UI.Droid.Services.Push

@@ -3,7 +3,7 @@ using Firebase.Messaging;
 using Obberio.Infrastructure.IOC;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Core.Commands;
-using Obberio.UI.Core.Messages;
+using Obberio.UI.Messages;
 using Unity;
 
 namespace Obberio.UI.Droid.Services.Push

@@ -1,5 +1,5 @@
 using System;
-using Obberio.Repository.Storage;
+using Obberio.UI.Storage;
 
 namespace Obberio.UI.iOS.Storage
 {

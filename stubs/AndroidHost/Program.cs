@@ -1,0 +1,66 @@
+// Stand-in for the Android device the app runs on: launches the app as the launcher does (its
+// MainLauncher activity) and is the display, as text. Commands, one a line on standard input:
+//   tap <text>  type <field> <text>  pick <field> <item>  back  show  push <json>  quit
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using AndroidStandIn;
+
+namespace AndroidHost
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            MainThread.Attach();
+            // The device keeps the app's data between runs, as a phone does.
+            AndroidDevice.DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "AndroidStandIn", "data");
+            var lines = new BlockingCollection<string>();
+            new Thread(() =>
+            {
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                    lines.Add(line);
+                lines.CompleteAdding();
+            }) { IsBackground = true }.Start();
+
+            var screen = new Screen(Console.Out);
+            Run(() => AndroidDevice.Launch(Assembly.Load("Obberio.UI.Droid")));
+            screen.Print();
+
+            while (AndroidDevice.TopActivity != null)
+            {
+                string command;
+                while (!lines.TryTake(out command, 0))
+                {
+                    if (lines.IsCompleted)
+                        return 0;
+                    Run(() => MainThread.RunOne(TimeSpan.FromMilliseconds(50)));
+                    screen.PrintIfChanged();
+                }
+                if (command.Trim() == "quit")
+                    break;
+                Run(() => screen.Execute(command));
+                screen.Print();
+            }
+            return 0;
+        }
+
+        /// <summary>Runs the step, then the main thread's work until it settles; a crash is printed, not fatal here.</summary>
+        static void Run(Action step)
+        {
+            try
+            {
+                step();
+                MainThread.RunUntilIdle(TimeSpan.FromMilliseconds(300));
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("FATAL EXCEPTION: " + e);
+                Console.WriteLine($"FATAL EXCEPTION: {e.GetBaseException().GetType().Name}: {e.GetBaseException().Message}");
+            }
+        }
+    }
+}

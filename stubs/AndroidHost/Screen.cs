@@ -1,0 +1,377 @@
+// Stand-in for the device's display and touch screen: prints what the app shows (page title, tabs,
+// toolbar items, labels, entries, buttons, switches, pickers, list items, alerts, system screens,
+// notifications) and carries out the user's commands on it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.Json;
+using Android.App;
+using AndroidStandIn;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace AndroidHost
+{
+    public class Screen
+    {
+        readonly TextWriter output;
+        string last;
+
+        public Screen(TextWriter output) { this.output = output; }
+
+        public void Print()
+        {
+            last = Render();
+            output.WriteLine(last);
+        }
+
+        public void PrintIfChanged()
+        {
+            if (Render() != last)
+                Print();
+        }
+
+        /// <summary>The screen as text.</summary>
+        public string Render()
+        {
+            Display.Refresh();
+            var text = new StringBuilder();
+            foreach (var notification in AndroidDevice.Notifications.Active)
+                text.AppendLine($"[notification] {notification.Title}: {(notification.Lines.Count > 1 ? string.Join(" | ", notification.Lines) : notification.Text)}");
+
+            var page = Display.CurrentPage;
+            if (page != null)
+            {
+                text.AppendLine($"=== {page.Title ?? page.GetType().Name} ===");
+                if (page.Parent is TabbedPage tabs)
+                    text.AppendLine("Tabs: " + string.Join("  ", tabs.Children.Select(t => t == tabs.CurrentPage ? $"[{t.Title}]" : t.Title)));
+                var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(i.Text)).ToList();
+                if (toolbar.Count > 0)
+                    text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{i.Text}]")));
+                foreach (var line in Lines(page, ""))
+                    text.AppendLine(line);
+            }
+
+            switch (Display.Popup)
+            {
+                case AlertArguments alert:
+                    text.AppendLine($"*** {alert.Title}: {alert.Message} ***  " + string.Join("  ", new[] { alert.Accept, alert.Cancel }.Where(b => b != null).Select(b => $"[{b}]")));
+                    break;
+                case ActionSheetArguments sheet:
+                    text.AppendLine($"*** {sheet.Title} ***  " + string.Join("  ", new[] { sheet.Destruction }.Concat(sheet.Buttons).Append(sheet.Cancel).Where(b => b != null).Select(b => $"[{b}]")));
+                    break;
+            }
+            if (AndroidDevice.Dialog is AlertDialog)
+                text.AppendLine("*** dialog ***");
+            if (AndroidDevice.Screen is SystemScreen system)
+                text.AppendLine($"### {system.Title} ###  " + string.Join("  ", system.Options.Select(o => $"[{o}]")));
+            return text.ToString().TrimEnd();
+        }
+
+        IEnumerable<string> Lines(Element element, string indent)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                yield break;
+
+            switch (element)
+            {
+                case Label label:
+                    var labelText = LabelText(label);
+                    if (!string.IsNullOrWhiteSpace(labelText))
+                        yield return indent + (Tappable(label) ? $"[{labelText}]" : labelText);
+                    yield break;
+                case Button button:
+                    yield return indent + $"[{button.Text}]";
+                    yield break;
+                case Entry entry:
+                    yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
+                    yield break;
+                case Editor editor:
+                    yield return indent + $"{editor.Placeholder ?? editor.AutomationId ?? "editor"}: {editor.Text}_";
+                    yield break;
+                case SearchBar search:
+                    yield return indent + $"{search.Placeholder ?? "search"}: {search.Text}_";
+                    yield break;
+                case Switch toggle:
+                    yield return indent + $"({(toggle.IsToggled ? "on" : "off")}) {SwitchName(toggle)}";
+                    yield break;
+                case CheckBox check:
+                    yield return indent + $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId}";
+                    yield break;
+                case Picker picker:
+                    yield return indent + $"{picker.Title ?? picker.AutomationId ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v";
+                    yield break;
+                case DatePicker date:
+                    yield return indent + $"date: {date.Date.ToString(date.Format)}";
+                    yield break;
+                case ListView list:
+                    foreach (var (text, _, _) in ListItems(list))
+                        yield return indent + "- " + text;
+                    yield break;
+                case CollectionView collection:
+                    foreach (var (item, view) in CollectionItems(collection))
+                        yield return indent + "- " + string.Join(" ", Lines(view, "").Select(l => l.Trim()));
+                    yield break;
+            }
+
+            var children = ((IElementController)element).LogicalChildren.ToList();
+            if (Tappable(element) && children.Count > 0)
+            {
+                yield return indent + "[" + string.Join(" ", children.SelectMany(c => Lines(c, "")).Select(l => l.Trim())) + "]";
+                yield break;
+            }
+            foreach (var child in children)
+                foreach (var line in Lines(child, indent))
+                    yield return line;
+        }
+
+        static string LabelText(Label label) =>
+            label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+
+        static bool Tappable(Element element) =>
+            element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
+
+        /// <summary>A switch goes by its AutomationId, else by the label just before it in its layout.</summary>
+        static string SwitchName(Switch toggle)
+        {
+            if (!string.IsNullOrEmpty(toggle.AutomationId))
+                return toggle.AutomationId;
+            if (toggle.Parent is Layout<View> layout)
+            {
+                var index = layout.Children.IndexOf(toggle);
+                var label = layout.Children.Take(index).Reverse().OfType<Label>().FirstOrDefault()
+                    ?? layout.Children.Skip(index + 1).OfType<Label>().FirstOrDefault();
+                if (label != null)
+                    return LabelText(label);
+            }
+            return "switch";
+        }
+
+        static IEnumerable<ToolbarItem> ToolbarItems(Page page)
+        {
+            for (Element e = page; e is Page p; e = e.Parent)
+                foreach (var item in p.ToolbarItems)
+                    yield return item;
+        }
+
+        static IEnumerable<(string Text, int Index, Cell Cell)> ListItems(ListView list)
+        {
+            var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            for (int i = 0; i < templated.Count; i++)
+            {
+                var cell = templated[i];
+                string text = cell switch
+                {
+                    TextCell t => string.Join(" ", new[] { t.Text, t.Detail }.Where(s => !string.IsNullOrEmpty(s))),
+                    ViewCell v => string.Join(" ", new Screen(TextWriter.Null).Lines(v.View, "").Select(l => l.Trim())),
+                    _ => cell.BindingContext?.ToString(),
+                };
+                yield return (text, i, cell);
+            }
+        }
+
+        static IEnumerable<(object Item, View View)> CollectionItems(CollectionView collection)
+        {
+            if (collection.ItemsSource == null)
+                yield break;
+            foreach (var item in collection.ItemsSource)
+            {
+                var template = collection.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, collection) : collection.ItemTemplate;
+                var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+                view.BindingContext = item;
+                view.Parent = collection;
+                yield return (item, view);
+            }
+        }
+
+        /// <summary>Carries out one command line.</summary>
+        public void Execute(string line)
+        {
+            var parts = line.Trim().Split(new[] { ' ' }, 2);
+            var rest = parts.Length > 1 ? parts[1].Trim() : "";
+            switch (parts[0])
+            {
+                case "tap":
+                    if (!Tap(rest))
+                        output.WriteLine($"Nothing to tap: {rest}");
+                    break;
+                case "type":
+                    if (!Type(rest))
+                        output.WriteLine($"No field: {rest}");
+                    break;
+                case "pick":
+                    if (!Pick(rest))
+                        output.WriteLine($"Nothing to pick: {rest}");
+                    break;
+                case "back":
+                    Back();
+                    break;
+                case "show":
+                case "":
+                    break;
+                case "push":
+                    Push(rest);
+                    break;
+                default:
+                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | quit");
+                    break;
+            }
+        }
+
+        public bool Tap(string text)
+        {
+            if (Display.Answer(text))
+                return true;
+            if (AndroidDevice.Screen is SystemScreen system)
+            {
+                if (!system.Options.Contains(text, StringComparer.OrdinalIgnoreCase))
+                    return false;
+                system.Choose(text);
+                return true;
+            }
+            if (AndroidDevice.PressDialogButton(text))
+                return true;
+            var notification = AndroidDevice.Notifications.Active.FirstOrDefault(n => Same(n.Title, text));
+            if (notification != null)
+            {
+                AndroidDevice.Notifications.Tap(notification);
+                return true;
+            }
+
+            var page = Display.CurrentPage;
+            if (page == null)
+                return false;
+            var toolbarItem = ToolbarItems(page).FirstOrDefault(i => Same(i.Text, text));
+            if (toolbarItem != null)
+            {
+                ((IMenuItemController)toolbarItem).Activate();
+                return true;
+            }
+            if (page.Parent is TabbedPage tabs)
+            {
+                var tab = tabs.Children.FirstOrDefault(t => Same(t.Title, text));
+                if (tab != null)
+                {
+                    tabs.CurrentPage = tab;
+                    return true;
+                }
+            }
+            return TapIn(page, text);
+        }
+
+        bool TapIn(Element element, string text)
+        {
+            if (element is VisualElement visual && (!visual.IsVisible || !visual.IsEnabled))
+                return false;
+            switch (element)
+            {
+                case Button button when Same(button.Text, text):
+                    ((IButtonController)button).SendClicked();
+                    return true;
+                case Switch toggle when Same(SwitchName(toggle), text):
+                    toggle.IsToggled = !toggle.IsToggled;
+                    return true;
+                case ListView list:
+                    foreach (var (itemText, index, cell) in ListItems(list))
+                        if (Same(itemText, text) || (itemText ?? "").Contains(text, StringComparison.OrdinalIgnoreCase))
+                        {
+                            list.NotifyRowTapped(index, cell);
+                            return true;
+                        }
+                    return false;
+                case CollectionView collection:
+                    foreach (var (item, view) in CollectionItems(collection))
+                    {
+                        var itemText = string.Join(" ", Lines(view, "").Select(l => l.Trim(' ', '[', ']')));
+                        if (!itemText.Contains(text, StringComparison.OrdinalIgnoreCase))
+                            continue;
+                        if (!TapIn(view, text) && collection.SelectionMode != SelectionMode.None)
+                            collection.SelectedItem = item;
+                        return true;
+                    }
+                    return false;
+            }
+            if (Tappable(element) && Lines(element, "").Any(l => l.Trim(' ', '[', ']').Contains(text, StringComparison.OrdinalIgnoreCase))
+                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text)))
+            {
+                foreach (var tap in ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>())
+                    tap.SendTapped((View)element);
+                return true;
+            }
+            return ((IElementController)element).LogicalChildren.Any(c => TapIn(c, text));
+        }
+
+        bool Type(string rest)
+        {
+            var page = Display.CurrentPage;
+            if (page == null)
+                return false;
+            foreach (var field in Descendants(page).OfType<InputView>().Where(v => v.IsVisible && v.IsEnabled))
+            {
+                var name = field switch
+                {
+                    Entry e => e.Placeholder ?? e.AutomationId,
+                    Editor e => e.Placeholder ?? e.AutomationId,
+                    SearchBar s => s.Placeholder ?? s.AutomationId,
+                    _ => field.AutomationId,
+                };
+                if (string.IsNullOrEmpty(name) || !rest.StartsWith(name + " ", StringComparison.OrdinalIgnoreCase) && !Same(rest, name))
+                    continue;
+                field.Text = rest.Length > name.Length ? rest.Substring(name.Length + 1) : "";
+                return true;
+            }
+            return false;
+        }
+
+        bool Pick(string rest)
+        {
+            var page = Display.CurrentPage;
+            if (page == null)
+                return false;
+            foreach (var picker in Descendants(page).OfType<Picker>().Where(p => p.IsVisible && p.IsEnabled))
+            {
+                var name = picker.Title ?? picker.AutomationId;
+                if (string.IsNullOrEmpty(name) || !rest.StartsWith(name + " ", StringComparison.OrdinalIgnoreCase))
+                    continue;
+                var item = rest.Substring(name.Length + 1);
+                var index = picker.Items.ToList().FindIndex(i => Same(i, item));
+                if (index < 0)
+                    return false;
+                picker.SelectedIndex = index;
+                return true;
+            }
+            return false;
+        }
+
+        static void Back()
+        {
+            if (AndroidDevice.Screen is SystemScreen system)
+                system.Cancel();
+            else if (AndroidDevice.Dialog is Dialog dialog)
+                dialog.Dismiss();
+            else
+                AndroidDevice.TopActivity?.OnBackPressed();
+        }
+
+        /// <summary>A message as Firebase delivers it: {"data": {...}}; a flat object is taken as the data.</summary>
+        static void Push(string json)
+        {
+            using var document = JsonDocument.Parse(json);
+            var data = document.RootElement.TryGetProperty("data", out var inner) && inner.ValueKind == JsonValueKind.Object ? inner : document.RootElement;
+            AndroidDevice.DeliverPush(data.EnumerateObject().ToDictionary(p => p.Name, p => p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText()));
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            yield return element;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var descendant in Descendants(child))
+                    yield return descendant;
+        }
+
+        static bool Same(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
+    }
+}
