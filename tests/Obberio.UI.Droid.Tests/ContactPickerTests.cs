@@ -28,6 +28,7 @@ namespace Obberio.UI.Droid.Tests
         {
             AndroidDevice.Contacts.Add("Jane", "Doe", null,
                 new[] { ("07700 900123", PhoneDataKind.Mobile), ("020 7946 0000", PhoneDataKind.Home) }, new[] { "jane@example.com" });
+            AndroidDevice.Revoke(Android.Manifest.Permission.ReadContacts);
 
             var pick = Pick();
             Assert.Equal(new[] { "Allow", "Don't allow" }, AndroidDevice.Screen.Options);
@@ -39,7 +40,7 @@ namespace Obberio.UI.Droid.Tests
             var contact = pick.Result;
             Assert.Equal("Jane", contact.FirstName);
             Assert.Equal("Doe", contact.LastName);
-            Assert.Equal(new[] { UnityIOC.Container.Resolve<IPhoneNumberFormatterService>().Format("07700 900123") }, contact.MobileNumbers);
+            Assert.Equal(new[] { "07700900123" }, contact.MobileNumbers);
             Assert.Single(contact.OtherNumbers);
             Assert.Equal(new[] { "jane@example.com" }, contact.EmailAddresses);
         }
@@ -56,6 +57,19 @@ namespace Obberio.UI.Droid.Tests
 
             Assert.Equal("Acme Ltd", pick.Result.FirstName);
             Assert.Null(pick.Result.LastName);
+        }
+
+        [Fact]
+        public void AnswersNothingWhenReadingContactsIsNotAllowed()
+        {
+            AndroidDevice.Revoke(Android.Manifest.Permission.ReadContacts);
+
+            var pick = Pick();
+            AndroidDevice.Screen.Choose("Don't allow");
+            AppOnDevice.RunUntil(() => pick.IsCompleted);
+
+            Assert.Null(pick.Result);
+            Assert.Null(AndroidDevice.Screen);
         }
 
         [Fact]

@@ -286,6 +286,13 @@ namespace AndroidStandIn
                 granted.Add(permission);
         }
 
+        /// <summary>Takes a permission back, as the user can do in the settings.</summary>
+        public static void Revoke(string permission)
+        {
+            lock (granted)
+                granted.Remove(permission);
+        }
+
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
         {
             if (permissions.All(p => CheckPermission(p) == Permission.Granted))
