@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -29,6 +30,7 @@ namespace Xamarin.Forms
 
         public static Context Context { get; private set; }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Init(Context activity, Bundle bundle) => Init(activity, bundle, Assembly.GetCallingAssembly());
 
         static void Init(Context activity, Bundle bundle, Assembly resourceAssembly)
