@@ -105,6 +105,13 @@ public static partial class Server
                         .Select(g => (JsonNode)new JsonObject { ["MarketId"] = g.Key, ["MarketName"] = Str(g.First()["Trade"], "MarketName"), ["Count"] = g.Count() })
                         .ToArray()))
                     : Results.NotFound()));
+            app.MapGet(prefix + "/profitability", (HttpRequest r, string id) => s.Locked(() =>
+                UserByIdOrName(s, id, r.Query["username"]) is { } u
+                    ? Doc(new JsonObject { ["UnrealisedPnl"] = TradesOf(s, Str(u, "Id")).Where(e => e["Trade"]["RealisedPnL"] == null)
+                        .Sum(e => e["Trade"]["UnrealisedPnL"]?.GetValue<decimal>() ?? 0) })
+                    : Results.NotFound()));
+            app.MapGet(prefix, (HttpRequest r, string id) => s.Locked(() =>
+                UserByIdOrName(s, id, r.Query["username"]) is { } u ? Doc(Stats(s, Str(u, "Id"))) : Results.NotFound()));
         }
 
         app.MapGet("/api/feed", (HttpContext c) => s.Locked(() =>
@@ -181,6 +188,23 @@ public static partial class Server
             drawdown = Math.Max(drawdown, peak - total);
         }
         return drawdown;
+    }
+
+    /// <summary>
+    /// The profile summary: trades over the last twelve months, the fewest and most in one of those
+    /// months, and the realised profit of all closed trades.
+    /// </summary>
+    private static JsonObject Stats(Store s, string userId)
+    {
+        var since = DateTime.UtcNow.AddYears(-1);
+        var lastYear = TradesOf(s, userId).Where(e => Time(e) >= since).ToList();
+        var perMonth = Enumerable.Range(0, 12).Select(m => DateTime.UtcNow.AddMonths(-m))
+            .Select(d => lastYear.Count(e => Time(e).Year == d.Year && Time(e).Month == d.Month)).ToList();
+        return new JsonObject
+        {
+            ["TradesLastYear"] = lastYear.Count, ["MinTradesPerMonth"] = perMonth.Min(), ["MaxTradesPerMonth"] = perMonth.Max(),
+            ["AccountPnl"] = TradesOf(s, userId).Sum(e => e["Trade"]["RealisedPnL"]?.GetValue<decimal>() ?? 0)
+        };
     }
 
     private static JsonArray ReturnHistory(Store s, string userId)

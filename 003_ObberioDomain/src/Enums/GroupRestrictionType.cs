@@ -9,8 +9,10 @@ namespace Obberio.Domain.Enums
         Open = 0,
         AdminCanRestrict = 1,
         Messages = 2,
-        ViewOnly = 3,
-        AdminOnly = 4,
+        FullEngagement = 3,
+        ViewOnly = 4,
+        AdminEngagement = 5,
+        AdminOnly = 6,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -23,7 +23,7 @@ using Obberio.UI.Core.Services;
 // using Obberio.UI.Core.StreamRecorders;
 // using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.OnBoarding;
-// using Obberio.UI.Core.Views.Profile;
+using Obberio.UI.Core.Views.Profile;
 using Unity;
 using Unity.Lifetime;
 using Xamarin.Essentials;
@@ -49,12 +49,12 @@ namespace Obberio.UI.Core.Bootstrapper
             BlobCache.ForcedDateTimeKind = DateTimeKind.Utc;
 
             // Profile
-            // container.RegisterType<AutoCopyDetailsViewModel>();
-            // container.RegisterType<BadgesViewModel>(new TransientLifetimeManager());
+            container.RegisterType<AutoCopyDetailsViewModel>();
+            container.RegisterType<BadgesViewModel>(new TransientLifetimeManager());
 
             // Queries
             container.RegisterType<IBrokerQuery, BrokerQuery>();
-            // container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
+            container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
@@ -90,7 +90,7 @@ namespace Obberio.UI.Core.Bootstrapper
 
             container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
             container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
-            // container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
+            container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
             container.RegisterType<IDrawdownQuery, DrawdownQuery>();
 
             SetupDb(container);
@@ -137,8 +137,8 @@ namespace Obberio.UI.Core.Bootstrapper
         {
             container.RegisterType<IAssignExecutionAccountCommand, AssignExecutionAccountCommand>();
 
-            // container.RegisterType<NavigateToExecutionSignUpCommand>();
-            // container.RegisterType<NavigateToExecutionLinkCommand>();
+            container.RegisterType<NavigateToExecutionSignUpCommand>();
+            container.RegisterType<NavigateToExecutionLinkCommand>();
             container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
             // container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             // container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
@@ -192,7 +192,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
-            // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
+            container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             // container.RegisterType<IUserIdQuery, UserIdQuery>();
             // container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
@@ -200,7 +200,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
-            // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
+            container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             // container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
             // container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
@@ -212,7 +212,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             container.RegisterType<ICopierQuery, CopierQuery>();
-            // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
+            container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
 
         private static void RegisterFacades(IUnityContainer container)

@@ -12,7 +12,7 @@ namespace Obberio.UI.Core.Controls
         /// copies it across.
         /// </summary>
         public static readonly BindableProperty TextProperty = BindableProperty.Create(propertyName: "Text",
-                                                                                newReturnType: typeof(string),
+                                                                                returnType: typeof(string),
                                                                                 declaringType: typeof(SteppedInput),
                                                                                 defaultValue: string.Empty,
                                                                                 defaultBindingMode: BindingMode.TwoWay,
@@ -32,7 +32,7 @@ namespace Obberio.UI.Core.Controls
         }
 
         public static readonly BindableProperty IncrementProperty = BindableProperty.Create(propertyName: "Increment",
-                                                                      newReturnType: typeof(decimal),
+                                                                      returnType: typeof(decimal),
                                                                       declaringType: typeof(SteppedInput),
                                                                       defaultValue: null,
                                                                       defaultBindingMode: BindingMode.TwoWay,
@@ -52,7 +52,7 @@ namespace Obberio.UI.Core.Controls
         }
 
         public static readonly BindableProperty MinimumProperty = BindableProperty.Create(propertyName: "Minimum",
-                                                                    newReturnType: typeof(decimal),
+                                                                    returnType: typeof(decimal),
                                                                     declaringType: typeof(SteppedInput),
                                                                     defaultValue: null,
                                                                     defaultBindingMode: BindingMode.TwoWay,
@@ -72,7 +72,7 @@ namespace Obberio.UI.Core.Controls
         }
 
         public static readonly BindableProperty MaximumProperty = BindableProperty.Create(propertyName: "Maximum",
-                                                                     newReturnType: typeof(decimal),
+                                                                     returnType: typeof(decimal),
                                                                      declaringType: typeof(SteppedInput),
                                                                      defaultValue: null,
                                                                      defaultBindingMode: BindingMode.TwoWay,
@@ -96,7 +96,7 @@ namespace Obberio.UI.Core.Controls
         /// the binding asks for TwoWay.
         /// </summary>
         public static readonly BindableProperty ValueProperty = BindableProperty.Create(propertyName: "Value",
-                                                                     newReturnType: typeof(decimal),
+                                                                     returnType: typeof(decimal),
                                                                      declaringType: typeof(SteppedInput),
                                                                      defaultValue: null,
                                                                      defaultBindingMode: BindingMode.OneWay,

@@ -17,19 +17,4 @@ namespace Obberio.UI.Core.Models
         public int NumAwarded { get; set; }
     }
 
-    /// <summary>
-    /// Names are the wire values, so renaming a member breaks parsing.
-    /// </summary>
-    public enum BadgeType
-    {
-        Username,
-        Photo,
-        Profile,
-        Broker,
-        SignalProvider,
-        TenTrades,
-        TwentyMentorClicks,
-        AboveAverageCopiers,
-        BelowAverageMaxDD
-    }
 }

@@ -4,6 +4,7 @@ using Akavache;
 using Newtonsoft.Json;
 using Obberio.Domain.Rpc;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using System.Reactive.Threading.Tasks;
 
 namespace Obberio.UI.Core.Queries

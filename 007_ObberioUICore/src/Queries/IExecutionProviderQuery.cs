@@ -1,4 +1,5 @@
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using System.Threading.Tasks;
 
 namespace Obberio.UI.Core.Queries

@@ -33,6 +33,8 @@ namespace Obberio.UI.Core.Queries.ProfileQuery
         public int CopiersCount { get; set; }
         public bool HasExecutionAccount { get; set; }
         public string FactsheetUrl { get; set; }
+        public string SuitabilityUrl { get; set; }
+        public string DisplayName => Extensions.StringExtensions.ConcatFirstNameLastName(FirstName, LastName);
         public bool IsFeeEnabled { get; set; }
         public bool IsCopyEnabled { get; set; }
         public bool IsSuitable { get; set; }

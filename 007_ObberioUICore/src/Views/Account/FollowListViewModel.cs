@@ -6,6 +6,7 @@ using System.Reactive.Linq;
 using System.Windows.Input;
 using MvvmHelpers.Commands;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Views.Templates;
 

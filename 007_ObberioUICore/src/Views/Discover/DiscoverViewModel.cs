@@ -14,6 +14,7 @@ using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.Templates;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 
 namespace Obberio.UI.Core.Views.Discover
 {

@@ -5,6 +5,7 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Threading;
 using Obberio.UI.Core.Extensions;
+using Obberio.UI.Extensions;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Views.Templates;
 using Xamarin.Forms;

@@ -2,6 +2,7 @@ using System;
 using Obberio.UI.Core.Commands;
 using Obberio.Domain;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using Obberio.UI.Core.Queries;
 using System.Reactive.Threading.Tasks;
 
