@@ -63,6 +63,8 @@ namespace Obberio.UI.Core.Bootstrapper
 
             // Services
             container.RegisterSingleton<ISettingsService, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IUserSettings, SettingsService>();
+            container.RegisterSingleton<Infrastructure.IExecutionSettings, SettingsService>();
             container.RegisterSingleton<INavigationService, NavigationService>();
 
             container.RegisterInstance<IBlobCache>(BlobCache.Secure, new ExternallyControlledLifetimeManager());
@@ -160,7 +162,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
             // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
             // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
-            // container.RegisterType<ILikeCommand, LikeTradeCommand>();
+            container.RegisterType<ILikeCommand, LikeTradeCommand>();
             // container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             // container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
             // container.RegisterType<IProcessInversedTradeCommand, ProcessInversedTradeCommand>();
@@ -183,7 +185,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
             // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             // container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
-            // container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
+            container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             container.RegisterType<IProfileQuery, ProfileQuery>();
             // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             container.RegisterType<IFollowsQuery, FollowsQuery>();
@@ -193,8 +195,8 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
-            // container.RegisterType<IUserIdQuery, UserIdQuery>();
-            // container.RegisterType<INotificationListQuery, NotificationListQuery>();
+            container.RegisterType<IUserIdQuery, UserIdQuery>();
+            container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
             // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             // container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
@@ -210,7 +212,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
-            // container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
+            container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             container.RegisterType<ICopierQuery, CopierQuery>();
             container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
