@@ -1,18 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Reactive.Linq;
 using System.Text.Json.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
 using Obberio.Api.Tests;
 using Obberio.Domain;
 using Obberio.Domain.Rpc;
+using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views.Profile;
 using Unity;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace Obberio.UI.Core.Tests
@@ -102,24 +108,85 @@ namespace Obberio.UI.Core.Tests
             await Assert.ThrowsAsync<NotAllowedToFollowException>(() => Resolve<IFollowUnfollowUserCommand>().Execute(alice.Id, true));
         }
 
+        /// <summary>
+        /// The copy screens as the app opens them: an empty lot size is refused with the details'
+        /// message and nothing is sent; a filled one sets the copy up after the confirmation; the
+        /// update screen shows the saved size and saves the new one.
+        /// </summary>
         [Fact]
-        public async Task AutoCopy_SetUpThenUpdate_AndAnEmptyProviderIsRefused()
+        public async Task AutoCopyScreens_RefuseEmptySize_ThenSetUpAndUpdate()
         {
-            var model = new AutoCopyModel
+            var alerts = new List<string>();
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, args) =>
             {
-                SignalProviderUserId = bob.Id, TradeSizeType = AutoCopyTradeSizeType.Fixed, TradeSizeValue = 1m,
-                AccountMaxDrawdown = 0.2m, IsAccountEnabled = true, IsSignalEnabled = true
-            };
+                lock (alerts) alerts.Add(args.Title);
+                args.SetResult(true);
+            });
+            UnityIOC.Container = null;
+            var app = new App(new ContainerService(() =>
+            {
+                UnityIOC.Configure();
+                CoreBootstrapper.Bootstrap(UnityIOC.Container);
+                UnityIOC.Container.RegisterInstance<IObberioHttpClientFactory>(alice.Http);
+            }));
+            app.MainPage.IsPlatformEnabled = true;
+            var navigation = UnityIOC.Container.Resolve<INavigationService>();
 
-            await Assert.ThrowsAsync<HttpRequestException>(() => Resolve<ICreateAutoCopyCommand>().Execute(new AutoCopyModel { TradeSizeValue = 1m }));
+            try
+            {
+                await navigation.Show<CreateAutoCopyViewModel>(new CreateAutoCopyViewModel.NavObj { FullName = "Bobby Test", UserId = bob.Id });
+                var create = (CreateAutoCopyViewModel)CurrentPage(app).BindingContext;
+                Appear(app);
+                create.Details.SelectedTradeSize = create.Details.TradeSizeTypes.First();
+                create.Details.FixedSize = null;
+                create.BottomButtonCommand.Execute(null);
+                await Until(() => Contains(alerts, "Invalid"));
+                Assert.False(server.Store.Locked(() => server.Store.AutoCopies.ContainsKey((alice.Id, bob.Id))));
 
-            await Resolve<ICreateAutoCopyCommand>().Execute(model);
-            model.TradeSizeValue = 2.5m;
-            await Resolve<IUpdateAutoCopyCommand>().Execute(model);
+                create.Details.FixedSize = 0.5m;
+                create.BottomButtonCommand.Execute(null);
+                await Until(() => Contains(alerts, "Success"));
+                Assert.Equal(0.5m, (await Resolve<IAutoCopyQuery>().Get(alice.Id, bob.Id).LastAsync()).TradeSizeValue);
 
-            var saved = await Resolve<IAutoCopyQuery>().Get(alice.Id, bob.Id).LastAsync();
-            Assert.Equal(2.5m, saved.TradeSizeValue);
-            Assert.Equal(AutoCopyTradeSizeType.Fixed, saved.TradeSizeType);
+                await navigation.Show<UpdateAutoCopyViewModel>(new UpdateAutoCopyViewModel.NavObj { SignalProviderName = "Bobby Test", SignalProviderUserId = bob.Id });
+                var update = (UpdateAutoCopyViewModel)CurrentPage(app).BindingContext;
+                Appear(app);
+                await Until(() => update.Details.FixedSize == 0.5m);
+                update.Details.FixedSize = 1.5m;
+                update.UpdateAutoCopyCommand.Execute(null);
+                await Until(() => server.Store.Locked(() => server.Store.AutoCopies[(alice.Id, bob.Id)]["TradeSizeValue"]?.GetValue<decimal>()) == 1.5m);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            }
+        }
+
+        private static Page CurrentPage(App app) => ((NavigationPage)app.MainPage).CurrentPage;
+
+        /// <summary>
+        /// Tells the page on top it appears, on a context its view model's results are posted to
+        /// (the UI thread's, on a device).
+        /// </summary>
+        private static void Appear(App app)
+        {
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            CurrentPage(app).SendAppearing();
+        }
+
+        private static bool Contains(List<string> alerts, string title)
+        {
+            lock (alerts) return alerts.Contains(title);
+        }
+
+        private static async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; i < 200 && !condition(); i++)
+            {
+                await Task.Delay(50);
+            }
+
+            Assert.True(condition());
         }
     }
 }
