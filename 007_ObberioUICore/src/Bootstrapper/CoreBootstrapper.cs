@@ -154,7 +154,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
-            // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
+            container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             // container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             // container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             // container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using MvvmHelpers;
 using MvvmHelpers.Commands;
 using Obberio.UI.Core.Commands;
-using Obberio.UI.Core.Constants;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;

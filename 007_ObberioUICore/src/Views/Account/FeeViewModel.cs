@@ -11,7 +11,6 @@ using Obberio.Domain.Enums;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Queries.ProfileQuery;
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Views.Portfolio.AddPortfolio;
 
 namespace Obberio.UI.Core.Views.Account
 {
