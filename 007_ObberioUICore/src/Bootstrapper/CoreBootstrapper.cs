@@ -28,7 +28,7 @@ using Obberio.UI.Core.StreamRecorders;
 using Obberio.UI.Core.Views.Activity.Groups.Chat;
 // using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.OnBoarding;
-// using Obberio.UI.Core.Views.Profile;
+using Obberio.UI.Core.Views.Profile;
 using Unity;
 using Unity.Lifetime;
 using Xamarin.Essentials;
@@ -54,12 +54,12 @@ namespace Obberio.UI.Core.Bootstrapper
             BlobCache.ForcedDateTimeKind = DateTimeKind.Utc;
 
             // Profile
-            // container.RegisterType<AutoCopyDetailsViewModel>();
-            // container.RegisterType<BadgesViewModel>(new TransientLifetimeManager());
+            container.RegisterType<AutoCopyDetailsViewModel>();
+            container.RegisterType<BadgesViewModel>(new TransientLifetimeManager());
 
             // Queries
             container.RegisterType<IBrokerQuery, BrokerQuery>();
-            // container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
+            container.RegisterType<IExecutionProviderQuery, ExecutionProviderQuery>();
             container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
             container.RegisterSingleton<IDebugLogger, DebugLogger>();
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
@@ -102,7 +102,7 @@ namespace Obberio.UI.Core.Bootstrapper
 
             container.RegisterType<IAccountReturnHistoryQuery, AccountReturnHistoryQuery>();
             container.RegisterType<IMarketsTradedHistoryQuery, MarketsTradedHistoryQuery>();
-            // container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
+            container.RegisterType<IProfitabilityQuery, ProfitabilityQuery>();
             container.RegisterType<IDrawdownQuery, DrawdownQuery>();
 
             SetupDb(container);
@@ -157,8 +157,8 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterFactory<IInstructionCommand<OrderEditedInstruction, EditOrderRequest>>(c => c.Resolve<IEditOrderCommand>());
             container.RegisterFactory<IInstructionCommand<OrderCancelledInstruction, CancelOrderRequest>>(c => c.Resolve<ICancelOrderCommand>());
 
-            // container.RegisterType<NavigateToExecutionSignUpCommand>();
-            // container.RegisterType<NavigateToExecutionLinkCommand>();
+            container.RegisterType<NavigateToExecutionSignUpCommand>();
+            container.RegisterType<NavigateToExecutionLinkCommand>();
             container.RegisterType<IFollowUnfollowUserCommand, FollowUnfollowUserCommand>();
             container.RegisterType<ISendMessageCommand, SendMessageCommand>();
             container.RegisterType<IDeleteUnsentMessageCommand, DeleteUnsentMessageCommand>();
@@ -172,7 +172,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
-            // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
+            container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
@@ -212,7 +212,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
-            // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
+            container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             container.RegisterType<IUserIdQuery, UserIdQuery>();
             container.RegisterType<INotificationListQuery, NotificationListQuery>();
             // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
@@ -220,7 +220,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
-            // container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
+            container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
             container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
@@ -232,7 +232,7 @@ namespace Obberio.UI.Core.Bootstrapper
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             container.RegisterType<ICopierQuery, CopierQuery>();
-            // container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
+            container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
         }
 
         private static void RegisterFacades(IUnityContainer container)
