@@ -78,9 +78,6 @@ namespace Obberio.UI.Core.Bootstrapper
 
 
             container.RegisterFactory<Obberio.Infrastructure.IAuthSettings>(c => c.Resolve<ISettingsService>());
-            container.RegisterFactory<Obberio.Infrastructure.IExecutionSettings>(c => c.Resolve<ISettingsService>());
-            container.RegisterFactory<Obberio.Infrastructure.IUserSettings>(c => c.Resolve<ISettingsService>());
-            container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterFactory<Obberio.Infrastructure.Services.IObberioHttpClientFactory>(c => c.Resolve<IObberioHttpClientFactory>());
             container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
             container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
