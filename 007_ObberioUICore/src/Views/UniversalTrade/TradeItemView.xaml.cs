@@ -1,17 +1,11 @@
-using Obberio.UI.Core.ViewModels;
-using Obberio.UI.Core.Extentions;
-using Obberio.UI.Core.Model;
 using FluentValidation;
 using System.Reactive.Subjects;
-using Obberio.Domain.Model;
 using FluentValidation.Results;
 
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
-using Obberio.UI.Core.Entity;
-using Obberio.UI.Core.Messages;
 
 namespace Obberio.UI.Core.Views.UniversalTrade
 {

@@ -1,7 +1,4 @@
 using ImageCircle.Forms.Plugin.Abstractions;
-using Obberio.Domain.Model;
-using Obberio.UI.Core.ViewModels;
-using Obberio.UI.Core.ViewModels.Trade;
 using Obberio.UI.Core.Views.Trade;
 
 using Xamarin.Forms;
