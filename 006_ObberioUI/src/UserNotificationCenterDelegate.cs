@@ -1,7 +1,7 @@
 using Foundation;
 using Microsoft.Maui.ApplicationModel;
 using Obberio.Infrastructure.IOC;
-using Obberio.UI.Core.Views.Activity.Groups.Chat;
+using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Trade;
 using Obberio.UI.Services;
 using Obberio.UI.Views.Activity.Groups.Chat;
