@@ -1,5 +1,7 @@
 using System.Threading.Tasks;
+using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Account.Settings;
 using Xunit;
 
@@ -34,6 +36,44 @@ namespace Obberio.UI.Core.Tests
             settings = await ShowNotificationSettings();
             Assert.True(settings.GroupMessages);
             Assert.False(settings.Comments);
+        }
+
+        [Fact]
+        public async Task EditProfile_AnEmptyFirstNameIsRefusedAndTheSavedNameIsShownAfterwards()
+        {
+            await host.LogIn("Fay", "7700900302");
+            var profile = await ShowEditProfile();
+            Assert.Equal("Fay", profile.FirstName);
+
+            await host.OnMain(() =>
+            {
+                profile.FirstName = "";
+                profile.BottomButtonCommand.Execute(null);
+            });
+            await host.Until(() => host.Alerts.Contains(Resources.EditProfileView_UpdateError_Title));
+            Assert.IsType<EditProfileView>(host.Current);
+
+            await host.OnMain(() =>
+            {
+                profile.FirstName = "Faye";
+                profile.Bio = "Swing trader";
+                profile.BottomButtonCommand.Execute(null);
+            });
+            await host.UntilShown<Views.MainView>();
+
+            profile = await ShowEditProfile();
+            await host.Until(() => profile.FirstName == "Faye");
+            Assert.Equal("Swing trader", profile.Bio);
+            Assert.Equal("Faye Test", profile.FullName);
+        }
+
+        private async Task<EditProfileViewModel> ShowEditProfile()
+        {
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<EditProfileViewModel>());
+            await host.UntilShown<EditProfileView>();
+            var profile = host.Screen<EditProfileViewModel>();
+            await host.Until(() => !string.IsNullOrEmpty(profile.FirstName));
+            return profile;
         }
 
         private async Task<NotificationSettingsViewModel> ShowNotificationSettings()

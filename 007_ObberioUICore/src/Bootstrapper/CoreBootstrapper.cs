@@ -157,7 +157,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
-            // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
+            container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();

@@ -18,6 +18,7 @@ namespace Obberio.UI.Core.Queries.ProfileQuery
         public string Username { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
+        public string DisplayName { get; set; }
         public string Biography { get; set; }
         public string Website { get; set; }
         public string Location { get; set; }
