@@ -60,7 +60,7 @@ public static partial class Server
         app.MapDelete("/api/users/{id}/executionaccounts", (string id, HttpContext c) => s.Locked(() =>
             id == Me(c) && s.ExecutionAccounts.Remove(id) ? Results.Ok() : Results.NotFound()));
 
-        // The card on file for subscriptions: only its last four digits are kept; no payment is taken.
+        // The card on file for subscriptions: only its last four digits are kept, once billing has taken the payment.
         app.MapGet("/api/users/{id}/paymentdetails", (string id, HttpContext c) => s.Locked(() =>
             id == Me(c) ? Doc(s.PaymentDetails.GetValueOrDefault(id)) : Results.StatusCode(StatusCodes.Status403Forbidden)));
         app.MapPut("/api/users/{id}/paymentdetails", async (string id, HttpContext c) =>
@@ -71,6 +71,8 @@ public static partial class Server
                 if (id != Me(c)) return Results.StatusCode(StatusCodes.Status403Forbidden);
                 var digits = Digits(Str(b, "CardNumber"));
                 if (digits.Length < 12) return Results.BadRequest("Invalid card number");
+                // The billing service's stand-in answers unpaid unless a test has set BillingPays.
+                if (!s.BillingPays) return Results.Json(new { code = "card_declined" }, statusCode: StatusCodes.Status402PaymentRequired);
                 b["LastFourDigits"] = digits[^4..];
                 b.Remove("CardNumber");
                 b.Remove("Cvv");

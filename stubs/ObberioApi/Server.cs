@@ -286,6 +286,11 @@ public class Store(IConfiguration config)
     public readonly Dictionary<string, JsonObject> Copiers = new();
     public readonly Dictionary<string, JsonObject> Plans = new();
     public readonly Dictionary<string, JsonObject> PaymentDetails = new();
+
+    /// <summary>
+    /// Billing (the payment service's stand-in) answers unpaid; only a test sets this to have it pay.
+    /// </summary>
+    public bool BillingPays;
     public readonly Dictionary<(string UserId, string ProviderId), JsonObject> AutoCopies = new();
     public readonly Dictionary<int, JsonObject> Strategies = new();
     public readonly Dictionary<int, JsonObject> ProfileCopiers = new();

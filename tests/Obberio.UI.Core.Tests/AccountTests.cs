@@ -1,7 +1,9 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Account;
+using Obberio.UI.Core.Views.Account.Payment;
 using Obberio.UI.Core.Views.Account.Settings;
 using Xunit;
 
@@ -65,6 +67,43 @@ namespace Obberio.UI.Core.Tests
             await host.Until(() => profile.FirstName == "Faye");
             Assert.Equal("Swing trader", profile.Bio);
             Assert.Equal("Faye Test", profile.FullName);
+        }
+
+        [Fact]
+        public async Task Payment_ACardPaymentIsAnsweredUnpaidAndNoCardIsKept()
+        {
+            await host.LogIn("Gus", "7700900303");
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<SubscriptionsViewModel>());
+            await host.UntilShown<SubscriptionsView>();
+            await host.OnMain(() => host.Screen<SubscriptionsViewModel>().PaymentDetailsCommand.Execute(null));
+            await host.UntilShown<BillingAddressView>();
+
+            var address = host.Screen<BillingAddressViewModel>();
+            var country = host.Resolve<ICountryLookupService>().GetAllCountries().First(c => c.IsoCode == "GB").Name;
+            await host.OnMain(() =>
+            {
+                address.Address1 = "1 Market Street";
+                address.City = "London";
+                address.Postcode = "EC1A 1AA";
+                address.Country = country;
+                address.BottomButtonCommand.Execute(null);
+            });
+            await host.UntilShown<CardDetailsView>();
+
+            var card = host.Screen<CardDetailsViewModel>();
+            await host.OnMain(() =>
+            {
+                card.Name = "Gus Test";
+                card.CardNumber = "4242 4242 4242 4242";
+                card.Cvv = "123";
+                card.ExpiryMonth = "12";
+                card.ExpiryYear = card.Years.Last();
+                card.BottomButtonCommand.Execute(null);
+            });
+
+            await host.Until(() => host.AlertMessages.Contains(Resources.ResourceManager.GetString("CardDetailsView_card_declined")));
+            Assert.IsType<CardDetailsView>(host.Current);
+            Assert.Empty(host.Store.Locked(() => host.Store.PaymentDetails));
         }
 
         private async Task<EditProfileViewModel> ShowEditProfile()

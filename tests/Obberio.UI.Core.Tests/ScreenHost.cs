@@ -42,6 +42,7 @@ namespace Obberio.UI.Core.Tests
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, args) =>
             {
                 Alerts.Add(args.Title);
+                AlertMessages.Add(args.Message);
                 args.SetResult(false);
             });
             BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
@@ -50,6 +51,8 @@ namespace Obberio.UI.Core.Tests
         public Store Store => server.Services.GetRequiredService<Store>();
 
         public List<string> Alerts { get; } = new List<string>();
+
+        public List<string> AlertMessages { get; } = new List<string>();
 
         public App App { get; private set; }
 

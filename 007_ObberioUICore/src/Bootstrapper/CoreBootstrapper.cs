@@ -158,6 +158,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
+            container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             // container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
@@ -195,7 +196,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
-            // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
+            container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             // container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();

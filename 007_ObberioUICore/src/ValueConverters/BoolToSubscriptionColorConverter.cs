@@ -11,9 +11,9 @@ namespace Obberio.UI.Core.ValueConverters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value is bool hasPaymentDetails && hasPaymentDetails
-                ? Application.Current.Resources["PrimaryColor"]
-                : Application.Current.Resources["InactiveColor"];
+            // TryGetValue also searches the dictionaries merged into the merged ones (the colours).
+            Application.Current.Resources.TryGetValue(value is bool hasPaymentDetails && hasPaymentDetails ? "PrimaryColor" : "InactiveColor", out var color);
+            return color;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -1,7 +1,6 @@
 using FluentValidation;
 using FluentValidation.Results;
 using Obberio.Domain;
-using Obberio.UI.Core.Interfaces;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
 using System.Text;
