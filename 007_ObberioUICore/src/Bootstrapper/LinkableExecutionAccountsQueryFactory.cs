@@ -8,6 +8,13 @@ namespace Obberio.UI.Core.Bootstrapper
 {
     public class LinkableExecutionAccountsQueryFactory : ILinkableExecutionAccountsQueryFactory
     {
+        private readonly Obberio.Infrastructure.Logging.IDebugLogger debugLogger;
+
+        public LinkableExecutionAccountsQueryFactory(Obberio.Infrastructure.Logging.IDebugLogger debugLogger)
+        {
+            this.debugLogger = debugLogger;
+        }
+
         public ILinkableExecutionAccountsQuery Create(ExecutionProviderModel executionProvider)
         {
             switch (executionProvider.ExecutionProviderVendor)
@@ -16,7 +23,7 @@ namespace Obberio.UI.Core.Bootstrapper
                     return new Obberio.Execution.MT4.Queries.LinkableExecutionAccountsQuery(
                         executionProvider.ExecutionProviderCode,
                         executionProvider.ExecutionProviderUrl,
-                        new Obberio.Infrastructure.Logging.DebugLogger());
+                        debugLogger);
                 case "MT5":
                     return new Obberio.Execution.MT5.Queries.LinkableExecutionAccountsQuery(
                         executionProvider.ExecutionProviderCode,
