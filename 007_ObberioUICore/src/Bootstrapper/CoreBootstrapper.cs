@@ -168,7 +168,8 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
             // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
-            // container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
+            container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
+            container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
@@ -206,7 +207,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
-            // container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
+            container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
