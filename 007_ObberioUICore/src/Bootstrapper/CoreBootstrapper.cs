@@ -176,8 +176,8 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
             container.RegisterType<IInviteCommand, InviteCommand>();
             container.RegisterType<ISyncGroupMessagesCommand, SyncGroupMessagesCommand>();
-            // container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
-            // container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
+            container.RegisterType<ICommentOnTradeCommand, CommentOnTradeCommand>();
+            container.RegisterType<ICommentOnOrderCommand, CommentOnOrderCommand>();
             container.RegisterType<ILikeCommand, LikeTradeCommand>();
             container.RegisterType<IReadNotificationCommand, ReadNotificationCommand>();
             container.RegisterType<IProcessCopiedTradeCommand, ProcessCopiedTradeCommand>();
@@ -203,7 +203,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
             container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             container.RegisterType<IProfileQuery, ProfileQuery>();
-            // container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
+            container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             // container.RegisterType<IFeedQuery, FeedQuery>();
