@@ -1,3 +1,5 @@
+using System;
+
 namespace Obberio.UI.Interactions;
 
 public static class DelegateExtensionMethods

@@ -1,3 +1,6 @@
+using System;
+using Obberio.UI.Core.Interactions;
+
 namespace Obberio.UI.Interactions
 {
     public class Interaction : IInteraction

@@ -1,4 +1,6 @@
+using System;
 using System.Text.Json.Serialization;
+using Obberio.UI.Core.Queries;
 using Obberio.Infrastructure.Extensions;
 
 namespace Obberio.UI.Queries

@@ -1,11 +1,13 @@
-using Obberio.Infrastructure.Services;
+using System;
+using Obberio.Domain.Rpc;
+using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Views;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Net.Http;
 using Akavache;
 using Obberio.Infrastructure.Extensions;
 using System.Linq;
-using Obberio.Infrastructure.Caching;
 using System.Reactive.Linq;
 using Obberio.Domain.Enums;
 
@@ -35,12 +37,12 @@ namespace Obberio.UI.Queries
         }
 
         public IObservable<IEnumerable<CommentModel>> GetByOrderId(string tradeId, string executionProvider,
-            string lastCommentId = null, ScrollDirection direction = ScrollDirection.Up, int numInPage = 10000)
+            string lastCommentId = null, Direction direction = Direction.Up, int numInPage = 10000)
         {
             string uri = $"api/orders/{tradeId}/comments?$top={numInPage}&executionProvider={executionProvider}";
             // Scrolling up loads comments with ids below the last one seen, scrolling down those
             // above it; both compare ids as strings.
-            string op = direction == ScrollDirection.Up ? "lt" : "gt";
+            string op = direction == Direction.Up ? "lt" : "gt";
 
             // Without a last comment id the first page is requested with no filter.
             if(!string.IsNullOrEmpty(lastCommentId))

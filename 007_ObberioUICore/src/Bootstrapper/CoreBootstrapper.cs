@@ -21,6 +21,7 @@ using Obberio.Repository.Wrappers;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Commands;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Queries;
 using Obberio.UI.Core.Queries.ProfileQuery;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
@@ -213,8 +214,8 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             container.RegisterType<IUserIdQuery, UserIdQuery>();
             container.RegisterType<INotificationListQuery, NotificationListQuery>();
-            // container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
-            // container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
+            container.RegisterType<ITradeCommentQuery, TradeCommentQuery>();
+            container.RegisterType<IOrderCommentQuery, OrderCommentQuery>();
             container.RegisterType<IGroupStatsQuery, GroupStatsQuery>();
             container.RegisterType<IDiscoverItemsFeedQuery, DiscoverItemsFeedQuery>();
             container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Obberio.UI.Core.Views;
+using Obberio.UI.Queries;
 
 namespace Obberio.UI.Core.Queries
 {

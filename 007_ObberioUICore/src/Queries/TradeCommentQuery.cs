@@ -8,6 +8,8 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Obberio.UI.Queries;
+
 namespace Obberio.UI.Core.Queries
 {
     /// <summary>

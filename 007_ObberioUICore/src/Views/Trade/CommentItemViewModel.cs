@@ -6,6 +6,7 @@ using Obberio.UI.Extensions;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Views.Profile;
 using Xamarin.Forms;
+using Obberio.UI.Queries;
 
 namespace Obberio.UI.Core.Views.Trade
 {

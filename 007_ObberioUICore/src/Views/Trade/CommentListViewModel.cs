@@ -13,14 +13,10 @@ using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.Domain.Streaming;
-using Obberio.UI.Core.Cache;
 using Obberio.UI.Core.Collections;
 using Obberio.UI.Core.Commands;
-using Obberio.UI.Core.Datastores;
-using Obberio.UI.Core.Datastores.Pricing;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Interactions;
-using Obberio.UI.Core.Messages.Trading;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.Activity.Feed;
@@ -30,9 +26,9 @@ using Obberio.UI.Core.Views.Groups.List;
 using Obberio.UI.Core.Views.UniversalTrade;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using static Obberio.UI.Core.Constants.RestUrl;
 using Resources = Obberio.UI.Core.Resx.Resources;
 using Xamarin.Essentials;
+using Obberio.UI.Queries;
 
 namespace Obberio.UI.Core.Views.Trade
 {
