@@ -223,9 +223,9 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
             // container.RegisterType<IMarketQuery, MarketQuery>();
             container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
-            // container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
-            // container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
-            // container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
+            container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
+            container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
+            container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
             container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
