@@ -31,7 +31,12 @@ namespace Obberio.Api.Tests
             await bobStream.SubscribeAsync(groupId);
             await eveStream.SubscribeAsync(groupId);
 
-            (await ann.Http.Create().PostAsJsonAsync($"api/groups/{groupId}/messages/text", new { Id = ann.Id, MessageId = "m1", Text = "hello" })).EnsureSuccessStatusCode();
+            // The hub's Subscribe is sent without waiting for the server, so Ann posts until Bob's subscription is in.
+            for (var i = 0; i < 20 && !bobGets.IsCompleted; i++)
+            {
+                (await ann.Http.Create().PostAsJsonAsync($"api/groups/{groupId}/messages/text", new { Id = ann.Id, MessageId = "m" + i, Text = "hello" })).EnsureSuccessStatusCode();
+                await Task.WhenAny(bobGets, Task.Delay(500));
+            }
 
             var message = await bobGets;
             Assert.Equal(groupId, message.GroupId);
