@@ -207,7 +207,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             container.RegisterType<IFollowsQuery, FollowsQuery>();
             // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
-            // container.RegisterType<IFeedQuery, FeedQuery>();
+            container.RegisterType<IFeedQuery, FeedQuery>();
             container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
             // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
