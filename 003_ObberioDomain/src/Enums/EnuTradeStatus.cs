@@ -39,6 +39,7 @@ namespace Obberio.Domain.Enums
         TargetHit = HitLimit,
         Filled,
         Amended,
+        ClosedByUser,
         PartialClosed = PartClosed,
     }
 }
