@@ -7,6 +7,8 @@ using Obberio.UI.Core.Collections;
 using Obberio.UI.Core.Controls;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views.Templates;
+using Obberio.UI.Models;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Account

@@ -14,6 +14,9 @@ using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.UI.Core.Views.Templates;
+using Obberio.UI.Extensions;
+using Obberio.UI.Models;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Account

@@ -17,6 +17,7 @@ using Obberio.UI.Core.Collections;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Interactions;
+using Obberio.UI.Interactions;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.Activity.Feed;

@@ -19,6 +19,7 @@ using Obberio.UI.Core.Views.Activity.Groups.Edit;
 using Obberio.UI.Core.Views.Discover;
 using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Templates;
+using Obberio.UI.Models;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Activity.Groups.List
