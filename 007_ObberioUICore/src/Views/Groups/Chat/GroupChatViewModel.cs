@@ -35,6 +35,7 @@ using Obberio.UI.Core.Views.Activity.Groups.Chat;
 using Obberio.UI.Core.Views.Profile;
 using Obberio.UI.Core.Views.Trade.List;
 using Obberio.UI.Core.Views.UniversalTrade;
+using Obberio.UI.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Group = Obberio.Domain.DomainEntities.GroupChat.Group;
