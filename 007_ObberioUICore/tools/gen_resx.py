@@ -42,7 +42,7 @@ used = []
 for p in glob.glob(os.path.join(repo, '00[78]_*', 'src', '**', '*.*'), recursive=True):
     if os.sep + 'Resx' + os.sep in p or not p.endswith(('.cs', '.xaml')):
         continue
-    for name in re.findall(r'\bResources\.([A-Z]\w*)', read(p)):
+    for name in re.findall(r'\b(?:App)?Resources\.([A-Z]\w*)', read(p)):
         if name not in NOT_KEYS and name not in used:
             used.append(name)
 missing = sorted(n for n in used if n not in props)

@@ -20,6 +20,10 @@ namespace Obberio.Domain.Enums
         M5 = FiveMin,
         H1 = OneHour,
         D1 = OneDay,
+        _1_MINUTE = OneMin,
+        _5_MINUTES = FiveMin,
+        _60_MINUTES = OneHour,
+        _1_DAY = OneDay,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

@@ -16,6 +16,9 @@ namespace Obberio.UI.Core.Behaviors
         public static readonly BindableProperty CommandProperty =
             BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(EventToCommandBehavior));
 
+        public static readonly BindableProperty ConverterProperty =
+            BindableProperty.Create(nameof(Converter), typeof(IValueConverter), typeof(EventToCommandBehavior));
+
         private View view;
         private EventInfo eventInfo;
         private Delegate handler;
@@ -32,6 +35,15 @@ namespace Obberio.UI.Core.Behaviors
             set => SetValue(CommandProperty, value);
         }
 
+        /// <summary>
+        /// Turns the event's arguments into the command's parameter; without one the arguments pass as they are.
+        /// </summary>
+        public IValueConverter Converter
+        {
+            get => (IValueConverter)GetValue(ConverterProperty);
+            set => SetValue(ConverterProperty, value);
+        }
+
         protected override void OnAttachedTo(View bindable)
         {
             base.OnAttachedTo(bindable);
@@ -41,7 +53,7 @@ namespace Obberio.UI.Core.Behaviors
 
             eventInfo = bindable.GetType().GetRuntimeEvent(EventName)
                 ?? throw new ArgumentException($"{bindable.GetType().Name} has no event {EventName}");
-            handler = new EventHandler(OnEvent);
+            handler = typeof(EventToCommandBehavior).GetTypeInfo().GetDeclaredMethod(nameof(OnEvent)).CreateDelegate(eventInfo.EventHandlerType, this);
             eventInfo.AddEventHandler(bindable, handler);
         }
 
@@ -60,9 +72,10 @@ namespace Obberio.UI.Core.Behaviors
 
         private void OnEvent(object sender, EventArgs e)
         {
-            if (Command?.CanExecute(e) == true)
+            var parameter = Converter == null ? e : Converter.Convert(e, typeof(object), null, null);
+            if (Command?.CanExecute(parameter) == true)
             {
-                Command.Execute(e);
+                Command.Execute(parameter);
             }
         }
     }

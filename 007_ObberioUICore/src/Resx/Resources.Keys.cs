@@ -344,6 +344,12 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string CreateGroupView_ChargeForAccessLabel {
+            get {
+                return ResourceManager.GetString("CreateGroupView_ChargeForAccessLabel", resourceCulture);
+            }
+        }
+        
         public static string CreateGroupView_CreateFailedErrorMessage {
             get {
                 return ResourceManager.GetString("CreateGroupView_CreateFailedErrorMessage", resourceCulture);
@@ -386,6 +392,12 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string CreateGroupView_Members {
+            get {
+                return ResourceManager.GetString("CreateGroupView_Members", resourceCulture);
+            }
+        }
+        
         public static string CreateGroupView_MuteGroup {
             get {
                 return ResourceManager.GetString("CreateGroupView_MuteGroup", resourceCulture);
@@ -425,6 +437,24 @@ namespace Obberio.UI.Core.Resx {
         public static string CreateGroupView_PrivateGroup {
             get {
                 return ResourceManager.GetString("CreateGroupView_PrivateGroup", resourceCulture);
+            }
+        }
+        
+        public static string CreateGroupView_SelectGroupType {
+            get {
+                return ResourceManager.GetString("CreateGroupView_SelectGroupType", resourceCulture);
+            }
+        }
+        
+        public static string CreateGroupView_StartGroup {
+            get {
+                return ResourceManager.GetString("CreateGroupView_StartGroup", resourceCulture);
+            }
+        }
+        
+        public static string CreateGroupView_SubscriptionTermsLabel {
+            get {
+                return ResourceManager.GetString("CreateGroupView_SubscriptionTermsLabel", resourceCulture);
             }
         }
         
@@ -1085,6 +1115,12 @@ namespace Obberio.UI.Core.Resx {
         public static string SubscriptionType_OneOff {
             get {
                 return ResourceManager.GetString("SubscriptionType_OneOff", resourceCulture);
+            }
+        }
+        
+        public static string SubscriptionType_PickerTitle {
+            get {
+                return ResourceManager.GetString("SubscriptionType_PickerTitle", resourceCulture);
             }
         }
         

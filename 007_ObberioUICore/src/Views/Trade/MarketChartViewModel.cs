@@ -7,7 +7,6 @@ using Obberio.Domain.Queries;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure.Logging;
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Views.LandingPages;
 using System;
 using System.Linq;
 using System.Reactive.Concurrency;

@@ -1,14 +1,10 @@
 using System;
-using Obberio.UI.Core.Components;
 using Obberio.UI.Core.Controls;
 using Obberio.UI.Core.Views.Errors;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Plugin.Share.Abstractions;
-using Plugin.Share;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views.UniversalTrade;
-using static Obberio.UI.Core.ViewModels.Trade.AccountTradeItemViewModel;
 
 namespace Obberio.UI.Core.Views.Trade
 {

@@ -72,6 +72,8 @@ namespace Obberio.UI.Core.Views.UniversalTrade
         /// Application.Current must exist and its resources must hold these four keys as Color
         /// values before any item is created, or the constructor throws.
         /// </summary>
+        private DateTime? _closeTimestamp;
+
         public TradeItemViewModel()
         {
             LossColor = (Color)Application.Current.Resources["LossColor"];
@@ -480,6 +482,15 @@ namespace Obberio.UI.Core.Views.UniversalTrade
         {
             get => _status;
             set => Set(ref _status, value, nameof(Status));
+        }
+
+        /// <summary>
+        /// When the trade was closed or the order cancelled; null while it is open.
+        /// </summary>
+        public DateTime? CloseTimestamp
+        {
+            get => _closeTimestamp;
+            set => Set(ref _closeTimestamp, value, nameof(CloseTimestamp));
         }
 
         public bool IsLiveTrade

@@ -7,13 +7,11 @@ using Obberio.UI.Core.Resx;
 using Xamarin.Forms.Internals;
 using Obberio.UI.Core.Queries;
 using PropertyChanged;
-using Obberio.UI.Core.Helpers;
 using Obberio.UI.Core.Extensions;
 using System.ComponentModel.DataAnnotations;
 using Obberio.UI.Core.Commands;
 using Xamarin.Essentials;
 using Obberio.UI.Core.Models;
-using Obberio.Domain.Models;
 using Obberio.UI.Core.Views.UniversalTrade;
 
 namespace Obberio.UI.Core.Views.Activity.Feed

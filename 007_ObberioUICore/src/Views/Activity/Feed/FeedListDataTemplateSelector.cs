@@ -12,7 +12,7 @@ namespace Obberio.UI.Core.Views.Activity.Feed
 		/// </summary>
 		protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
 		{
-			if (!(item is Groups.List.FeedTradeItemViewModel))
+			if (!(item is Views.Groups.List.FeedTradeItemViewModel))
 			{
 				return null;
 			}

@@ -1,3 +1,4 @@
+using Obberio.UI.Core.Views.Activity.Groups.Chat;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Groups.Chat

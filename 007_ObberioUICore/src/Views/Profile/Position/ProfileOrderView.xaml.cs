@@ -1,7 +1,5 @@
 using Obberio.UI.Core.Behaviors;
-using Obberio.UI.Core.Models.Views.Activity;
 using Obberio.UI.Core.Views.Activity.Feed;
-using Obberio.UI.Core.Views.Empty;
 using Obberio.UI.Core.Views.Errors;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -21,8 +21,8 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
         /// </summary>
         private void InitializeComponent()
         {
-            var separatorTemplate = new DataTemplate(CreateSeparatorTemplate);
-            var itemTemplate = new DataTemplate(CreateItemTemplate);
+            var separatorTemplate = new DataTemplate(CreateSeparator);
+            var itemTemplate = new DataTemplate(CreateGroupMember);
 
             Resources = new ResourceDictionary
             {

@@ -7,7 +7,7 @@ namespace Obberio.UI.Core.ValueConverters
     /// <summary>
     /// A nullable decimal as text and back; null shows as empty text, and text that is not a number reads back as null.
     /// </summary>
-    public class DecimalNullableToStringConverter : IValueConverter
+    public class DecimalNullableToFormattedStringConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
