@@ -40,6 +40,8 @@ namespace Obberio.Domain.Enums
         Filled,
         Amended,
         ClosedByUser,
+        TradeDeleted,
+        OrderDeleted,
         PartialClosed = PartClosed,
     }
 }

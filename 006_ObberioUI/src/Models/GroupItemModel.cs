@@ -14,6 +14,11 @@ public class GroupItemModel
     public int UnreadMessageCount { get; set; }
     public bool IsMember { get; set; }
     /// <summary>
+    /// Null for a free group.
+    /// </summary>
+    public decimal? SubscriptionCharge { get; set; }
+    public bool HasLeaderboard { get; set; }
+    /// <summary>
     /// This is null when the response has no last message, as in a group without messages.
     /// </summary>
     public LastMessageModel LastMessage { get; set; } 

@@ -29,8 +29,20 @@ namespace Obberio.UI.Core.Commands
                 .PostAsync($"api/groups/{groupId}/messages/{kind}", instruction.ToJsonStringContent())
                 .ConfigureAwait(false))
             {
+                if (response.StatusCode == System.Net.HttpStatusCode.Forbidden)
+                {
+                    throw new NotAllowedToPublishException();
+                }
+
                 response.EnsureSuccessStatusCode();
             }
+        }
+
+        /// <summary>
+        /// The group does not let the user publish (the server answers 403 Forbidden).
+        /// </summary>
+        public class NotAllowedToPublishException : System.Exception
+        {
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Obberio.UI.Core.Models
         public string UserId { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
+        public string FullName => $"{FirstName} {LastName}".Trim();
         public DateTime? LastPhotoUpload { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace Obberio.UI.Core.Models
         public decimal? StopPrice { get; set; }
         public decimal? LimitPrice { get; set; }
         public decimal Quantity { get; set; }
-        public Obberio.Domain.Enums.TradeDirection TradeDirection { get; set; }
+        public Obberio.Domain.Enums.EnuTradeDirection TradeDirection { get; set; }
         public string ExecutionProvider { get; set; }
         public bool IsDemo { get; set; }
         public string TriggeredExternalId { get; set; }

@@ -23,7 +23,7 @@ namespace Obberio.UI.Core.Models
         public decimal Quantity { get; set; }
         public decimal QuantityConversionFactor { get; set; }
         public decimal BetPer { get; set; }
-        public Obberio.Domain.Enums.TradeDirection TradeDirection { get; set; }
+        public Obberio.Domain.Enums.EnuTradeDirection TradeDirection { get; set; }
         public bool IsDemo { get; set; }
         public int CopiedCounter { get; set; }
         public int InverseCount { get; set; }

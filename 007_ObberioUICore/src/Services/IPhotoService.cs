@@ -23,5 +23,17 @@ namespace Obberio.UI.Core.Services
         /// </summary>
         void SaveChatMedia(string groupId, string mediaToken, EnuImageType imageType, byte[] media);
         Task UploadUserPhoto(string userId, byte[] photo);
+
+        /// <summary>
+        /// A group's photo is the media stored under its id; each download fetches it again and
+        /// replaces the cached file.
+        /// </summary>
+        Task<string> DownloadGroupPhoto(string groupId);
+
+        /// <summary>
+        /// Null when the group's photo was never downloaded.
+        /// </summary>
+        string GetCachedFileNameForGroupPhoto(string groupId);
+        System.DateTime? GetGroupPhotoLastDownloaded(string groupId);
     }
 }

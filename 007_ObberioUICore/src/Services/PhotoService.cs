@@ -40,6 +40,28 @@ namespace Obberio.UI.Core.Services
 
         public Task UploadUserPhoto(string userId, byte[] photo) => mediaAdapter.PostAsync(userId, photo);
 
+        public Task<string> DownloadGroupPhoto(string groupId) => DownloadPhoto(GroupPhotoFileName(groupId), groupId);
+
+        public string GetCachedFileNameForGroupPhoto(string groupId) =>
+            fileManager.Exists(GroupPhotoFileName(groupId)) ? GroupPhotoFileName(groupId) : null;
+
+        public System.DateTime? GetGroupPhotoLastDownloaded(string groupId) =>
+            fileManager.Exists(GroupPhotoFileName(groupId)) ? File.GetLastWriteTimeUtc(GroupPhotoFileName(groupId)) : (System.DateTime?)null;
+
+        private string GroupPhotoFileName(string groupId) => Path.Combine(fileManager.BasePath, "media", "groups", groupId + ".jpg");
+
+        private async Task<string> DownloadPhoto(string fileName, string id)
+        {
+            var bytes = await mediaAdapter.GetAsync(id).ConfigureAwait(false);
+            if (bytes == null)
+            {
+                return null;
+            }
+
+            fileManager.SaveBytes(fileName, bytes);
+            return fileName;
+        }
+
         private async Task<string> Download(string fileName, System.Func<Task<byte[]>> get)
         {
             if (!fileManager.Exists(fileName))

@@ -85,7 +85,7 @@ namespace Obberio.UI.Core.Views
             return ((MemberExpression)property.Body).Member.Name;
         }
 
-        protected Task Show<TViewModel>(object parameter = null, bool animate = true, bool hasNavigationBar = true) where TViewModel : class
+        protected internal Task Show<TViewModel>(object parameter = null, bool animate = true, bool hasNavigationBar = true) where TViewModel : class
         {
             return NavigationService.Show<TViewModel>(parameter, animate, hasNavigationBar);
         }
@@ -120,7 +120,7 @@ namespace Obberio.UI.Core.Views
             return AlertService.DisplayAlert(title, message, accept, cancel);
         }
 
-        protected Task<string> DisplayActionSheet(string title, string cancel, string destruction, params string[] buttons)
+        protected internal Task<string> DisplayActionSheet(string title, string cancel, string destruction, params string[] buttons)
         {
             return AlertService.DisplayActionSheet(title, cancel, destruction, buttons);
         }

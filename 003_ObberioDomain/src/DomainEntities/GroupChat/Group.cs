@@ -32,6 +32,8 @@ namespace Obberio.Domain.DomainEntities.GroupChat
 
         public GroupRestrictionType GroupRestrictionType { get; set; }
 
+        public bool HasLeaderboard { get; set; }
+
         /// <summary>
         /// A spectator can view the group without being a full member.
         /// </summary>

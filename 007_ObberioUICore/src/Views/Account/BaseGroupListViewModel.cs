@@ -204,9 +204,9 @@ namespace Obberio.UI.Core.Views.Account
         protected void UpdateGroup(GroupItemModel model, GroupItemViewModel viewmodel)
         {
             viewmodel.Name = model.Name;
-            viewmodel.Description = model.LastMessage?.Body;
+            viewmodel.LastMessageText = model.LastMessage?.Body;
             viewmodel.IsPaid = model.SubscriptionCharge != null;
-            viewmodel.IsSpectator = model.RestrictionType == GroupRestrictionType.Spectator;
+            viewmodel.IsViewOnly = model.RestrictionType == GroupRestrictionType.ViewOnly;
 
             // Groups with no upload timestamp never get a photo set or downloaded here.
             if (model.LastPictureUploadedTimestamp != null)

@@ -17,6 +17,7 @@ using Obberio.Domain.Logging;
 using System.Collections.Generic;
 using Obberio.UI.Core.Views.Order;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 
 namespace Obberio.UI.Core.Views.Positions
 {

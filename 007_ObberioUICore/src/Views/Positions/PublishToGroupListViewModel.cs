@@ -17,6 +17,8 @@ using Obberio.UI.Core.Views.Account;
 using System.Reactive.Disposables;
 using System.Reactive.Subjects;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Core.Views.Templates;
+using Obberio.UI.Models;
 
 namespace Obberio.UI.Core.Views.Positions
 {

@@ -127,6 +127,13 @@ namespace Obberio.UI.Core.Views.Templates
             }
         }
 
+        private bool isSelected;
+        public bool IsSelected
+        {
+            get => isSelected;
+            set => SetProperty(ref isSelected, value);
+        }
+
         public RankedData RankedData
         {
             get => rankedData;

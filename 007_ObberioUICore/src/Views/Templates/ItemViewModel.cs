@@ -74,6 +74,13 @@ namespace Obberio.UI.Core.Views.Templates
 			}
 		}
 
+		Xamarin.Forms.ImageSource _photoSource;
+		public Xamarin.Forms.ImageSource PhotoSource
+		{
+			get => _photoSource;
+			set => SetProperty(ref _photoSource, value);
+		}
+
 		DateTime? _lastImageUpdate;
 		public DateTime? LastImageUpdate
 		{

@@ -10,5 +10,6 @@ namespace Obberio.UI.Core.Views.Trade
         Inverse,
         Standard = Trade,
         Normal = Trade,
+        Default = Trade,
     }
 }

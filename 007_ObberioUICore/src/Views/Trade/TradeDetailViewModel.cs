@@ -19,11 +19,14 @@ using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Interactions;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Activity.Feed;
 using Obberio.UI.Core.Views.UniversalTrade;
+using Obberio.UI.Interactions;
+using Obberio.UI.Queries;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Views.Trade

@@ -34,7 +34,7 @@ namespace Obberio.UI.Core.Views.UniversalTrade
         /// null entry is returned as null without touching the trade. A null trade throws at the
         /// first member access after the guard.
         /// </summary>
-        public static TradeItemViewModel UpdateFromTrade(this TradeItemViewModel tradeItemVm, Trade trade)
+        public static TradeItemViewModel UpdateFromTrade(this TradeItemViewModel tradeItemVm, Queries.Trade trade)
         {
             if (tradeItemVm == null)
             {
@@ -141,7 +141,7 @@ namespace Obberio.UI.Core.Views.UniversalTrade
         /// Fills the entry from a queried pending order and marks it as an order. The order's
         /// filled flag decides whether the entry is live.
         /// </summary>
-        public static TradeItemViewModel UpdateFromOrder(this TradeItemViewModel tradeItemVm, Order order)
+        public static TradeItemViewModel UpdateFromOrder(this TradeItemViewModel tradeItemVm, Queries.Order order)
         {
             if (tradeItemVm == null)
             {

@@ -17,6 +17,7 @@ using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Trade;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 using Xamarin.Forms.Internals;
 using static Obberio.UI.Core.Queries.NotificationListQuery;
 using System.Reactive.Linq;

@@ -40,6 +40,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Group = Obberio.Domain.DomainEntities.GroupChat.Group;
 using GroupMember = Obberio.Domain.DomainEntities.GroupChat.GroupMember;
+using Interaction = Obberio.UI.Interactions.Interaction;
 
 namespace Obberio.UI.Core.Views.Groups.Chat
 {
@@ -834,27 +835,27 @@ namespace Obberio.UI.Core.Views.Groups.Chat
         }
 
         /// <summary>
-        /// MediaMessagesOnly blocks media for non-admins, and all other restriction types allow it.
+        /// ViewOnly blocks media for non-admins, and all other restriction types allow it.
         /// </summary>
         private void SetGroupMemberRights(Group group, GroupMember groupMember)
         {
             this.IsMediaMessagingAllowed =
-                groupMember.Role == GroupRole.Administrator ||
-                group.GroupRestrictionType != GroupRestrictionType.MediaMessagesOnly;
+                groupMember.Role == GroupRole.Admin ||
+                group.GroupRestrictionType != GroupRestrictionType.ViewOnly;
 
-            // Unrestricted lets everyone trade. MediaMessagesOnly and TradesOnly let only admins
+            // FullEngagement lets everyone trade. ViewOnly and AdminEngagement let only admins
             // trade. Any other type allows no trading.
             this.IsTradingAllowed =
-                group.GroupRestrictionType == GroupRestrictionType.Unrestricted ||
-                (group.GroupRestrictionType == GroupRestrictionType.MediaMessagesOnly ||
-                group.GroupRestrictionType == GroupRestrictionType.TradesOnly) && groupMember.Role == GroupRole.Administrator;
+                group.GroupRestrictionType == GroupRestrictionType.FullEngagement ||
+                (group.GroupRestrictionType == GroupRestrictionType.ViewOnly ||
+                group.GroupRestrictionType == GroupRestrictionType.AdminEngagement) && groupMember.Role == GroupRole.Admin;
 
-            // Text is allowed unless the restriction is MediaMessagesOnly, and under that
+            // Text is allowed unless the restriction is ViewOnly, and under that
             // restriction admins may still send text.
             this.IsTextMessagingAllowed =
-                group.GroupRestrictionType != GroupRestrictionType.MediaMessagesOnly ||
-                (group.GroupRestrictionType == GroupRestrictionType.MediaMessagesOnly && groupMember.Role == GroupRole.Administrator) ||
-                (group.GroupRestrictionType == GroupRestrictionType.TradesOnly && groupMember.Role == GroupRole.Administrator);
+                group.GroupRestrictionType != GroupRestrictionType.ViewOnly ||
+                (group.GroupRestrictionType == GroupRestrictionType.ViewOnly && groupMember.Role == GroupRole.Admin) ||
+                (group.GroupRestrictionType == GroupRestrictionType.AdminEngagement && groupMember.Role == GroupRole.Admin);
         }
 
         private void RefreshMessages(DateTime timestamp, ScrollDirection refreshDirection)
@@ -1392,7 +1393,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
             // it has a close time.
             var tradeClosedEvent = trade.IsPendingOrder ? trade.OrderCancelledTimestamp : trade.CloseDateTimeUtc;
             var isTradeClosed = tradeClosedEvent.HasValue;
-            var isOrderPlaced = item.TradeUpdateStatus == EnuTradeStatus.OrderPlaced;
+            var isOrderPlaced = item.TradeUpdateStatus == EnuTradeStatus.OrderOpen;
             var isTradeDeleted = item.TradeUpdateStatus == EnuTradeStatus.TradeDeleted;
             var isOrderCancelled = item.TradeUpdateStatus == EnuTradeStatus.OrderCancelled;
             var isOrderDeleted = item.TradeUpdateStatus == EnuTradeStatus.OrderDeleted;
@@ -1428,7 +1429,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
 
             message.EventTimeUtc = item.ServerMsgReceivedDateTimeUtc.GetValueOrDefault();
             message.Trade.IsLiveTrade = !isOrderMessage && !isTradeClosed;
-            message.Trade.IsOrderFilled = isOrderMessage && trade.TradeStatus == EnuTradeStatus.OrderFilled;
+            message.Trade.IsOrderFilled = isOrderMessage && trade.TradeStatus == EnuTradeStatus.Filled;
             message.CopiedCounter = item.Trade.CopyCount;
             message.Trade.CopiedCounter = item.Trade.CopyCount;
             message.Trade.SetStatusInfo();
@@ -1445,8 +1446,8 @@ namespace Obberio.UI.Core.Views.Groups.Chat
             // For part-close and close updates, the card shows the direction of the closing deal.
             if (trade.ClosingTradeDirection != null)
             {
-                if (item.TradeUpdateStatus == EnuTradeStatus.TradePartClosed ||
-                    item.TradeUpdateStatus == EnuTradeStatus.TradeClosed)
+                if (item.TradeUpdateStatus == EnuTradeStatus.PartClosed ||
+                    item.TradeUpdateStatus == EnuTradeStatus.Closed)
                     message.Trade.TradeDirection = trade.ClosingTradeDirection.Value;
             }
 

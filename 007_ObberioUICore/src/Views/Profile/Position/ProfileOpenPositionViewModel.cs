@@ -17,6 +17,7 @@ using Obberio.Domain.Streaming;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Activity.Feed;
@@ -481,7 +482,7 @@ namespace Obberio.UI.Core.Views.Profile.Position
                         // Down trades are priced at the sell side and every other direction at the
                         // buy side. For example, Sell 1.10 and Buy 1.12 give a Down trade a
                         // CurrentPrice of 1.10.
-                        var price = t.Trade.TradeDirection == EnuTradeDirection.Down ? update.Sell : update.Buy;
+                        var price = t.Trade.TradeDirection == EnuTradeDirection.Sell ? update.Sell : update.Buy;
                         t.Trade.CurrentPrice = price;
                         
                         // A side missing from the update keeps its last known value instead of

@@ -499,9 +499,9 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
                     return;
                 }
 
-                // Discoverable groups are created as GroupType.Auth and non-discoverable ones as
-                // GroupType.All; the GroupType property is never consulted here.
-                var groupType = IsDiscoverable ? GroupType.Auth : GroupType.All;
+                // Discoverable groups are created as GroupType.Public and non-discoverable ones as
+                // GroupType.Private; the GroupType property is never consulted here.
+                var groupType = IsDiscoverable ? GroupType.Public : GroupType.Private;
                 // Members are snapshotted into a list so the payload is fixed even if the
                 // collection is merged again while the create call is awaited.
                 var members = Members.ToList();
@@ -609,13 +609,12 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
 
             try
             {
-                await this.Show<ProfileViewModel>(
+                await this.ShowModal<ProfileViewModel>(
                     new ProfileViewModel.NavObj
                     {
                         UserId = user.UserId
                     },
-                    animated: true,
-                    modal: true);
+                    animate: true);
             }
             finally
             {
@@ -638,13 +637,12 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
 
             try
             {
-                await this.Show<ProfileViewModel>(
+                await this.ShowModal<ProfileViewModel>(
                     new ProfileViewModel.NavObj
                     {
                         UserId = adminId
                     },
-                    animated: true,
-                    modal: true);
+                    animate: true);
             }
             finally
             {

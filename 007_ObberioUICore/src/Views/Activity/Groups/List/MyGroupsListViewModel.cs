@@ -21,6 +21,7 @@ using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Templates;
 using Obberio.UI.Models;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 
 namespace Obberio.UI.Core.Views.Activity.Groups.List
 {
