@@ -24,6 +24,9 @@ namespace Obberio.Domain.Enums
         _5_MINUTES = FiveMin,
         _60_MINUTES = OneHour,
         _1_DAY = OneDay,
+        m1 = OneMin,
+        m5 = FiveMin,
+        h1 = OneHour,
         #pragma warning restore SA1025 // Code must not contain multiple whitespace in a row        
     }
 }

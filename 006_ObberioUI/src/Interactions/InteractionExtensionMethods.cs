@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Obberio.UI.Core.Interactions;
 
 namespace Obberio.UI.Interactions
 {

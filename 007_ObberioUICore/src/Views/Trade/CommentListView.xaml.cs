@@ -1,5 +1,5 @@
 using Obberio.UI.Core.Interactions;
-using Obberio.UI.Core.Services.Theme;
+using Obberio.UI.Interactions;
 using System;
 using System.Linq;
 using Xamarin.Forms;

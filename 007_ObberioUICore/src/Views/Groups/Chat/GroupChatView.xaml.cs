@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Obberio.UI.Core.Interactions;
+using Obberio.UI.Interactions;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Controls;
 using Obberio.Domain.Enums;
