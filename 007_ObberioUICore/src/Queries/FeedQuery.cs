@@ -97,11 +97,11 @@ namespace Obberio.UI.Core.Queries
 
         private string GetUri(Direction direction, DateTime fromTimestamp, int pageSize)
         {
-            // Down requests newer events (gt, ascending); Up requests older ones (lt, descending).
-            // For example Down from 10:00 with size 20 returns the 20 events just after 10:00,
-            // oldest first.
-            var directionOperator = direction == Direction.Down ? "gt" : "lt";
-            var orderby = direction == Direction.Down ? "asc" : "desc";
+            // Down requests older events (lt, descending), as the user feeds do; Up requests newer
+            // ones (gt, ascending). For example Down from 10:00 with size 20 returns the 20 events
+            // just before 10:00, newest first; the first page starts at the current time.
+            var directionOperator = direction == Direction.Down ? "lt" : "gt";
+            var orderby = direction == Direction.Down ? "desc" : "asc";
 
             // The round-trip "o" format keeps full precision and the Kind marker, so the same
             // DateTime always yields the same key.
