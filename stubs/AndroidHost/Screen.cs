@@ -304,26 +304,32 @@ namespace AndroidHost
             return ((IElementController)element).LogicalChildren.Any(c => TapIn(c, text));
         }
 
+        /// <summary>Types into the field of that name; of several fields with one name (the boxes of a code), the first empty one.</summary>
         bool Type(string rest)
         {
             var page = Display.CurrentPage;
             if (page == null)
                 return false;
+            InputView target = null;
+            string targetName = null;
             foreach (var field in Descendants(page).OfType<InputView>().Where(v => v.IsVisible && v.IsEnabled))
             {
                 var name = field switch
                 {
-                    Entry e => e.Placeholder ?? e.AutomationId,
-                    Editor e => e.Placeholder ?? e.AutomationId,
-                    SearchBar s => s.Placeholder ?? s.AutomationId,
+                    Entry e => e.Placeholder ?? e.AutomationId ?? "entry",
+                    Editor e => e.Placeholder ?? e.AutomationId ?? "editor",
+                    SearchBar s => s.Placeholder ?? s.AutomationId ?? "search",
                     _ => field.AutomationId,
                 };
                 if (string.IsNullOrEmpty(name) || !rest.StartsWith(name + " ", StringComparison.OrdinalIgnoreCase) && !Same(rest, name))
                     continue;
-                field.Text = rest.Length > name.Length ? rest.Substring(name.Length + 1) : "";
-                return true;
+                if (target == null || string.IsNullOrEmpty(field.Text) && !string.IsNullOrEmpty(target.Text) && Same(name, targetName))
+                    (target, targetName) = (field, name);
             }
-            return false;
+            if (target == null)
+                return false;
+            target.Text = rest.Length > targetName.Length ? rest.Substring(targetName.Length + 1) : "";
+            return true;
         }
 
         bool Pick(string rest)
@@ -333,8 +339,8 @@ namespace AndroidHost
                 return false;
             foreach (var picker in Descendants(page).OfType<Picker>().Where(p => p.IsVisible && p.IsEnabled))
             {
-                var name = picker.Title ?? picker.AutomationId;
-                if (string.IsNullOrEmpty(name) || !rest.StartsWith(name + " ", StringComparison.OrdinalIgnoreCase))
+                var name = picker.Title ?? picker.AutomationId ?? "picker";
+                if (!rest.StartsWith(name + " ", StringComparison.OrdinalIgnoreCase))
                     continue;
                 var item = rest.Substring(name.Length + 1);
                 var index = picker.Items.ToList().FindIndex(i => Same(i, item));

@@ -48,8 +48,8 @@ namespace Obberio.UI.Core.Services
             }
 
             var container = UnityIOC.Container;
-            container.RegisterInstance<Domain.IOC.IContainerService>(this, new ExternallyControlledLifetimeManager());
-            container.RegisterInstance<Infrastructure.IOC.IContainerService>(this, new ExternallyControlledLifetimeManager());
+            container.RegisterInstance<Domain.IOC.IContainerService>(this);
+            container.RegisterInstance<Infrastructure.IOC.IContainerService>(this);
             container.RegisterType<IViewFactory, ViewFactory>();
 
             InitExecutionProvider();
