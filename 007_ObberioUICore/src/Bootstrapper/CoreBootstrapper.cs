@@ -168,7 +168,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
             container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
-            // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
+            container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Obberio.UI.Core.Interactions;
+using Obberio.UI.Interactions;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Controls
