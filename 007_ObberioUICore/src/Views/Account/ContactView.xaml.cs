@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Obberio.UI.Core.ViewModels.Account;
 using Obberio.UI.Core.Views.Errors;
 
 namespace Obberio.UI.Core.Views.Account
