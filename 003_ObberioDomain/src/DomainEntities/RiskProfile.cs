@@ -12,6 +12,9 @@ namespace Obberio.Domain.DomainEntities
         Unsuitable,
         Low,
         Medium,
-        High
+        High,
+        Conservative = Low,
+        Moderate = Medium,
+        Aggressive = High
     }
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
-using Obberio.UI.Views.Account;
+using Obberio.UI.Core.Views.Account;
 
 namespace Obberio.UI.Commands;
 

@@ -1,7 +1,10 @@
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Services;
-using Obberio.UI.Views.Account;
+using Obberio.UI.Core.Views.Account;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;

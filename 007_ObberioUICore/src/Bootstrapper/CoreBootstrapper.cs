@@ -172,6 +172,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
+            container.RegisterType<UI.Commands.IUpdateRiskProfileCommand, UI.Commands.UpdateRiskProfileCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();

@@ -1,7 +1,4 @@
 using FluentValidation;
-using Obberio.Domain.ClientAggregate;
-using Obberio.Domain.Enum;
-using Obberio.Infrastructure.Assemblers;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -4,8 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using Obberio.Domain.DomainEntities;
 using Obberio.UI.Core.Commands;
+using Obberio.UI.Commands;
 using Obberio.UI.Core.Resx;
-using Xamarin.CommunityToolkit.ObjectModel;
+using MvvmHelpers.Commands;
 
 namespace Obberio.UI.Core.Views.Account
 {
@@ -83,7 +84,7 @@ namespace Obberio.UI.Core.Views.Account
 
             try
             {
-                await updateRiskProfileCommand.Execute(riskProfile);
+                await updateRiskProfileCommand.Execute(riskProfile, Questions);
                 await this.Close(true);
             }
             catch
