@@ -68,12 +68,12 @@ namespace Obberio.UI.Core.Views.UniversalTrade
         private decimal? _limitPrice;
         private decimal? _realisedPoints;
 
+        private DateTime? _closeTimestamp;
+
         /// <summary>
         /// Application.Current must exist and its resources must hold these four keys as Color
         /// values before any item is created, or the constructor throws.
         /// </summary>
-        private DateTime? _closeTimestamp;
-
         public TradeItemViewModel()
         {
             LossColor = (Color)Application.Current.Resources["LossColor"];
