@@ -1,5 +1,6 @@
 using Obberio.Infrastructure.Services;
 using Obberio.Infrastructure.Extensions;
+using Obberio.UI.Core.Commands;
 
 namespace Obberio.UI.Commands;
 

@@ -4,6 +4,7 @@ using Obberio.Infrastructure.Extensions;
 using Obberio.Infrastructure.Services;
 
 using System.Net;
+using Obberio.UI.Core.Commands;
 
 namespace Obberio.UI.Commands
 {

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Obberio.UI.Views.Account.Settings;
+using Obberio.UI.Core.Views.Account.Settings;
 
 namespace Obberio.UI.Commands;
 

@@ -1,6 +1,7 @@
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 
 using Obberio.UI.Resources.Localization;
+using Obberio.UI.Core.Commands;
 
 namespace Obberio.UI.Commands;
 

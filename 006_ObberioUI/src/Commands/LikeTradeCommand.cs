@@ -1,4 +1,5 @@
 using Obberio.Infrastructure.Services;
+using Obberio.UI.Core.Commands;
 
 namespace Obberio.UI.Commands;
 

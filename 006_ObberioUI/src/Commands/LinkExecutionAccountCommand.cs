@@ -3,6 +3,7 @@ using Obberio.Infrastructure;
 using Obberio.Infrastructure.Analytics;
 using Obberio.Infrastructure.Execution;
 using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Commands;
 
 namespace Obberio.UI.Commands;
 

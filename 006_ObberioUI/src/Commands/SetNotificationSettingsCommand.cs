@@ -6,6 +6,7 @@ using Obberio.UI.Views.Account.Settings;
 using System.Net.Http;
 using System.Reactive;
 using System.Reactive.Linq;
+using Obberio.UI.Core.Views.Account.Settings;
 
 namespace Obberio.UI.Commands;
 

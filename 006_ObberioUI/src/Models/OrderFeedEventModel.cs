@@ -2,6 +2,7 @@ using System.Text.Json.Serialization;
 
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
+using Obberio.UI.Core.Models;
 
 namespace Obberio.UI.Models;
 

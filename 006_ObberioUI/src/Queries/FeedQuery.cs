@@ -12,6 +12,7 @@ using Obberio.Infrastructure;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Extensions;
 using Obberio.UI.Models;
+using Obberio.UI.Core.Queries;
 
 namespace Obberio.UI.Queries;
 

@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 using System.Text.Json;
+using Obberio.UI.Core.Queries;
 
 namespace Obberio.UI.Queries;
 

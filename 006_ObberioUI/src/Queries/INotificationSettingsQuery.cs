@@ -1,5 +1,6 @@
 using System;
 using Obberio.UI.Views.Account.Settings;
+using Obberio.UI.Core.Views.Account.Settings;
 
 namespace Obberio.UI.Queries;
 

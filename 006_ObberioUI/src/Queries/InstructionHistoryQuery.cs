@@ -7,6 +7,7 @@ using Obberio.Domain.Queries;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Extensions;
 using Obberio.UI.Models;
+using Obberio.UI.Core.Queries;
 
 namespace Obberio.UI.Queries;
 

@@ -2,6 +2,7 @@ using System.Text.Json;
 using Akavache;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Views.Account.Settings;
+using Obberio.UI.Core.Views.Account.Settings;
 
 namespace Obberio.UI.Queries;
 

@@ -13,6 +13,7 @@ using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
+using Obberio.UI.Core;
 
 namespace Obberio.UI.Views.Account
 {

@@ -17,6 +17,7 @@ using Microsoft.Maui.Storage;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using Obberio.Infrastructure.Logging;
+using Obberio.UI.Core;
 
 namespace Obberio.UI.Views.Account
 {
