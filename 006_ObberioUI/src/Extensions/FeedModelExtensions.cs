@@ -1,6 +1,7 @@
 using Obberio.Domain.Enums;
 using Obberio.Domain.Queries;
 using Obberio.UI.Models;
+using IMarketEvent = Obberio.UI.Core.Models.IMarketEvent;
 
 namespace Obberio.UI.Extensions;
 

@@ -5,7 +5,7 @@ namespace Obberio.UI.Queries;
 public interface ILpoaQuery
 {
     /// <summary>
-    /// Emits a description paired with a URL.
+    /// Emits the LPOA status paired with its signing URL.
     /// </summary>
-    IObservable<(string Description, Uri Url)> Get();
+    IObservable<(string Status, Uri SigningUri)> Get();
 }
