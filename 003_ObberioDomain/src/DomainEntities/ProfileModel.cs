@@ -69,6 +69,10 @@ namespace Obberio.Domain.DomainEntities
 
         public string DisplayName { get; set; }
 
+        public string Name { get; set; }
+
+        public string CountryCode { get; set; }
+
         public bool HasExecutionAccount { get; set; }
 
         public string IBUrl { get; set; }

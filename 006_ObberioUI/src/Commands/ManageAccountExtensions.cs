@@ -6,7 +6,7 @@ using Obberio.Infrastructure;
 using Obberio.UI.Resources.Localization;
 using Obberio.UI.Views;
 using Obberio.UI.Views.Account;
-using Obberio.UI.Views.WebView;
+using Obberio.UI.Core.Views.WebView;
 
 namespace Obberio.UI.Commands;
 

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Text.Json;
 using Obberio.Infrastructure.Extensions;
-using Obberio.Infrastructure.Models;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Extensions;
 using Obberio.UI.Models;

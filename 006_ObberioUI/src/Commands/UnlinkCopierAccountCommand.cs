@@ -6,7 +6,6 @@ using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
-using Obberio.Execution.MT4.Copier;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Analytics;
 using Obberio.Infrastructure.Execution;

@@ -5,7 +5,6 @@ using System.Reactive.Subjects;
 using System.Reactive.Threading.Tasks;
 using System.Text.Json;
 using Obberio.Domain.Enums;
-using Obberio.Infrastructure.Models;
 using Obberio.Infrastructure.Services;
 using Obberio.UI.Extensions;
 using Obberio.UI.Models;
