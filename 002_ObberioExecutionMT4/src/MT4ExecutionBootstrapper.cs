@@ -45,6 +45,7 @@ namespace Obberio.Execution.MT4
             container.RegisterType<IEditOrderCommand, EditOrderInstructionCommand>();
             container.RegisterType<IEditTradeCommand, EditTradeInstructionCommand>();
             container.RegisterType<IOpenTradeCommand, OpenTradeInstructionCommand>();
+            container.RegisterType<IAddRemoveMarketToWatchlistCommand, AddRemoveMarketToWatchlistCommand>();
         }
     }
 }

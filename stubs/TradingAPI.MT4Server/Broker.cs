@@ -334,9 +334,12 @@ namespace TradingAPI.MT4Server
 
         private static double Step(double volatility) => (Random.Shared.NextDouble() - 0.5) * 2 * volatility;
 
+        /// <summary>
+        /// Lots arrive as the client's single-precision floats, so 0.01 may read a little under it.
+        /// </summary>
         private static void CheckVolume(double lots)
         {
-            if (lots < 0.01 || lots > 100)
+            if (lots < 0.01 - 1e-9 || lots > 100 + 1e-9)
             {
                 throw new ServerException("Invalid volume");
             }

@@ -165,6 +165,31 @@ namespace Obberio.UI.Core.Tests
             Assert.DoesNotContain(pending, o => o.OrderId == orderId);
         });
 
+        [Fact]
+        public Task Market_BuyOpensTheTicketWhichPlacesAnOrder() => UiThread.Run(async () =>
+        {
+            await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
+            var market = await Show<MarketViewModel>(new MarketViewModel.NavParameter { MarketId = "EURUSD", MarketName = "EURUSD", ExecutionProvider = "MT4Demo" });
+            Assert.IsType<MarketView>(navigationPage.CurrentPage);
+            market.LoadPriceHistoryCommand.Execute(null);
+            await Until(() => market.BuyPrice != null && market.Prices?.Count > 0, () => $"buy {market.BuyPrice} bars {market.Prices?.Count} error {market.IsChartLoadError}");
+
+            market.BuyCommand.Execute(null);
+            await Until(() => navigationPage.CurrentPage is MarketTradeView);
+            var ticket = Assert.IsType<MarketTradeViewModel>(navigationPage.CurrentPage.BindingContext);
+            ((IPageController)navigationPage.CurrentPage).SendAppearing();
+            await Until(() => ticket.Model.Quantity != null && ticket.Model.BuyPrice != null, () => $"qty {ticket.Model.Quantity} buy {ticket.Model.BuyPrice}");
+            // A limit order below the price: the ticket places it whether or not the market is open.
+            ticket.Model.IsOrder = true;
+            ticket.Model.OrderType = OrderType.Limit;
+            ticket.Model.OrderPrice = Math.Round(ticket.Model.BuyPrice.Value - 0.0100m, 5);
+            ticket.ConfirmCommand.Execute(null);
+
+            await Until(() => !(navigationPage.CurrentPage is MarketTradeView));
+            var pending = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get().LastAsync().ToTask();
+            Assert.Contains(pending, o => o.MarketId == "EURUSD" && o.OrderPrice == ticket.Model.OrderPrice);
+        });
+
         private async Task<string> OpenTrade()
         {
             await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();

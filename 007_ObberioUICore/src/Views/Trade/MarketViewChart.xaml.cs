@@ -1,5 +1,4 @@
 using Obberio.UI.Core.Resx;
-using Obberio.UI.Core.Utilities;
 using Syncfusion.SfChart.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
