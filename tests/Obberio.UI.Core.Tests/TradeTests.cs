@@ -120,8 +120,8 @@ namespace Obberio.UI.Core.Tests
             closeTrade.CloseCommand.Execute(null);
 
             await Until(() => !(navigationPage.CurrentPage.BindingContext is TradeCloseViewModel));
-            var closed = await UnityIOC.Container.Resolve<IClosedPositionQuery>().Get().LastAsync().ToTask();
-            Assert.Contains(closed, t => t.Id == tradeId);
+            var closed = await Show<Obberio.UI.Core.Views.Positions.ClosedViewModel>(null);
+            await Until(() => closed.Positions.Any(t => t.Id == tradeId));
         });
 
         [Fact]
