@@ -82,7 +82,7 @@ public static partial class Server
         // The risk questionnaire: answering it makes the profile (or strategy) suitable.
         app.MapPost("/api/profiles/{pid}/forms/riskprofile", async (string pid, HttpContext c) =>
         {
-            var b = await Body(c.Request);
+            var b = await BodyNode(c.Request);
             return s.Locked(() =>
             {
                 var u = UserOfProfile(s, pid);

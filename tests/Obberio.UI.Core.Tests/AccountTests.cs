@@ -1,10 +1,15 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Obberio.Domain;
+using Obberio.Domain.DomainEntities;
+using Obberio.Infrastructure;
+using Obberio.UI.Core.Controls;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Account.Payment;
 using Obberio.UI.Core.Views.Account.Settings;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Obberio.UI.Core.Tests
@@ -104,6 +109,95 @@ namespace Obberio.UI.Core.Tests
             await host.Until(() => host.AlertMessages.Contains(Resources.ResourceManager.GetString("CardDetailsView_card_declined")));
             Assert.IsType<CardDetailsView>(host.Current);
             Assert.Empty(host.Store.Locked(() => host.Store.PaymentDetails));
+        }
+
+        [Fact]
+        public async Task Settings_AccountInformationListsTheLinkedTradingAccount()
+        {
+            await host.LogIn("Hal", "7700900304");
+            // The MT4 demo account linked, as linking leaves the settings; the app starts on it.
+            var stored = host.Resolve<ISettingsService>();
+            stored.SetExecutionProvider("MT4Demo");
+            stored.SetExecutionVendor("MT4");
+            stored.SetExecutionUrl("127.0.0.1:443");
+            stored.SetExecutionAccountMode(ExecutionAccountMode.Demo);
+            await stored.SetExecutionAccountUsername("50001");
+            await stored.SetExecutionAccountPassword("demo123");
+            await host.Start();
+            await host.UntilShown<Views.MainView>();
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<SettingsViewModel>());
+            await host.UntilShown<SettingsView>();
+            var settings = host.Screen<SettingsViewModel>();
+            await host.Until(() => settings.IsExecutionAccountConnected);
+
+            await host.OnMain(() => settings.AccountInformationCommand.Execute(null));
+            await host.UntilShown<AccountInformationView>();
+            var information = host.Screen<AccountInformationViewModel>();
+            await host.Until(() => information.Rows?.Count == 4);
+            Assert.True(information.IsConnected);
+            Assert.Equal(new[] { "50001", "MT4", Resources.AccountInformationView_Status_Demo, "100:1" }, information.Rows.Select(r => r.Value));
+
+            // The rows are shown one under another, each followed by its separator.
+            var repeater = ((StackLayout)((ScrollView)((ContentPage)host.Current).Content).Content).Children.OfType<Repeater>().Single();
+            await host.Until(() => repeater.Children.Count == 8);
+            Assert.Equal("100:1", ((Label)((Grid)repeater.Children[6]).Children[1]).Text);
+        }
+
+        [Fact]
+        public async Task Fee_APerformanceFeeIsSavedOnTheProfileAndShownAgain()
+        {
+            await host.LogIn("Ivy", "7700900305");
+            var fee = await ShowFee();
+            await host.OnMain(() =>
+            {
+                fee.FeeType = Domain.Enums.FeeType.Performance;
+                fee.PerformanceFee = 20m;
+                fee.UpdateCommand.Execute(null);
+            });
+            await host.Until(() => !fee.IsBusy && !fee.HasChanges);
+            var user = host.Store.Locked(() => host.Store.FindUser("+447700900305"));
+            Assert.Equal(0.2m, host.Store.Locked(() => user["Fee"].GetValue<decimal>()));
+
+            fee = await ShowFee();
+            await host.Until(() => fee.PerformanceFee == 20m);
+            Assert.Equal(Domain.Enums.FeeType.Performance, fee.FeeType);
+        }
+
+        [Fact]
+        public async Task RiskProfiling_AnUnsuitableScoreIsRefusedAndAnsweredFormIsSubmitted()
+        {
+            await host.LogIn("Jo", "7700900306");
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<RiskProfilingViewModel>());
+            await host.UntilShown<RiskProfilingView>();
+            var risk = host.Screen<RiskProfilingViewModel>();
+            var user = host.Store.Locked(() => host.Store.FindUser("+447700900306"));
+
+            await host.OnMain(() =>
+            {
+                foreach (var question in risk.Questions)
+                    question.SelectedOption = question.Options.OrderBy(o => o.Weight).First();
+                risk.UpdateCommand.Execute(null);
+            });
+            await host.Until(() => host.Alerts.Contains("Unsuitable"));
+            Assert.IsType<RiskProfilingView>(host.Current);
+
+            await host.OnMain(() =>
+            {
+                foreach (var question in risk.Questions)
+                    question.SelectedOption = question.Options.OrderBy(o => o.Weight).Last();
+                risk.UpdateCommand.Execute(null);
+            });
+            await host.Until(() => !(host.Current is RiskProfilingView));
+            Assert.True(host.Store.Locked(() => user["IsSuitable"].GetValue<bool>()));
+            Assert.Equal(risk.Questions.Count, host.Store.Locked(() => user["RiskProfileForm"].AsArray().Count));
+            Assert.Equal(RiskProfile.High, host.Resolve<IUserSettings>().GetRiskProfile());
+        }
+
+        private async Task<FeeViewModel> ShowFee()
+        {
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<FeeViewModel>());
+            await host.UntilShown<FeeView>();
+            return host.Screen<FeeViewModel>();
         }
 
         private async Task<EditProfileViewModel> ShowEditProfile()

@@ -81,6 +81,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterFactory<Obberio.Infrastructure.IAuthSettings>(c => c.Resolve<ISettingsService>());
             container.RegisterFactory<Obberio.Infrastructure.Services.IObberioHttpClientFactory>(c => c.Resolve<IObberioHttpClientFactory>());
             container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
+            container.RegisterSingleton<Obberio.Infrastructure.Services.ICopyTradeHttpClientFactory, CopyTradeHttpClientFactory>();
             container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
 
             container.RegisterSingleton<IApiClientConfig, ApiClientConfig>();

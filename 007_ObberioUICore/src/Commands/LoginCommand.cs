@@ -24,15 +24,18 @@ namespace Obberio.UI.Core.Commands
         private readonly Obberio.Infrastructure.IAuthSettings authSettings;
         private readonly IUserExecutionAccountQuery userExecutionAccountQuery;
         private readonly ILinkExecutionAccountCommand linkExecutionAccountCommand;
+        private readonly Obberio.Infrastructure.IUserSettings userSettings;
 
         public LoginCommand(IObberioHttpClientFactory apiClientFactory, ISettingsService settingsService,
-            Obberio.Infrastructure.IAuthSettings authSettings, IUserExecutionAccountQuery userExecutionAccountQuery, ILinkExecutionAccountCommand linkExecutionAccountCommand)
+            Obberio.Infrastructure.IAuthSettings authSettings, IUserExecutionAccountQuery userExecutionAccountQuery, ILinkExecutionAccountCommand linkExecutionAccountCommand,
+            Obberio.Infrastructure.IUserSettings userSettings)
         {
             this.apiClientFactory = apiClientFactory;
             this.settingsService = settingsService;
             this.authSettings = authSettings;
             this.userExecutionAccountQuery = userExecutionAccountQuery;
             this.linkExecutionAccountCommand = linkExecutionAccountCommand;
+            this.userSettings = userSettings;
         }
 
         /// <summary>
@@ -65,7 +68,14 @@ namespace Obberio.UI.Core.Commands
             await authSettings.SetIdentityToken(tokens.Value<string>("id_token"));
             authSettings.SetSessionTokenExpiry(DateTime.UtcNow.AddSeconds(tokens.Value<int>("expires_in")));
 
-            var userId = ReadClaims(accessToken).Value<string>("sub");
+            var claims = ReadClaims(accessToken);
+            var userId = claims.Value<string>("sub");
+            // The profile id names the user's profile in the copy-trade API (risk profile, push token).
+            if (int.TryParse(claims.Value<string>("https://copy-trade.io/profile"), out var profileId))
+            {
+                userSettings.SetProfileId(profileId);
+            }
+
             settingsService.SetCurrentUserId(userId);
             settingsService.SetCurrentUserName(username);
 
