@@ -193,6 +193,19 @@ namespace Obberio.UI.Core.Tests
             Assert.Equal(RiskProfile.High, host.Resolve<IUserSettings>().GetRiskProfile());
         }
 
+        [Fact]
+        public async Task PushToken_TheDevicesTokenIsRegisteredWithTheSignedInProfile()
+        {
+            await host.LogIn("Kim", "7700900307");
+            var profileId = host.Resolve<IUserSettings>().GetProfileId().ToString();
+
+            // The platform reports a new token once the main page is up.
+            host.Resolve<Infrastructure.Services.IMessageService>().Send(new UI.Messages.PushNotificationTokenChangedMessage("0A1B2C"));
+            await host.Until(() => host.Store.Locked(() => host.Store.PushRegistrations.ContainsKey(profileId)));
+            Assert.Equal("0A1B2C", host.Store.Locked(() => host.Store.PushRegistrations[profileId]["Token"].ToString()));
+            Assert.Equal(Device.Android, host.Store.Locked(() => host.Store.PushRegistrations[profileId]["Platform"].ToString()));
+        }
+
         private async Task<FeeViewModel> ShowFee()
         {
             await host.OnMain(() => host.Resolve<INavigationService>().Show<FeeViewModel>());

@@ -66,7 +66,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
             container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterType<IMessageService, MessageService>();
-            // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
+            container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
             // Services
             container.RegisterSingleton<ISettingsService, SettingsService>();
@@ -173,7 +173,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
-            container.RegisterType<UI.Commands.IUpdateRiskProfileCommand, UI.Commands.UpdateRiskProfileCommand>();
+            container.RegisterType<IUpdateRiskProfileCommand, UpdateRiskProfileCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();

@@ -8,10 +8,12 @@ namespace Obberio.UI.Core.Views
     /// </summary>
     public class MainViewModel : BaseViewModel, ITabbedViewModel
     {
+        private readonly IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler;
         private INavigationAware currentPage;
 
-        public MainViewModel()
+        public MainViewModel(IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler)
         {
+            this.pushNotificationTokenChangedMessageHandler = pushNotificationTokenChangedMessageHandler;
             Pages = new List<INavigationAware>();
         }
 
@@ -21,6 +23,14 @@ namespace Obberio.UI.Core.Views
         {
             get => currentPage;
             set => SetProperty(ref currentPage, value);
+        }
+
+        /// <summary>
+        /// The user is signed in: the device's push token can now be registered with the profile.
+        /// </summary>
+        public void Init()
+        {
+            pushNotificationTokenChangedMessageHandler.Init();
         }
     }
 }
