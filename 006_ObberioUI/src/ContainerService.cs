@@ -39,6 +39,11 @@ public class ContainerService : IContainerService
         container.RegisterType<IRegisterForPushNotificationsCommand, RegisterForPushNotificationsCommand>();
         container.RegisterSingleton<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
         container.RegisterType<AccountViewModel>();
+        container.RegisterType<Infrastructure.Analytics.IEventLogger, Analytics.EventLogger>();
+        container.RegisterType<Queries.IProfileQuery, Queries.ProfileQuery>();
+        container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
+        container.RegisterType<Analytics.IPlatformEventLogger, GoogleAnalyticsEventLogger>(nameof(GoogleAnalyticsEventLogger));
+        container.RegisterType<Analytics.IPlatformEventLogger, Analytics.ApplicationInsightsEventLogger>(nameof(Analytics.ApplicationInsightsEventLogger));
 
         InitExecutionProvider();
     }

@@ -40,6 +40,7 @@ namespace CoreFoundation
         {
             mainThreadId = Thread.CurrentThread.ManagedThreadId;
             DispatcherProvider.SetCurrent(new MainQueueDispatcherProvider(this));
+            SynchronizationContext.SetSynchronizationContext(new MainQueueSynchronizationContext(this));
         }
 
         /// <summary>Runs queued work until stop() answers true after an item has run.</summary>
@@ -62,6 +63,15 @@ namespace CoreFoundation
                 try { action(); }
                 catch (Exception exception) { Console.Error.WriteLine(exception); }
             }
+        }
+
+        /// <summary>As on iOS, work posted to the main thread's synchronization context runs on the main queue.</summary>
+        private sealed class MainQueueSynchronizationContext : SynchronizationContext
+        {
+            private readonly DispatchQueue queue;
+            public MainQueueSynchronizationContext(DispatchQueue queue) => this.queue = queue;
+            public override void Post(SendOrPostCallback d, object state) => queue.DispatchAsync(() => d(state));
+            public override SynchronizationContext CreateCopy() => this;
         }
 
         private sealed class MainQueueDispatcherProvider : IDispatcherProvider
