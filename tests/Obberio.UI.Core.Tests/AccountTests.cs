@@ -112,6 +112,30 @@ namespace Obberio.UI.Core.Tests
         }
 
         [Fact]
+        public async Task AccountTab_OpensTheAccountScreensAndLogsOutOnlyOnceConfirmed()
+        {
+            await host.LogIn("Lee", "7700900308");
+            var main = (Views.MainView)host.Current;
+            var account = (AccountProfileViewModel)host.Screen<Views.MainViewModel>().Pages.Single();
+            Assert.IsType<AccountProfileView>(main.Children.Single());
+
+            await host.OnMain(() => account.SettingsCommand.Execute(null));
+            await host.UntilShown<SettingsView>();
+            await host.OnMain(() => host.Resolve<INavigationService>().Close());
+            await host.UntilShown<Views.MainView>();
+            await host.OnMain(() => account.LegalsCommand.Execute(null));
+            await host.UntilShown<LegalsView>();
+            await host.OnMain(() => host.Resolve<INavigationService>().Close());
+            await host.UntilShown<Views.MainView>();
+
+            // The confirmation is answered with its cancel button: the user stays signed in.
+            await host.OnMain(() => account.LogoutCommand.Execute(null));
+            await host.Until(() => host.Alerts.Contains(Resources.AccountProfileView_LogoutDialog_Title) && !account.IsBusy);
+            Assert.IsType<Views.MainView>(host.Current);
+            Assert.False(string.IsNullOrEmpty(host.Resolve<ISettingsService>().GetCurrentUserId()));
+        }
+
+        [Fact]
         public async Task Settings_AccountInformationListsTheLinkedTradingAccount()
         {
             await host.LogIn("Hal", "7700900304");

@@ -46,7 +46,7 @@ namespace Obberio.UI.Droid.Tests
                 box.Text = digit.ToString();
             Tap(Strings.LoginVerifyCodeView_ConfirmButton);
 
-            AppOnDevice.RunUntil(() => Display.CurrentPage is MainView);
+            AppOnDevice.RunUntil(() => Display.CurrentPage?.Parent is MainView); // the main page shows its current tab
         }
 
         static T[] On<T>(Element element) where T : Element =>

@@ -44,6 +44,60 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string AccountProfileView_ContactButton {
+            get {
+                return ResourceManager.GetString("AccountProfileView_ContactButton", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_Fee {
+            get {
+                return ResourceManager.GetString("AccountProfileView_Fee", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_LogoutButton {
+            get {
+                return ResourceManager.GetString("AccountProfileView_LogoutButton", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_LogoutDialog_Message {
+            get {
+                return ResourceManager.GetString("AccountProfileView_LogoutDialog_Message", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_LogoutDialog_Title {
+            get {
+                return ResourceManager.GetString("AccountProfileView_LogoutDialog_Title", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_ProfileButton {
+            get {
+                return ResourceManager.GetString("AccountProfileView_ProfileButton", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_SettingsButton {
+            get {
+                return ResourceManager.GetString("AccountProfileView_SettingsButton", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_SubscriptionsButton {
+            get {
+                return ResourceManager.GetString("AccountProfileView_SubscriptionsButton", resourceCulture);
+            }
+        }
+        
+        public static string AccountProfileView_Title {
+            get {
+                return ResourceManager.GetString("AccountProfileView_Title", resourceCulture);
+            }
+        }
+        
         public static string AlertMessage_Cancel {
             get {
                 return ResourceManager.GetString("AlertMessage_Cancel", resourceCulture);

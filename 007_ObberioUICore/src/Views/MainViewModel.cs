@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Obberio.UI.Core.Views.Account;
 
 namespace Obberio.UI.Core.Views
 {
@@ -11,10 +12,11 @@ namespace Obberio.UI.Core.Views
         private readonly IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler;
         private INavigationAware currentPage;
 
-        public MainViewModel(IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler)
+        public MainViewModel(IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler,
+            AccountProfileViewModel account)
         {
             this.pushNotificationTokenChangedMessageHandler = pushNotificationTokenChangedMessageHandler;
-            Pages = new List<INavigationAware>();
+            Pages = new List<INavigationAware> { account };
         }
 
         public List<INavigationAware> Pages { get; }
