@@ -25,7 +25,8 @@ public class ViewFactory : IViewFactory
         TypeInfo viewModelType2 = viewModelType.GetTypeInfo();
         TypeInfo pageType = typeof(Page).GetTypeInfo();
         
-        if (!viewModelType2.ImplementedInterfaces.Contains(typeof(INavigationAware)))
+        if (!viewModelType2.ImplementedInterfaces.Contains(typeof(INavigationAware))
+            && !viewModelType2.ImplementedInterfaces.Contains(typeof(Core.Views.INavigationAware)))
         {
             throw new ArgumentException("Page Type must be based on Xamarin.Forms.Page");
         }
@@ -74,8 +75,10 @@ public class ViewFactory : IViewFactory
         var viewModelTypeName = viewTypeName.Remove(subIndex, "ViewModel".Length).Insert(subIndex, "View");
         
         // A name without an assembly is looked up only in the calling assembly and the core
-        // library, so views elsewhere are not found.
-        Type viewType = Type.GetType(viewModelTypeName);
+        // library. The view models that stand in 007 (Obberio.UI.Core) have their MAUI views here,
+        // under the same names without ".Core" (OnBoarding is Onboarding here).
+        Type viewType = Type.GetType(viewModelTypeName)
+            ?? Type.GetType(viewModelTypeName.Replace("Obberio.UI.Core.", "Obberio.UI."), false, true);
         if (viewType == null)
         {
             throw new Exception($"Unable to find view of type '{viewModelTypeName}' for view model '{viewTypeName}'");

@@ -6,6 +6,7 @@ using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
 using Obberio.UI.Views;
 using Obberio.UI.Views.Onboarding.Broker;
+using BrokerLoginViewModel = Obberio.UI.Core.Views.OnBoarding.Broker.BrokerLoginViewModel;
 
 namespace Obberio.UI.Commands;
 
