@@ -66,7 +66,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<Obberio.Domain.Analytics.IEventLogger, Analytics.EventLogger>();
             container.RegisterSingleton<Obberio.Infrastructure.Logging.IDebugLogger, Obberio.Infrastructure.Logging.DebugLogger>();
             container.RegisterType<IMessageService, MessageService>();
-            // container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
+            container.RegisterType<IPushNotificationTokenChangedMessageHandler, PushNotificationTokenChangedMessageHandler>();
 
             // Services
             container.RegisterSingleton<ISettingsService, SettingsService>();
@@ -81,6 +81,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterFactory<Obberio.Infrastructure.IAuthSettings>(c => c.Resolve<ISettingsService>());
             container.RegisterFactory<Obberio.Infrastructure.Services.IObberioHttpClientFactory>(c => c.Resolve<IObberioHttpClientFactory>());
             container.RegisterSingleton<IObberioHttpClientFactory, ObberioHttpClientFactory>();
+            container.RegisterSingleton<Obberio.Infrastructure.Services.ICopyTradeHttpClientFactory, CopyTradeHttpClientFactory>();
             container.RegisterType<ApiHttpHandler, ApiHttpHandler>();
 
             container.RegisterSingleton<IApiClientConfig, ApiClientConfig>();
@@ -168,10 +169,11 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<ISetGroupPhotoCommand, SetGroupPhotoCommand>();
             container.RegisterType<IUpdateGroupCommand, UpdateGroupCommand>();
             container.RegisterType<IUpdateGroupMemberCommand, UpdateGroupMemberCommand>();
-            // container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
+            container.RegisterType<IShowPublicGroupCommand, ShowPublicGroupCommand>();
             container.RegisterType<IUpdateProfileCommand, UpdateProfileCommand>();
             container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
+            container.RegisterType<IUpdateRiskProfileCommand, UpdateRiskProfileCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();
@@ -200,17 +202,17 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IGroupQuery, GroupQuery>();
             container.RegisterType<IGroupFiltersQuery, GroupFiltersQuery>();
             // container.RegisterType<IPhoneNumberQuery, PhoneNumberQuery>();
-            // container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
+            container.RegisterType<IMarketPriceHistoryQuery, MarketPriceHistoryQuery>();
             container.RegisterType<IUserGroupsQuery, UserGroupsQuery>();
             container.RegisterType<IGroupCouponCodeQuery, GroupCouponCodeQuery>();
             container.RegisterType<IProfileQuery, ProfileQuery>();
             container.RegisterType<IInstructionHistoryQuery, InstructionHistoryQuery>();
             container.RegisterType<IFollowsQuery, FollowsQuery>();
-            // container.RegisterType<IAllUsersQuery, AllUsersQuery>();
+            container.RegisterType<IAllUsersQuery, AllUsersQuery>();
             container.RegisterType<IFeedQuery, FeedQuery>();
             container.RegisterType<ISubscriptionPaymentDetailsQuery, SubscriptionPaymentDetailsQuery>();
             container.RegisterType<IGroupChatMessagesQuery, GroupChatMessagesQuery>();
-            // container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
+            container.RegisterType<IGroupLeaderboardQuery, GroupLeaderboardQuery>();
             container.RegisterType<IProfileStatsQuery, ProfileStatsQuery>();
             container.RegisterType<IUserIdQuery, UserIdQuery>();
             container.RegisterType<INotificationListQuery, NotificationListQuery>();
@@ -221,7 +223,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IDiscoverSearchQuery, DiscoverSearchQuery>();
             container.RegisterType<IProfileBadgeQuery, ProfileBadgeQuery>();
             container.RegisterType<IGroupDisplayedToQuery, GroupDisplayedToQuery>();
-            // container.RegisterType<IMarketQuery, MarketQuery>();
+            container.RegisterType<IMarketQuery, MarketQuery>();
             container.RegisterType<INotificationSettingsQuery, NotificationSettingsQuery>();
             container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
