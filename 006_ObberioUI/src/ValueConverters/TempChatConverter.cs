@@ -1,5 +1,6 @@
 using Microsoft.Maui.Controls;
 using Obberio.UI.Views.Activity.Groups.Chat;
+using BaseMessageViewModel = Obberio.UI.Core.Views.Groups.Chat.BaseMessageViewModel;
 
 namespace Obberio.UI.ValueConverters;
 
