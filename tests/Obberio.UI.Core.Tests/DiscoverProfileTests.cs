@@ -146,7 +146,10 @@ namespace Obberio.UI.Core.Tests
                 create.Details.FixedSize = 0.5m;
                 create.BottomButtonCommand.Execute(null);
                 await Until(() => Contains(alerts, "Success"));
-                Assert.Equal(0.5m, (await Resolve<IAutoCopyQuery>().Get(alice.Id, bob.Id).LastAsync()).TradeSizeValue);
+                // The screen closes after its alert; the next screen is opened once it has. The size is read
+                // from the server, so the update screen's query has no cached answer that its fetch overwrites.
+                await Until(() => CurrentPage(app).BindingContext is not CreateAutoCopyViewModel);
+                Assert.Equal(0.5m, server.Store.Locked(() => server.Store.AutoCopies[(alice.Id, bob.Id)]["TradeSizeValue"]?.GetValue<decimal>()));
 
                 await navigation.Show<UpdateAutoCopyViewModel>(new UpdateAutoCopyViewModel.NavObj { SignalProviderName = "Bobby Test", SignalProviderUserId = bob.Id });
                 var update = (UpdateAutoCopyViewModel)CurrentPage(app).BindingContext;
@@ -155,6 +158,7 @@ namespace Obberio.UI.Core.Tests
                 update.Details.FixedSize = 1.5m;
                 update.UpdateAutoCopyCommand.Execute(null);
                 await Until(() => server.Store.Locked(() => server.Store.AutoCopies[(alice.Id, bob.Id)]["TradeSizeValue"]?.GetValue<decimal>()) == 1.5m);
+                await Until(() => CurrentPage(app).BindingContext is not UpdateAutoCopyViewModel);
             }
             finally
             {

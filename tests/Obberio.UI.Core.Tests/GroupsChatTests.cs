@@ -86,15 +86,25 @@ namespace Obberio.UI.Core.Tests
             var received = bobStream.MessageUpdates.Where(m => m.FeedEventModel != null).FirstAsync().Timeout(TimeSpan.FromSeconds(10)).ToTask();
             await bobStream.SubscribeAsync(groupId);
 
-            await ann.Resolve<ISendMessageCommand>().SendTextMessage(groupId, "Long EURUSD");
+            // The hub's Subscribe is sent without waiting for the server, so Ann sends until Bob's subscription is in.
+            var sent = 0;
+            for (; sent < 20 && !received.IsCompleted; sent++)
+            {
+                await ann.Resolve<ISendMessageCommand>().SendTextMessage(groupId, "Long EURUSD");
+                await Task.WhenAny(received, Task.Delay(500));
+            }
 
             var message = await received;
             Assert.Equal(groupId, message.GroupId);
             Assert.Equal("Long EURUSD", Assert.IsType<CommentFeedEventModel>(message.FeedEventModel).Text);
             var bobChat = await bob.Resolve<IGroupChatMessagesQuery>().GetByGroupId(groupId, DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20).LastAsync();
-            var text = Assert.Single(bobChat.OfType<DeTextMsg>());
-            Assert.Equal("Long EURUSD", text.TextMsg);
-            Assert.Equal(ann.Id, text.Sender.UserId);
+            var texts = bobChat.OfType<DeTextMsg>().ToList();
+            Assert.Equal(sent, texts.Count);
+            Assert.All(texts, text =>
+            {
+                Assert.Equal("Long EURUSD", text.TextMsg);
+                Assert.Equal(ann.Id, text.Sender.UserId);
+            });
             Assert.Contains(bobChat.OfType<DeEventMsg>(), e => e.EventMsgType == EnuEventMsgType.GroupCreated && e.Sender.UserId == ann.Id);
             await bobStream.UnsubscribeAsync(groupId);
         }

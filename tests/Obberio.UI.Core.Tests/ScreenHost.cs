@@ -190,14 +190,25 @@ namespace Obberio.UI.Core.Tests
 
             public Exception Error { get; private set; }
 
-            public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+            public override void Post(SendOrPostCallback d, object state) => Enqueue(() => d(state));
 
-            public override void Send(SendOrPostCallback d, object state) => Run(() => d(state)).Wait();
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                var done = Run(() => d(state));
+                if (!done.IsCanceled)
+                {
+                    done.Wait();
+                }
+            }
 
+            /// <summary>
+            /// Runs the action on the thread; once the host is disposed it does not run and the
+            /// task is cancelled.
+            /// </summary>
             public Task Run(Action action)
             {
                 var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-                queue.Add(() =>
+                if (!Enqueue(() =>
                 {
                     try
                     {
@@ -208,11 +219,32 @@ namespace Obberio.UI.Core.Tests
                     {
                         done.SetException(e);
                     }
-                });
+                }))
+                {
+                    done.SetCanceled();
+                }
+
                 return done.Task;
             }
 
             public void Dispose() => queue.CompleteAdding();
+
+            /// <summary>
+            /// Late work (a timer, an HTTP answer) that the app posts once the host is disposed is
+            /// dropped: the test is over and its app gone.
+            /// </summary>
+            private bool Enqueue(Action work)
+            {
+                try
+                {
+                    queue.Add(work);
+                    return true;
+                }
+                catch (InvalidOperationException) when (queue.IsAddingCompleted)
+                {
+                    return false;
+                }
+            }
         }
     }
 }
