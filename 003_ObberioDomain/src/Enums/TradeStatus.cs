@@ -24,5 +24,8 @@ namespace Obberio.Domain.Enums
         MarginCallClosed = 16,
         MarketExpiryClosed = 17,
         Remaining = 18,
+        Pending = 19,
+        Filled = 20,
+        Cancelled = 21,
     }
 }
