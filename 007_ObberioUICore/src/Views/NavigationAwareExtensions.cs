@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Services;
+using Unity;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core
@@ -31,6 +34,14 @@ namespace Obberio.UI.Core
             }
 
             await navigation.PopToRootAsync(animate);
+        }
+
+        /// <summary>
+        /// Shows an alert with one button, as the view model's own DisplayAlert does.
+        /// </summary>
+        public static Task DisplayAlert(this Views.INavigationAware viewModel, string title, string message, string cancel)
+        {
+            return UnityIOC.Container.Resolve<IAlertService>().DisplayAlert(title, message, cancel);
         }
     }
 }
