@@ -9,6 +9,7 @@ namespace Obberio.Domain.DomainEntities
         SignalProvider,
         Strategy = SignalProvider,
         Follower = Copier,
-        Provider = SignalProvider
+        Provider = SignalProvider,
+        Leader = SignalProvider
     }
 }
