@@ -1,0 +1,8 @@
+using Obberio.UI.Models;
+
+namespace Obberio.UI.Queries;
+
+public interface IMissedSignalsQuery
+{
+    IObservable<IEnumerable<MissedSignalModel>> Get();
+}
