@@ -116,8 +116,8 @@ namespace Obberio.UI.Core.Tests
         {
             await host.LogIn("Lee", "7700900308");
             var main = (Views.MainView)host.Current;
-            var account = (AccountProfileViewModel)host.Screen<Views.MainViewModel>().Pages.Single();
-            Assert.IsType<AccountProfileView>(main.Children.Single());
+            var account = (AccountProfileViewModel)host.Screen<Views.MainViewModel>().Pages.Last();
+            Assert.IsType<AccountProfileView>(main.Children.Last());
 
             await host.OnMain(() => account.SettingsCommand.Execute(null));
             await host.UntilShown<SettingsView>();

@@ -74,16 +74,24 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// What the account commands do after switching the trading account: a rebuilt container,
-        /// and for the signed-in user the main page.
+        /// What the account commands do after switching the trading account (here to the MT4 demo
+        /// account): a rebuilt container, and for the signed-in user the main page.
         /// </summary>
         [Fact]
-        public void AppInit_AfterRebuild_ShowsMainPageForSignedInUser()
+        public async Task AppInit_AfterRebuild_ShowsMainPageForSignedInUser()
         {
             var app = StartApp(out var containerService);
             var firstContainer = UnityIOC.Container;
-            containerService.Resolve<Obberio.Domain.ISettingsService>().SetCurrentUserId("user-1");
+            var settings = containerService.Resolve<Obberio.Domain.ISettingsService>();
+            settings.SetCurrentUserId("user-1");
+            settings.SetExecutionProvider("MT4Demo");
+            settings.SetExecutionVendor("MT4");
+            settings.SetExecutionUrl("127.0.0.1:443");
+            await settings.SetExecutionAccountUsername("50001");
+            await settings.SetExecutionAccountPassword("demo123");
 
+            // The commands run on the UI thread, whose context the main page's screens observe on.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
             containerService.Clear();
             containerService.Init();
             App.Init(containerService);
@@ -92,6 +100,7 @@ namespace Obberio.UI.Core.Tests
             var navigationPage = Assert.IsType<NavigationPage>(app.MainPage);
             Assert.IsType<MainView>(navigationPage.CurrentPage);
             Assert.IsType<MainViewModel>(navigationPage.CurrentPage.BindingContext);
+            await containerService.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>().Stop();
         }
 
         private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)

@@ -122,6 +122,15 @@ namespace Obberio.UI.Core.Tests
                 lock (alerts) alerts.Add(args.Title);
                 args.SetResult(true);
             });
+            // Alice has linked the MT4 demo account, which the main page's trade screens take.
+            var settings = Resolve<ISettingsService>();
+            settings.SetExecutionProvider("MT4Demo");
+            settings.SetExecutionVendor("MT4");
+            settings.SetExecutionUrl("127.0.0.1:443");
+            await settings.SetExecutionAccountUsername("50001");
+            await settings.SetExecutionAccountPassword("demo123");
+            // The app starts on the UI thread, whose context the main page's screens observe on.
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             UnityIOC.Container = null;
             var app = new App(new ContainerService(() =>
             {
@@ -159,6 +168,8 @@ namespace Obberio.UI.Core.Tests
             finally
             {
                 MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+                await UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>().Stop();
+                settings.ClearAll();
             }
         }
 

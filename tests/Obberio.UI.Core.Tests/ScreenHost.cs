@@ -122,12 +122,18 @@ namespace Obberio.UI.Core.Tests
             Store.Codes.GetValueOrDefault(Store.FindUser(mobile)?["Id"]?.ToString() ?? ""));
 
         /// <summary>
-        /// A user that signed up earlier.
+        /// A user that signed up earlier, and so holds the MT4 demo account sign-up assigns.
         /// </summary>
         public async Task Register(string firstName, string mobile)
         {
             using var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
             (await http.PostAsJsonAsync("api/account/register", new { FirstName = firstName, LastName = "Test", Mobile = mobile })).EnsureSuccessStatusCode();
+            Store.Locked(() => Store.ExecutionAccounts[Store.FindUser(mobile)["Id"].ToString()] = new System.Text.Json.Nodes.JsonObject
+            {
+                ["AccountId"] = Store.DemoLogin, ["AccountType"] = 2, ["Username"] = Store.DemoLogin, ["Password"] = Store.DemoPassword,
+                ["ExecutionProvider"] = Store.Servers[0]["ServerCode"].ToString(), ["IsDemo"] = true, ["CurrencyCode"] = "USD",
+                ["Vendor"] = "MT4", ["ExecutionUrl"] = Store.Servers[0]["Uri"].ToString(), ["ExecutionOffset"] = 0, ["LinkType"] = 0
+            });
         }
 
         /// <summary>
@@ -157,6 +163,12 @@ namespace Obberio.UI.Core.Tests
         public async ValueTask DisposeAsync()
         {
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            // The linked trading account's services stop with the app, as on logging out.
+            if (UnityIOC.Container?.IsRegistered<Obberio.Infrastructure.Execution.IExecutionServiceManager>() == true)
+            {
+                await UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>().Stop();
+            }
+
             await OnMain(() => new ContainerService().Clear());
             main.Dispose();
             await server.DisposeAsync();
@@ -190,7 +202,19 @@ namespace Obberio.UI.Core.Tests
 
             public Exception Error { get; private set; }
 
-            public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+            /// <summary>
+            /// Work a screen's subscriptions post once the app has been closed is dropped.
+            /// </summary>
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try
+                {
+                    queue.Add(() => d(state));
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
 
             public override void Send(SendOrPostCallback d, object state) => Run(() => d(state)).Wait();
 

@@ -50,11 +50,16 @@ namespace Obberio.UI.Core.Tests
             settings.SetExecutionAccountUsername("50001").Wait();
             settings.SetExecutionAccountPassword("demo123").Wait();
 
-            new App(new ContainerService(() => { }));
+            // The app starts on the UI thread, whose context its screens observe on. The platform
+            // shows the main page: it takes alerts and its pages appear.
+            UiThread.Run(() =>
+            {
+                new App(new ContainerService(() => { }));
+                Application.Current.MainPage.IsPlatformEnabled = true;
+                ((IPageController)Application.Current.MainPage).SendAppearing();
+                return Task.CompletedTask;
+            }).Wait();
             navigationPage = (NavigationPage)Application.Current.MainPage;
-            // The platform shows the main page: it takes alerts and its pages appear.
-            navigationPage.IsPlatformEnabled = true;
-            ((IPageController)navigationPage).SendAppearing();
             navigationService = UnityIOC.Container.Resolve<INavigationService>();
 
             MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (_, alert) =>

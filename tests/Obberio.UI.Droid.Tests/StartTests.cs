@@ -27,6 +27,13 @@ namespace Obberio.UI.Droid.Tests
             await using var api = new ApiServer();
             using (var http = new HttpClient { BaseAddress = api.Uri })
                 (await http.PostAsJsonAsync("api/account/register", new { FirstName = "Ann", LastName = "Test", Mobile = "+447700900301" })).EnsureSuccessStatusCode();
+            // Ann signed up earlier, and so holds the MT4 demo account sign-up assigns.
+            api.Store.Locked(() => api.Store.ExecutionAccounts[api.Store.FindUser("+447700900301")["Id"].ToString()] = new System.Text.Json.Nodes.JsonObject
+            {
+                ["AccountId"] = api.Store.DemoLogin, ["AccountType"] = 2, ["Username"] = api.Store.DemoLogin, ["Password"] = api.Store.DemoPassword,
+                ["ExecutionProvider"] = api.Store.Servers[0]["ServerCode"].ToString(), ["IsDemo"] = true, ["CurrencyCode"] = "USD",
+                ["Vendor"] = "MT4", ["ExecutionUrl"] = api.Store.Servers[0]["Uri"].ToString(), ["ExecutionOffset"] = 0, ["LinkType"] = 0
+            });
             AppOnDevice.Settle();
 
             Assert.Equal("MainActivity", AndroidDevice.TopActivity.GetType().Name);

@@ -1,8 +1,8 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.Groups.Chat;
 using Xamarin.Forms;
 
 namespace Obberio.UI.Core.Services
@@ -64,13 +64,18 @@ namespace Obberio.UI.Core.Services
 
         public Task NavigateToGroupChat(string groupId, string groupName)
         {
-            // The group chat screen comes into the build with its own issue.
-            throw new NotSupportedException("The group chat screen is not in the build yet.");
+            if (IsGroupChatViewAlreadyShowing(groupId))
+            {
+                return Task.CompletedTask;
+            }
+
+            return Show<GroupChatViewModel>(new GroupChatViewModel.NavParameter { GroupId = groupId, GroupName = groupName });
         }
 
         public bool IsGroupChatViewAlreadyShowing(string groupId)
         {
-            return false;
+            var top = Navigation.NavigationStack.LastOrDefault();
+            return top?.BindingContext is GroupChatViewModel chat && chat.GroupId == groupId;
         }
 
         private static void SetRoot(Page page)

@@ -1,11 +1,15 @@
 using System.Collections.Generic;
 using Obberio.UI.Core.Views.Account;
+using Obberio.UI.Core.Views.Activity;
+using Obberio.UI.Core.Views.Discover;
+using Obberio.UI.Core.Views.Positions;
+using Obberio.UI.Core.Views.Trade.List;
 
 namespace Obberio.UI.Core.Views
 {
     /// <summary>
     /// The main page after sign-in: one tab per area, in the order discover, activity, trade,
-    /// positions, account. A tab is listed once its screen is in the build.
+    /// positions, account.
     /// </summary>
     public class MainViewModel : BaseViewModel, ITabbedViewModel
     {
@@ -13,10 +17,14 @@ namespace Obberio.UI.Core.Views
         private INavigationAware currentPage;
 
         public MainViewModel(IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler,
+            DiscoverViewModel discover,
+            ActivityViewModel activity,
+            CategoryListViewModel trade,
+            PositionsViewModel positions,
             AccountProfileViewModel account)
         {
             this.pushNotificationTokenChangedMessageHandler = pushNotificationTokenChangedMessageHandler;
-            Pages = new List<INavigationAware> { account };
+            Pages = new List<INavigationAware> { discover, activity, trade, positions, account };
         }
 
         public List<INavigationAware> Pages { get; }
