@@ -1,3 +1,5 @@
+using System;
+
 namespace Obberio.UI.Models;
 
 /// <summary>
@@ -16,4 +18,9 @@ public class MissedSignalModel
     public string TradeId { get; set; }
     public string Instrument { get; set; }
     public decimal? Quantity { get; set; }
+
+    // The signal's sender as 007's missed list shows it: the strategy.
+    public string SignalUserId => StrategyId.ToString();
+    public string SignalName => StrategyName;
+    public DateTime? SignalLastUploaded => StrategyLastUploaded;
 }

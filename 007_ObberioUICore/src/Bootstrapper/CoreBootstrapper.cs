@@ -228,6 +228,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUserOpenTradesQuery, UserOpenTradesQuery>();
             container.RegisterType<IUserPendingOrderQuery, UserPendingOrderQuery>();
             container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
+            container.RegisterType<IMissedSignalsQuery, MissedSignalsQuery>();
             container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
             // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();

@@ -1,6 +1,8 @@
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Models;
+using Obberio.UI.Queries;
 using System;
 using System.Linq;
 using System.Reactive.Concurrency;
