@@ -51,6 +51,10 @@ namespace AndroidHost
                 var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(i.Text)).ToList();
                 if (toolbar.Count > 0)
                     text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{i.Text}]")));
+                // The title bar's own view, as the navigation bar shows it.
+                if (NavigationPage.GetTitleView(page) is View titleView)
+                    foreach (var line in Lines(titleView, ""))
+                        text.AppendLine(line);
                 foreach (var line in Lines(page, ""))
                     text.AppendLine(line);
             }
@@ -259,6 +263,8 @@ namespace AndroidHost
                     return true;
                 }
             }
+            if (NavigationPage.GetTitleView(page) is View titleView && TapIn(titleView, text))
+                return true;
             return TapIn(page, text);
         }
 

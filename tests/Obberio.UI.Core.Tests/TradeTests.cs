@@ -171,6 +171,14 @@ namespace Obberio.UI.Core.Tests
         });
 
         [Fact]
+        public Task OpenPositions_ShowTheOpenTradeWithTheAccountsFunds() => UiThread.Run(async () =>
+        {
+            var tradeId = await OpenTrade();
+            var open = await Show<Obberio.UI.Core.Views.Positions.OpenViewModel>(null);
+            await Until(() => open.Positions.Any(t => t.Id == tradeId));
+        });
+
+        [Fact]
         public Task Market_BuyOpensTheTicketWhichPlacesAnOrder() => UiThread.Run(async () =>
         {
             await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
