@@ -1,16 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
+using Obberio.Domain.Enums;
+using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views;
 using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Activity;
 using Obberio.UI.Core.Views.Discover;
+using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Positions;
+using Obberio.UI.Core.Views.Profile;
 using Obberio.UI.Core.Views.Trade.List;
 using Xunit;
 
 namespace Obberio.UI.Core.Tests
 {
     /// <summary>
-    /// The main page and its tabs as a signed-in user reaches them, against the backend stand-in.
+    /// The main page and its tabs as a signed-in user reaches them, and the group chat as a
+    /// notification opens it, against the backend stand-in.
     /// </summary>
     public sealed class MainTabsTests : IAsyncLifetime
     {
@@ -33,6 +44,58 @@ namespace Obberio.UI.Core.Tests
                 p => Assert.IsType<PositionsViewModel>(p),
                 p => Assert.IsType<AccountProfileViewModel>(p));
             Assert.Equal(5, main.Children.Count);
+        }
+
+        /// <summary>
+        /// The discover tab, the first shown, lists an active trader; tapping him opens his profile.
+        /// </summary>
+        [Fact]
+        public async Task DiscoverTab_ListsAnActiveTrader_WhoseProfileOpens()
+        {
+            await host.Register("Bob", "+447700900412");
+            var bobId = host.Store.Locked(() => host.Store.FindUser("+447700900412")["Id"].ToString());
+            host.Store.Locked(() => host.Store.Events.Add(new JsonObject
+            {
+                ["Id"] = "t1", ["UserId"] = bobId, ["EventTimeUtc"] = DateTime.UtcNow.AddMinutes(-5), ["EventDescription"] = "Open",
+                ["Trade"] = new JsonObject { ["MarketId"] = "EURUSD", ["MarketName"] = "EUR/USD" }
+            }));
+            await host.LogIn("Ann", "7700900411");
+
+            var discover = (DiscoverViewModel)host.Screen<MainViewModel>().Pages[0];
+            await host.Until(() => discover.Items.SelectMany(g => g).Any(i => i.Id == bobId));
+            var bob = discover.Items.SelectMany(g => g).First(i => i.Id == bobId);
+            await host.OnMain(() => bob.ShowCommand.Execute(null));
+
+            await host.UntilShown<ProfileView>();
+            Assert.Equal(bobId, host.Screen<ProfileViewModel>().UserId);
+        }
+
+        /// <summary>
+        /// A group's chat, opened as a tapped notification opens it, sends a message and shows it;
+        /// opening it again while it shows pushes no second chat.
+        /// </summary>
+        [Fact]
+        public async Task GroupChat_OpenedByTheNavigationService_SendsAndShowsAMessage()
+        {
+            await host.LogIn("Ned", "7700900421");
+            var navigation = host.Resolve<INavigationService>();
+            var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", new List<DeUserCompact>(),
+                GroupType.Public, false, "Full engagement");
+
+            await host.OnMain(() => navigation.NavigateToGroupChat(groupId, "Traders"));
+            await host.UntilShown<GroupChatView>();
+            var chat = host.Screen<GroupChatViewModel>();
+            Assert.Equal(groupId, chat.GroupId);
+            await host.OnMain(() =>
+            {
+                chat.TextToSend = "Long EURUSD";
+                chat.SendMsgCommand.Execute(null);
+            });
+            await host.Until(() => chat.Messages.OfType<TextMessageViewModel>().Any(m => m.TextMsg == "Long EURUSD"));
+
+            var pages = host.App.MainPage.Navigation.NavigationStack.Count;
+            await host.OnMain(() => navigation.NavigateToGroupChat(groupId, "Traders"));
+            Assert.Equal(pages, host.App.MainPage.Navigation.NavigationStack.Count);
         }
     }
 }
