@@ -202,26 +202,25 @@ namespace Obberio.UI.Core.Tests
 
             public Exception Error { get; private set; }
 
-            /// <summary>
-            /// Work a screen's subscriptions post once the app has been closed is dropped.
-            /// </summary>
-            public override void Post(SendOrPostCallback d, object state)
+            public override void Post(SendOrPostCallback d, object state) => Enqueue(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state)
             {
-                try
+                var done = Run(() => d(state));
+                if (!done.IsCanceled)
                 {
-                    queue.Add(() => d(state));
-                }
-                catch (InvalidOperationException)
-                {
+                    done.Wait();
                 }
             }
 
-            public override void Send(SendOrPostCallback d, object state) => Run(() => d(state)).Wait();
-
+            /// <summary>
+            /// Runs the action on the thread; once the host is disposed it does not run and the
+            /// task is cancelled.
+            /// </summary>
             public Task Run(Action action)
             {
                 var done = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-                queue.Add(() =>
+                if (!Enqueue(() =>
                 {
                     try
                     {
@@ -232,11 +231,32 @@ namespace Obberio.UI.Core.Tests
                     {
                         done.SetException(e);
                     }
-                });
+                }))
+                {
+                    done.SetCanceled();
+                }
+
                 return done.Task;
             }
 
             public void Dispose() => queue.CompleteAdding();
+
+            /// <summary>
+            /// Late work (a timer, an HTTP answer) that the app posts once the host is disposed is
+            /// dropped: the test is over and its app gone.
+            /// </summary>
+            private bool Enqueue(Action work)
+            {
+                try
+                {
+                    queue.Add(work);
+                    return true;
+                }
+                catch (InvalidOperationException) when (queue.IsAddingCompleted)
+                {
+                    return false;
+                }
+            }
         }
     }
 }
