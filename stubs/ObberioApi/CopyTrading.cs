@@ -263,6 +263,11 @@ public static partial class Server
                     return Results.Ok();
                 });
             });
+        // The providers a user auto-copies, and the users auto-copying a provider (the profile's lists).
+        app.MapGet("/api/users/{id}/signalProviders", (string id, HttpContext c) => s.Locked(() =>
+            Doc(new JsonArray(s.AutoCopies.Keys.Where(k => k.UserId == id).Select(k => (JsonNode)UserView(s, s.Users[k.ProviderId], Me(c))).ToArray()))));
+        app.MapGet("/api/users/{id}/signalCopiers", (string id, HttpContext c) => s.Locked(() =>
+            Doc(new JsonArray(s.AutoCopies.Keys.Where(k => k.ProviderId == id).Select(k => (JsonNode)UserView(s, s.Users[k.UserId], Me(c))).ToArray()))));
         app.MapGet("/api/users/{id}/signalProviders/{provider}", (string id, string provider) => s.Locked(() =>
             Doc(s.AutoCopies.GetValueOrDefault((id, provider)))));
         app.MapDelete("/api/users/{id}/signalProviders/{provider}", (string id, string provider, HttpContext c) => s.Locked(() =>

@@ -71,6 +71,34 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
+        /// A provider's profile lists the users who auto-copy him, and theirs the providers they copy.
+        /// </summary>
+        [Fact]
+        public async Task ProfileCopiersAndSignals_ListTheAutoCopies()
+        {
+            await host.Register("Bob", "+447700900432");
+            await host.LogIn("Ann", "7700900431");
+            var annId = host.Resolve<Obberio.Domain.ISettingsService>().GetCurrentUserId();
+            var bobId = host.Store.Locked(() => host.Store.FindUser("+447700900432")["Id"].ToString());
+            host.Store.Locked(() => host.Store.AutoCopies[(annId, bobId)] = new JsonObject { ["UserId"] = annId, ["SignalProviderUserId"] = bobId });
+
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<SignalsOrCopiersViewModel>(
+                new SignalsOrCopiersViewModel.NavObj { UserId = bobId, IsSignals = false }));
+            await host.UntilShown<SignalsOrCopiersView>();
+            var copiers = host.Screen<SignalsOrCopiersViewModel>();
+            await host.Until(() => copiers.Items.Count == 1);
+            Assert.Equal(annId, copiers.Items.Single().Id);
+
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<SignalsOrCopiersViewModel>(
+                new SignalsOrCopiersViewModel.NavObj { UserId = annId, IsSignals = true }));
+            await host.Until(() => host.Current.BindingContext is SignalsOrCopiersViewModel s && s != copiers);
+            await host.OnMain(() => host.Current.SendAppearing());
+            var signals = host.Screen<SignalsOrCopiersViewModel>();
+            await host.Until(() => signals.Items.Count == 1);
+            Assert.Equal(bobId, signals.Items.Single().Id);
+        }
+
+        /// <summary>
         /// A group's chat, opened as a tapped notification opens it, sends a message and shows it;
         /// opening it again while it shows pushes no second chat.
         /// </summary>

@@ -230,7 +230,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUserClosedTradesQuery, UserClosedTradesQuery>();
             container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
-            // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
+            container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             container.RegisterType<ICopierQuery, CopierQuery>();
             container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
