@@ -10,7 +10,6 @@ using MvvmHelpers.Commands;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Logging;
 using Obberio.UI.Core.Commands;
-using Obberio.UI.Core.Constants;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
@@ -19,6 +18,7 @@ using Obberio.UI.Core.Views.Discover;
 using Obberio.UI.Core.Views.Profile;
 using Obberio.UI.Core.Views.Templates;
 using Xamarin.Forms;
+using Command = Xamarin.Forms.Command;
 
 namespace Obberio.UI.Core.Views.Activity.Groups.Edit
 {
@@ -76,11 +76,11 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
                 SearchTitle = Resources.Discover_SearchTitle;
             });
 
-            SelectedCommand = new Command<ItemViewModel>(OnSelected);
+            SelectedCommand = new Xamarin.Forms.Command<ItemViewModel>(OnSelected);
 
             ShowCommand = new AsyncCommand<ItemViewModel>(OnShowCommand);
 
-            RemoveCommand = new Command<ItemViewModel>(OnRemoved);
+            RemoveCommand = new Xamarin.Forms.Command<ItemViewModel>(OnRemoved);
 
             SearchPlaceholderCommand = new Command(CancelSearch);
 
