@@ -268,7 +268,8 @@ namespace AndroidHost
                 return false;
             switch (element)
             {
-                case Button button when Same(button.Text, text):
+                // A button that lets taps through (InputTransparent) is tapped through its parent's gesture.
+                case Button button when Same(button.Text, text) && !button.InputTransparent:
                     ((IButtonController)button).SendClicked();
                     return true;
                 case Switch toggle when Same(SwitchName(toggle), text):
@@ -295,7 +296,7 @@ namespace AndroidHost
                     return false;
             }
             if (Tappable(element) && Lines(element, "").Any(l => l.Trim(' ', '[', ']').Contains(text, StringComparison.OrdinalIgnoreCase))
-                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text)))
+                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text) && !b.InputTransparent))
             {
                 foreach (var tap in ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>())
                     tap.SendTapped((View)element);
