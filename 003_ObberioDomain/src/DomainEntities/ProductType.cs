@@ -10,6 +10,8 @@ namespace Obberio.Domain.DomainEntities
         CFD = 2,
         Forex = 3,
         SportBet = 4,
+        TradeFollow = 5,
+        Derivative = 6,
         Cfd = CFD,
         Cfds = CFD,
         Spreadbet = SpreadBet,

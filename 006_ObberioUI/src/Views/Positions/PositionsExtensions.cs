@@ -37,12 +37,12 @@ namespace Obberio.UI.Views.Positions
                 CurrentPrice = x.CurrentPrice,
                 ClosePrice = x.ClosePrice,
                 CloseTimestamp = x.CloseTimestamp,
-                TradeStatus = x.CloseTimestamp == null ? TradeStatus.Open : TradeStatus.Closed,
+                TradeStatus = x.CloseTimestamp == null ? EnuTradeStatus.Open : EnuTradeStatus.Closed,
                 StopPrice = x.StopPrice,
                 LimitPrice = x.LimitPrice,
                 OpenTimestamp = x.OpenTimestamp,
                 OpenPrice = x.OpenPrice,
-                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? Domain.Enums.TradeDirection.Buy : Domain.Enums.TradeDirection.Sell,
+                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? EnuTradeDirection.Buy : EnuTradeDirection.Sell,
                 ProductType = ProductType.TradeFollow,
                 CurrencyCode = x.CurrencyCode
             });
@@ -73,12 +73,12 @@ namespace Obberio.UI.Views.Positions
                 CurrentPrice = x.CurrentPrice,
                 ClosePrice = x.ClosePrice,
                 CloseTimestamp = x.CloseTimestamp,
-                TradeStatus = x.CloseTimestamp == null ? TradeStatus.Open : TradeStatus.Closed,
+                TradeStatus = x.CloseTimestamp == null ? EnuTradeStatus.Open : EnuTradeStatus.Closed,
                 StopPrice = x.StopPrice,
                 LimitPrice = x.LimitPrice,
                 OpenTimestamp = x.OpenTimestamp,
                 OpenPrice = x.OpenPrice,
-                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? Domain.Enums.TradeDirection.Buy : Domain.Enums.TradeDirection.Sell,
+                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? EnuTradeDirection.Buy : EnuTradeDirection.Sell,
                 ProductType = ProductType.TradeFollow,
                 CurrencyCode = x.CurrencyCode
             });
@@ -102,12 +102,12 @@ namespace Obberio.UI.Views.Positions
                 CurrentPrice = x.CurrentPrice,
                 ClosePrice = x.ClosePrice,
                 CloseTimestamp = x.CloseTimestamp,
-                TradeStatus = x.CloseTimestamp == null ? TradeStatus.Open : TradeStatus.Closed,
+                TradeStatus = x.CloseTimestamp == null ? EnuTradeStatus.Open : EnuTradeStatus.Closed,
                 StopPrice = x.StopPrice,
                 LimitPrice = x.LimitPrice,
                 OpenTimestamp = x.OpenTimestamp,
                 OpenPrice = x.OpenPrice,
-                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? Domain.Enums.TradeDirection.Buy : Domain.Enums.TradeDirection.Sell,
+                TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? EnuTradeDirection.Buy : EnuTradeDirection.Sell,
                 ProductType = ProductType.TradeFollow,
                 CurrencyCode = x.CurrencyCode
             });
@@ -124,7 +124,7 @@ namespace Obberio.UI.Views.Positions
             viewmodel.CloseId = model.CloseId;
             viewmodel.ExecutionProvider = model.ExecutionProvider;
             viewmodel.MarketName = model.MarketName;
-            viewmodel.TradeDirection = model.TradeDirection;
+            viewmodel.TradeDirection = (Domain.Enums.TradeDirection)model.TradeDirection;
             viewmodel.OpenTimestamp = model.OpenTimestamp;
             viewmodel.CloseTimestamp = model.CloseTimestamp;
             viewmodel.OpenPrice = model.OpenPrice.GetValueOrDefault(0);
@@ -138,7 +138,7 @@ namespace Obberio.UI.Views.Positions
             viewmodel.QuantityConversionFactor = model.QuantityConversionFactor;
             viewmodel.ProductType = model.ProductType;
             viewmodel.UserId = model.UserId;
-            viewmodel.TradeStatus = model.TradeStatus;
+            viewmodel.TradeStatus = Enum.TryParse(model.TradeStatus.ToString(), out TradeStatus status) ? status : default;
             viewmodel.ProfitOrLoss = model.ProfitOrLoss;
         }
 

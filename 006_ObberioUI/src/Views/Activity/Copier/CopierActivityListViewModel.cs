@@ -13,10 +13,12 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure;
 using Obberio.UI.Extensions;
+using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;
 using Obberio.UI.Views.UniversalTrade;
 using Command = Microsoft.Maui.Controls.Command;
+using ShareViewModel = Obberio.UI.Core.Views.UniversalTrade.ShareViewModel;
 
 namespace Obberio.UI.Views.Activity.Copier;
 
@@ -308,14 +310,14 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
                     CurrentPrice = x.CurrentPrice,
                     ClosePrice = x.ClosePrice,
                     CloseTimestamp = x.CloseTimestamp,
-                    TradeStatus = Domain.Enums.TradeStatus.Closed,
+                    TradeStatus = Domain.Enums.EnuTradeStatus.Closed,
                     StopPrice = x.StopPrice,
                     LimitPrice = x.LimitPrice,
                     OpenTimestamp = x.OpenTimestamp,
                     OpenPrice = x.OpenPrice,
-                    TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Long
-                        ? Domain.Enums.TradeDirection.Long
-                        : Domain.Enums.TradeDirection.Short,
+                    TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy
+                        ? Domain.Enums.EnuTradeDirection.Long
+                        : Domain.Enums.EnuTradeDirection.Short,
                     ProductType = ProductType.Derivative,
                     CurrencyCode = x.CurrencyCode
                 }

@@ -11,11 +11,15 @@ using Obberio.Domain.Extensions;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure;
 using Obberio.UI.Extensions;
+using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Models;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;
 using Obberio.UI.Views.UniversalTrade;
 using Obberio.Domain.Enums;
+using PriceUpdateModel = Obberio.Domain.DomainEntities.PriceUpdateModel;
+using TradeDirection = Obberio.Domain.Enums.TradeDirection;
+using ShareViewModel = Obberio.UI.Core.Views.UniversalTrade.ShareViewModel;
 
 
 namespace Obberio.UI.Views.Activity.Strategy;
