@@ -24,8 +24,21 @@ namespace Microsoft.Maui
             var mauiApp = CreateMauiApp();
             Services = mauiApp.Services;
             Application = Services.GetRequiredService<IApplication>();
-            Window = Application.CreateWindow(new ActivationState(new MauiContext(Services)));
+            var context = new MauiContext(Services);
+            Window = Application.CreateWindow(new ActivationState(context));
+            // The window's handler holds the app's MauiContext, as on iOS, so the pages a shell makes from
+            // its content templates are built with the app's services.
+            var handler = new WindowHandler();
+            handler.SetMauiContext(context);
+            ((Microsoft.Maui.Controls.Window)Window).Handler = handler;
             return true;
+        }
+
+        private sealed class WindowHandler : Handlers.ElementHandler<IWindow, object>
+        {
+            public WindowHandler() : base(new PropertyMapper<IWindow, WindowHandler>()) { }
+
+            protected override object CreatePlatformElement() => new object();
         }
 
         public override void OnActivated(UIApplication application) => Window?.Activated();

@@ -33,7 +33,7 @@ namespace Microsoft.Maui
             switch (parts[0])
             {
                 case "tab" when window?.Page is Shell shell:
-                    var item = shell.CurrentItem.Items.FirstOrDefault(i => i.IsVisible && i.Title == argument);
+                    var item = ((IShellItemController)shell.CurrentItem).GetItems().FirstOrDefault(i => i.Title == argument);
                     if (item == null)
                         output.WriteLine($"no tab '{argument}'");
                     else
@@ -71,7 +71,7 @@ namespace Microsoft.Maui
             output.WriteLine("==== screen ====");
             if (window?.Page is Shell shell)
             {
-                var tabs = shell.CurrentItem?.Items.Where(i => i.IsVisible)
+                var tabs = (shell.CurrentItem as IShellItemController)?.GetItems()
                     .Select(i => i == shell.CurrentItem.CurrentItem ? $"[{i.Title}]" : i.Title);
                 output.WriteLine("tabs: " + string.Join(" | ", tabs ?? Enumerable.Empty<string>()));
             }

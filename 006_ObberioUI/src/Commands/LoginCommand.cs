@@ -220,6 +220,8 @@ public class LoginCommand : ILoginCommand
 								.ConfigureAwait(false);
 
 		_userSettings.SetCountryCode(profile?.CountryCode);
+		_userSettings.SetFirstName(profile?.FirstName);
+		_userSettings.SetLastName(profile?.LastName);
 
 		if (_executionSettings.GetExecutionLinkType() == AccountLinkedType.Copier)
 			{

@@ -1,3 +1,4 @@
+using System;
 namespace Obberio.UI.Models;
 
 /// <summary>

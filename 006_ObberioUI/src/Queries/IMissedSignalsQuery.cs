@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Obberio.UI.Models;
 
 namespace Obberio.UI.Queries;
