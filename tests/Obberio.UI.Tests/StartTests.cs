@@ -25,7 +25,7 @@ public class StartTests
     /// <summary>
     /// The iOS head starts as the phone starts it (Program.Main, UIApplication.Main with AppDelegate): on a
     /// fresh install the first page is the hosted sign-in form; the phone number and the SMS code sign the
-    /// user in, the user's profile is stored and the shell becomes the root page.
+    /// user in, the user's profile is stored and the shell becomes the root page, with its tabs.
     /// </summary>
     [Fact]
     public async Task AFreshInstallStartsAtSignInAndTheSmsCodeOpensTheShell()
@@ -62,6 +62,13 @@ public class StartTests
             await Until(screen, () => (MauiUIApplicationDelegate.Current.Window as Window)?.Page is AppShellView);
             Assert.Equal(userId, UnityIOC.Container.Resolve<IUserSettings>().GetUserId());
             Assert.True(UnityIOC.Container.Resolve<IUserSettings>().GetProfileId() > 0);
+
+            // With no broker account linked the shell shows the discover and account tabs; the account tab
+            // shows the name the API holds for the user.
+            var tabs = ((IShellItemController)((Shell)((Window)MauiUIApplicationDelegate.Current.Window).Page).CurrentItem).GetItems().ToList();
+            Assert.Equal(new[] { "discover", "account" }, tabs.Select(t => t.CurrentItem.Route));
+            input.Type($"tab {tabs[1].Title}");
+            await Until(screen, () => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Sam Start") == true);
         }
         finally
         {
