@@ -231,7 +231,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IMissedSignalsQuery, MissedSignalsQuery>();
             container.RegisterType<IGroupPhotoQuery, GroupPhotoQuery>();
             container.RegisterType<IAutoCopyQuery, AutoCopyQuery>();
-            // container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
+            container.RegisterType<ISignalsCopiersQuery, SignalsCopiersQuery>();
             container.RegisterType<IUserExecutionAccountQuery, UserExecutionAccountQuery>();
             container.RegisterType<ICopierQuery, CopierQuery>();
             container.RegisterType<ISignalProviderPlanQuery, SignalProviderPlanQuery>();
