@@ -29,6 +29,8 @@ public static partial class Server
         view["SignalsCount"] = s.AutoCopies.Keys.Count(k => k.UserId == id);
         view["CopiersCount"] = s.AutoCopies.Keys.Count(k => k.ProviderId == id);
         view["HasExecutionAccount"] = s.ExecutionAccounts.ContainsKey(id);
+        // A trader's trades can be copied once they trade through a linked broker account.
+        view["IsCopyEnabled"] = s.ExecutionAccounts.ContainsKey(id);
         return view;
     }
 

@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using Obberio.UI.Core.Controls;
 using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.Discover;
+using Obberio.UI.Core.Views.Profile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xunit;
@@ -32,5 +35,40 @@ namespace Obberio.UI.Core.Tests
             Assert.NotEmpty(xamlTypes);
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
+    
+        /// <summary>
+        /// The discover page, built in code, reads platform values (the search bar's height, the
+        /// rows' font) from the app resources by key, and shows its search bar and lists.
+        /// </summary>
+        [Fact]
+        public void DiscoverView_BuildsItsContentFromTheAppResources()
+        {
+            HeadlessPlatform.Install();
+            AppStartTests.StartApp();
+
+            var view = new DiscoverView();
+
+            Assert.IsType<SearchBarWithCancel>(((Grid)view.Content).Children[0]);
+        }
+
+        /// <summary>
+        /// A fixed size typed into the copy details reaches the view model that the copy is sent from.
+        /// </summary>
+        [Fact]
+        public void AutoCopyDetails_TypedFixedSizeReachesTheViewModel()
+        {
+            HeadlessPlatform.Install();
+            AppStartTests.StartApp();
+            var details = new AutoCopyDetailsViewModel { FixedSize = 0.01m };
+            var view = new AutoCopyDetailsView { BindingContext = details };
+
+            var input = Descendants(view).OfType<SteppedInput>().Single();
+            Descendants(input).OfType<Entry>().Single().Text = "1.5";
+
+            Assert.Equal(1.5m, details.FixedSize);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element) =>
+            ((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 }
