@@ -46,11 +46,12 @@ namespace AndroidHost
             if (page != null)
             {
                 text.AppendLine($"=== {page.Title ?? page.GetType().Name} ===");
-                if (page.Parent is TabbedPage tabs)
-                    text.AppendLine("Tabs: " + string.Join("  ", tabs.Children.Select(t => t == tabs.CurrentPage ? $"[{t.Title}]" : t.Title)));
-                var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(i.Text)).ToList();
+                for (var parent = page.Parent; parent != null; parent = parent.Parent)
+                    if (parent is MultiPage<Page> tabs)
+                        text.AppendLine("Tabs: " + string.Join("  ", tabs.Children.Select(t => t == tabs.CurrentPage ? $"[{t.Title}]" : t.Title)));
+                var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(ItemName(i))).ToList();
                 if (toolbar.Count > 0)
-                    text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{i.Text}]")));
+                    text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{ItemName(i)}]")));
                 foreach (var line in Lines(page, ""))
                     text.AppendLine(line);
             }
@@ -85,6 +86,9 @@ namespace AndroidHost
                     yield break;
                 case Button button:
                     yield return indent + $"[{button.Text}]";
+                    yield break;
+                case ImageButton imageButton when imageButton.Source is FileImageSource icon:
+                    yield return indent + $"[{icon.File}]";
                     yield break;
                 case Entry entry:
                     yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
@@ -149,6 +153,9 @@ namespace AndroidHost
             }
             return "switch";
         }
+
+        /// <summary>A toolbar item's text, or its icon's file name when it shows only an icon.</summary>
+        static string ItemName(ToolbarItem item) => !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File;
 
         static IEnumerable<ToolbarItem> ToolbarItems(Page page)
         {
@@ -244,14 +251,16 @@ namespace AndroidHost
             var page = Display.CurrentPage;
             if (page == null)
                 return false;
-            var toolbarItem = ToolbarItems(page).FirstOrDefault(i => Same(i.Text, text));
+            var toolbarItem = ToolbarItems(page).FirstOrDefault(i => Same(ItemName(i), text));
             if (toolbarItem != null)
             {
                 ((IMenuItemController)toolbarItem).Activate();
                 return true;
             }
-            if (page.Parent is TabbedPage tabs)
+            for (var parent = page.Parent; parent != null; parent = parent.Parent)
             {
+                if (parent is not MultiPage<Page> tabs)
+                    continue;
                 var tab = tabs.Children.FirstOrDefault(t => Same(t.Title, text));
                 if (tab != null)
                 {
@@ -270,6 +279,9 @@ namespace AndroidHost
             {
                 case Button button when Same(button.Text, text):
                     ((IButtonController)button).SendClicked();
+                    return true;
+                case ImageButton imageButton when imageButton.Source is FileImageSource icon && Same(icon.File, text):
+                    ((IButtonController)imageButton).SendClicked();
                     return true;
                 case Switch toggle when Same(SwitchName(toggle), text):
                     toggle.IsToggled = !toggle.IsToggled;
