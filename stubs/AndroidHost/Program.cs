@@ -17,6 +17,8 @@ namespace AndroidHost
             MainThread.Attach();
             // The device keeps the app's data between runs, as a phone does.
             AndroidDevice.DataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "AndroidStandIn", "data");
+            // The app's personal folder (its files, such as the chat store) is in the device's data folder, as on a phone.
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(AndroidDevice.DataDirectory).FullName);
             var lines = new BlockingCollection<string>();
             new Thread(() =>
             {
