@@ -290,6 +290,9 @@ namespace AndroidHost
                     foreach (var (itemText, index, cell) in ListItems(list))
                         if (Same(itemText, text) || (itemText ?? "").Contains(text, StringComparison.OrdinalIgnoreCase))
                         {
+                            // A button or tappable view in the row takes the tap before the row does.
+                            if (cell is ViewCell viewCell && TapIn(viewCell.View, text))
+                                return true;
                             list.NotifyRowTapped(index, cell);
                             return true;
                         }
