@@ -219,7 +219,8 @@ public static partial class Server
             if (!s.Groups.TryGetValue(id, out var g) || !g.Members.ContainsKey(userId)) return Results.NotFound();
             var me = Me(c);
             if (userId != me && !IsAdmin(g, me)) return Results.StatusCode(StatusCodes.Status403Forbidden);
-            Post(s, g, me, userId == me ? Activity(0) : Activity(5, userId));
+            // The app names the removed member as the removal event's sender.
+            Post(s, g, userId, userId == me ? Activity(0) : Activity(5, userId));
             g.Members.Remove(userId);
             return Results.Ok();
         }));

@@ -15,7 +15,7 @@ namespace Obberio.UI.Core.Queries
         static CurrencySymbolQueryExtensions()
         {
             var regionInfos = CultureInfo.GetCultures(CultureTypes.SpecificCultures)
-                .Select(x => new RegionInfo(x.LCID));
+                .Select(x => new RegionInfo(x.Name));
 
             foreach (var region in regionInfos)
             {
