@@ -52,6 +52,10 @@ namespace AndroidHost
                 var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(ItemName(i))).ToList();
                 if (toolbar.Count > 0)
                     text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{ItemName(i)}]")));
+                // The title bar's own view, as the navigation bar shows it.
+                if (NavigationPage.GetTitleView(page) is View titleView)
+                    foreach (var line in Lines(titleView, ""))
+                        text.AppendLine(line);
                 foreach (var line in Lines(page, ""))
                     text.AppendLine(line);
             }
@@ -268,6 +272,8 @@ namespace AndroidHost
                     return true;
                 }
             }
+            if (NavigationPage.GetTitleView(page) is View titleView && TapIn(titleView, text))
+                return true;
             return TapIn(page, text);
         }
 
@@ -277,7 +283,8 @@ namespace AndroidHost
                 return false;
             switch (element)
             {
-                case Button button when Same(button.Text, text):
+                // A button that lets taps through (InputTransparent) is tapped through its parent's gesture.
+                case Button button when Same(button.Text, text) && !button.InputTransparent:
                     ((IButtonController)button).SendClicked();
                     return true;
                 case ImageButton imageButton when imageButton.Source is FileImageSource icon && Same(icon.File, text):
@@ -310,7 +317,7 @@ namespace AndroidHost
                     return false;
             }
             if (Tappable(element) && Lines(element, "").Any(l => l.Trim(' ', '[', ']').Contains(text, StringComparison.OrdinalIgnoreCase))
-                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text)))
+                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text) && !b.InputTransparent))
             {
                 foreach (var tap in ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>())
                     tap.SendTapped((View)element);
