@@ -46,11 +46,12 @@ namespace AndroidHost
             if (page != null)
             {
                 text.AppendLine($"=== {page.Title ?? page.GetType().Name} ===");
-                if (page.Parent is TabbedPage tabs)
-                    text.AppendLine("Tabs: " + string.Join("  ", tabs.Children.Select(t => t == tabs.CurrentPage ? $"[{t.Title}]" : t.Title)));
-                var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(i.Text)).ToList();
+                for (var parent = page.Parent; parent != null; parent = parent.Parent)
+                    if (parent is MultiPage<Page> tabs)
+                        text.AppendLine("Tabs: " + string.Join("  ", tabs.Children.Select(t => t == tabs.CurrentPage ? $"[{t.Title}]" : t.Title)));
+                var toolbar = ToolbarItems(page).Where(i => !string.IsNullOrEmpty(ItemName(i))).ToList();
                 if (toolbar.Count > 0)
-                    text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{i.Text}]")));
+                    text.AppendLine("Toolbar: " + string.Join("  ", toolbar.Select(i => $"[{ItemName(i)}]")));
                 // The title bar's own view, as the navigation bar shows it.
                 if (NavigationPage.GetTitleView(page) is View titleView)
                     foreach (var line in Lines(titleView, ""))
@@ -89,6 +90,9 @@ namespace AndroidHost
                     yield break;
                 case Button button:
                     yield return indent + $"[{button.Text}]";
+                    yield break;
+                case ImageButton imageButton when imageButton.Source is FileImageSource icon:
+                    yield return indent + $"[{icon.File}]";
                     yield break;
                 case Entry entry:
                     yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
@@ -153,6 +157,9 @@ namespace AndroidHost
             }
             return "switch";
         }
+
+        /// <summary>A toolbar item's text, or its icon's file name when it shows only an icon.</summary>
+        static string ItemName(ToolbarItem item) => !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File;
 
         static IEnumerable<ToolbarItem> ToolbarItems(Page page)
         {
@@ -248,14 +255,16 @@ namespace AndroidHost
             var page = Display.CurrentPage;
             if (page == null)
                 return false;
-            var toolbarItem = ToolbarItems(page).FirstOrDefault(i => Same(i.Text, text));
+            var toolbarItem = ToolbarItems(page).FirstOrDefault(i => Same(ItemName(i), text));
             if (toolbarItem != null)
             {
                 ((IMenuItemController)toolbarItem).Activate();
                 return true;
             }
-            if (page.Parent is TabbedPage tabs)
+            for (var parent = page.Parent; parent != null; parent = parent.Parent)
             {
+                if (parent is not MultiPage<Page> tabs)
+                    continue;
                 var tab = tabs.Children.FirstOrDefault(t => Same(t.Title, text));
                 if (tab != null)
                 {
@@ -278,6 +287,9 @@ namespace AndroidHost
                 case Button button when Same(button.Text, text) && !button.InputTransparent:
                     ((IButtonController)button).SendClicked();
                     return true;
+                case ImageButton imageButton when imageButton.Source is FileImageSource icon && Same(icon.File, text):
+                    ((IButtonController)imageButton).SendClicked();
+                    return true;
                 case Switch toggle when Same(SwitchName(toggle), text):
                     toggle.IsToggled = !toggle.IsToggled;
                     return true;
@@ -285,6 +297,9 @@ namespace AndroidHost
                     foreach (var (itemText, index, cell) in ListItems(list))
                         if (Same(itemText, text) || (itemText ?? "").Contains(text, StringComparison.OrdinalIgnoreCase))
                         {
+                            // A button or tappable view in the row takes the tap before the row does.
+                            if (cell is ViewCell viewCell && TapIn(viewCell.View, text))
+                                return true;
                             list.NotifyRowTapped(index, cell);
                             return true;
                         }
