@@ -29,6 +29,7 @@ namespace Obberio.Execution.MT5
             container.RegisterFactory<Obberio.Domain.IExecutionServiceManager>(c => c.Resolve<ExecutionServiceManager>());
 
             container.RegisterSingleton<ICategoryPriceStream, CategoryPriceStream>();
+            container.RegisterSingleton<ITradeStream, TradeStream>();
 
             container.RegisterType<IAccountQuery, AccountQuery>();
             container.RegisterType<ICategoryQuery, CategoryQuery>();
@@ -40,6 +41,9 @@ namespace Obberio.Execution.MT5
             container.RegisterType<IWatchlistQuery, WatchlistQuery>();
             container.RegisterType<IFundsRequiredQuery, FundsRequiredQuery>();
             container.RegisterType<IOrderHistoryQuery, OrderHistoryQuery>();
+            container.RegisterType<IOrderPositionQuery, PendingOrdersQuery>();
+            container.RegisterType<IClosedPositionQuery, ClosedPositionsQuery>();
+            container.RegisterType<IPriceHistoryQuery, PriceHistoryQuery>();
             container.RegisterType<IAccountResourcesService, AccountResourcesService>();
             container.RegisterType<IAccountResourcesStream, AccountResourcesStream>();
             container.RegisterType<IPriceStream, PriceStream>();
@@ -47,6 +51,10 @@ namespace Obberio.Execution.MT5
 
             container.RegisterType<ICloseTradeCommand, CloseTradeInstructionCommand>();
             container.RegisterType<IEditOrderCommand, EditOrderInstructionCommand>();
+            container.RegisterType<IOpenTradeCommand, OpenTradeInstructionCommand>();
+            container.RegisterType<ICreateOrderCommand, CreateOrderInstructionCommand>();
+            container.RegisterType<IEditTradeCommand, EditTradeInstructionCommand>();
+            container.RegisterType<ICancelOrderCommand, CancelOrderInstructionCommand>();
             container.RegisterType<IAddRemoveMarketToWatchlistCommand, AddRemoveMarketToWatchlistCommand>();
             container.RegisterType<ICreateWatchlistCommand, AddRemoveMarketToWatchlistCommand>();
         }

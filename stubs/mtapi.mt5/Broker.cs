@@ -28,11 +28,15 @@ namespace mtapi.mt5
     {
         public const int TimeZoneMinutes = 120;
 
+        private const int HistoryDays = 110;
+
         private static readonly ConcurrentDictionary<string, Broker> Brokers = new ConcurrentDictionary<string, Broker>();
 
         private readonly object sync = new object();
         private readonly Timer ticker;
         private readonly Dictionary<string, double> bids = new Dictionary<string, double>();
+        private readonly Dictionary<string, List<double>> minuteCloses = new Dictionary<string, List<double>>();
+        private readonly DateTime historyStart;
         private long nextTicket = 200001;
         private Task events = Task.CompletedTask;
 
@@ -61,6 +65,8 @@ namespace mtapi.mt5
 
         private Broker()
         {
+            var now = Now;
+            historyStart = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddDays(-HistoryDays);
             ticker = new Timer(_ => Tick(), null, 500, 500);
         }
 
@@ -92,7 +98,104 @@ namespace mtapi.mt5
             {
                 Trades = Enumerable.Range(0, 7).Select(_ => new[] { new Session { StartTime = 0, EndTime = 1440 } }).ToArray()
             };
+            // Minute closes back to the history's start: a walk from the current price into the past.
+            var minutes = (int)(Now - historyStart).TotalMinutes;
+            var closes = new double[minutes + 1];
+            closes[minutes] = price;
+            for (var i = minutes - 1; i >= 0; i--)
+            {
+                closes[i] = Math.Round(Math.Max(point, closes[i + 1] + (Random.Shared.NextDouble() - 0.5) * 2 * closes[i + 1] * 0.0002), digits);
+            }
+
+            minuteCloses[name] = closes.ToList();
             bids[name] = price;
+        }
+
+        /// <summary>
+        /// Up to count bars of the given minutes each, oldest first, the last one holding the given
+        /// server time.
+        /// </summary>
+        public Bar[] GetBars(string symbol, int barMinutes, DateTime to, int count)
+        {
+            lock (sync)
+            {
+                var closes = minuteCloses.TryGetValue(symbol ?? string.Empty, out var found) ? found : throw new ServerException($"Symbol {symbol} not found");
+                var bars = new List<Bar>();
+                var end = Math.Min((int)(to - historyStart).TotalMinutes, closes.Count - 1);
+                while (end >= 0 && bars.Count < count)
+                {
+                    var endTime = historyStart.AddMinutes(end);
+                    var start = Math.Max(0, (int)(new DateTime(endTime.Ticks - endTime.Ticks % TimeSpan.FromMinutes(barMinutes).Ticks) - historyStart).TotalMinutes);
+                    var range = closes.GetRange(start, end - start + 1);
+                    bars.Add(new Bar
+                    {
+                        Time = historyStart.AddMinutes(start), Open = start > 0 ? closes[start - 1] : range[0],
+                        High = range.Max(), Low = range.Min(), Close = range[^1]
+                    });
+                    end = start - 1;
+                }
+
+                bars.Reverse();
+                return bars.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Opens a position at the market (Buy, Sell) or places a pending order at the price given.
+        /// </summary>
+        public Order Send(Account account, string symbol, OrderType type, double lots, double price, double stopLoss, double takeProfit)
+        {
+            Order order;
+            lock (sync)
+            {
+                var group = Symbols.GetGroup(symbol);
+                if (group.TradeMode != TradeMode.FULL)
+                {
+                    throw new ServerException("Trade disabled");
+                }
+
+                if (lots < group.MinLots || lots > group.MaxLots)
+                {
+                    throw new ServerException("Invalid volume");
+                }
+
+                var isMarket = type == OrderType.Buy || type == OrderType.Sell;
+                order = Add(account, symbol, type, lots, isMarket ? (type == OrderType.Buy ? Ask(symbol) : Bid(symbol)) : price, Now);
+                try
+                {
+                    Check(order, order.OpenPrice, stopLoss, takeProfit);
+                }
+                catch
+                {
+                    account.Open.Remove(order);
+                    throw;
+                }
+
+                order.StopLoss = stopLoss;
+                order.TakeProfit = takeProfit;
+                order = order.Copy();
+            }
+
+            Post(() => OrderUpdate?.Invoke(account, order));
+            return order;
+        }
+
+        /// <summary>
+        /// Deletes a pending order.
+        /// </summary>
+        public Order Cancel(Account account, long ticket)
+        {
+            Order order;
+            lock (sync)
+            {
+                order = account.Open.FirstOrDefault(o => o.Ticket == ticket && o.IsPending) ?? throw new ServerException("Order not found");
+                account.Open.Remove(order);
+                order.CloseTime = Now;
+                order = order.Copy();
+            }
+
+            Post(() => OrderUpdate?.Invoke(account, order));
+            return order;
         }
 
         /// <summary>
@@ -189,26 +292,7 @@ namespace mtapi.mt5
             lock (sync)
             {
                 order = account.Open.FirstOrDefault(o => o.Ticket == ticket) ?? throw new ServerException("Order not found");
-                var isBuy = order.OrderType == OrderType.Buy || order.OrderType == OrderType.BuyLimit || order.OrderType == OrderType.BuyStop;
-                var reference = order.IsPending ? price : order.ClosePrice;
-                var validPrice = order.OrderType switch
-                {
-                    OrderType.BuyLimit => price > 0 && price < Ask(order.Symbol),
-                    OrderType.BuyStop => price > Ask(order.Symbol),
-                    OrderType.SellLimit => price > Bid(order.Symbol),
-                    OrderType.SellStop => price > 0 && price < Bid(order.Symbol),
-                    _ => true
-                };
-                if (!validPrice)
-                {
-                    throw new ServerException("Invalid price");
-                }
-
-                if ((stopLoss > 0 && (isBuy ? stopLoss >= reference : stopLoss <= reference)) ||
-                    (takeProfit > 0 && (isBuy ? takeProfit <= reference : takeProfit >= reference)))
-                {
-                    throw new ServerException("Invalid stops");
-                }
+                Check(order, price, stopLoss, takeProfit);
 
                 if (order.IsPending)
                 {
@@ -222,6 +306,34 @@ namespace mtapi.mt5
 
             Post(() => OrderUpdate?.Invoke(account, order));
             return order;
+        }
+
+        /// <summary>
+        /// Refuses a pending price on the wrong side of the market, and stops on the wrong side of
+        /// the price.
+        /// </summary>
+        private void Check(Order order, double price, double stopLoss, double takeProfit)
+        {
+            var isBuy = order.OrderType == OrderType.Buy || order.OrderType == OrderType.BuyLimit || order.OrderType == OrderType.BuyStop;
+            var reference = order.IsPending ? price : order.ClosePrice;
+            var validPrice = order.OrderType switch
+            {
+                OrderType.BuyLimit => price > 0 && price < Ask(order.Symbol),
+                OrderType.BuyStop => price > Ask(order.Symbol),
+                OrderType.SellLimit => price > Bid(order.Symbol),
+                OrderType.SellStop => price > 0 && price < Bid(order.Symbol),
+                _ => true
+            };
+            if (!validPrice)
+            {
+                throw new ServerException("Invalid price");
+            }
+
+            if ((stopLoss > 0 && (isBuy ? stopLoss >= reference : stopLoss <= reference)) ||
+                (takeProfit > 0 && (isBuy ? takeProfit <= reference : takeProfit >= reference)))
+            {
+                throw new ServerException("Invalid stops");
+            }
         }
 
         /// <summary>
@@ -298,6 +410,13 @@ namespace mtapi.mt5
                     var info = Symbols.Infos[symbol];
                     var step = (Random.Shared.NextDouble() - 0.5) * 2 * bids[symbol] * 0.00004;
                     bids[symbol] = Math.Round(Math.Max(info.Points, bids[symbol] + step), info.Digits);
+                    var closes = minuteCloses[symbol];
+                    while (closes.Count <= (int)(now - historyStart).TotalMinutes)
+                    {
+                        closes.Add(bids[symbol]);
+                    }
+
+                    closes[^1] = bids[symbol];
                     quotes.Add(new Quote { Symbol = symbol, Bid = Bid(symbol), Ask = Ask(symbol), Time = now });
                 }
 

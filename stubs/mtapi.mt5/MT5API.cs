@@ -119,6 +119,25 @@ namespace mtapi.mt5
             FillPolicy fillPolicy = FillPolicy.Any, ulong expertId = 0, string comment = null) =>
             Server.ClosePosition(Trader, ticket, volume);
 
+        /// <summary>
+        /// Opens a position at the market (Buy, Sell; the price given is the one the caller saw) or
+        /// places a pending order at the price (the limit and stop types).
+        /// </summary>
+        public Order OrderSend(string symbol, double lots, double price, OrderType type, double stoploss = 0, double takeprofit = 0) =>
+            Server.Send(Trader, symbol, type, lots, price, stoploss, takeprofit);
+
+        /// <summary>
+        /// Deletes a pending order.
+        /// </summary>
+        public Order OrderCancel(long ticket) => Server.Cancel(Trader, ticket);
+
+        /// <summary>
+        /// Up to count bars of the timeframe (in minutes), oldest first, the last holding the server
+        /// time given.
+        /// </summary>
+        public Bar[] DownloadQuoteHistory(string symbol, int timeframeMinutes, DateTime to, int count) =>
+            Server.GetBars(symbol, timeframeMinutes, to, count);
+
         public Order OrderModify(long ticket, string symbol, double volume, double price, OrderType type, double stoploss, double takeprofit) =>
             Server.Modify(Trader, ticket, price, stoploss, takeprofit);
 

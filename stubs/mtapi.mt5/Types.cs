@@ -132,6 +132,18 @@ namespace mtapi.mt5
         public int Leverage;
     }
 
+    /// <summary>
+    /// A price bar of the bid; Time is its start in server time.
+    /// </summary>
+    public class Bar
+    {
+        public DateTime Time;
+        public double Open;
+        public double High;
+        public double Low;
+        public double Close;
+    }
+
     public class OrderHistory
     {
         public Order[] Orders;

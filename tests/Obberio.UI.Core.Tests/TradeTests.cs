@@ -38,16 +38,21 @@ namespace Obberio.UI.Core.Tests
         private readonly INavigationService navigationService;
 
         public TradeTests()
+            : this("MT4", "127.0.0.1:443", "50001")
+        {
+        }
+
+        protected TradeTests(string vendor, string url, string login)
         {
             HeadlessPlatform.Install();
             UnityIOC.Configure();
             CoreBootstrapper.Bootstrap(UnityIOC.Container);
             var settings = UnityIOC.Container.Resolve<ISettingsService>();
-            settings.SetExecutionProvider("MT4Demo");
-            settings.SetExecutionVendor("MT4");
-            settings.SetExecutionUrl("127.0.0.1:443");
+            settings.SetExecutionProvider(vendor + "Demo");
+            settings.SetExecutionVendor(vendor);
+            settings.SetExecutionUrl(url);
             settings.SetExecutionAccountCurrencyCode("USD");
-            settings.SetExecutionAccountUsername("50001").Wait();
+            settings.SetExecutionAccountUsername(login).Wait();
             settings.SetExecutionAccountPassword("demo123").Wait();
 
             // The app starts on the UI thread, whose context its screens observe on. The platform
@@ -182,7 +187,7 @@ namespace Obberio.UI.Core.Tests
         public Task Market_BuyOpensTheTicketWhichPlacesAnOrder() => UiThread.Run(async () =>
         {
             await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
-            var market = await Show<MarketViewModel>(new MarketViewModel.NavParameter { MarketId = "EURUSD", MarketName = "EURUSD", ExecutionProvider = "MT4Demo" });
+            var market = await Show<MarketViewModel>(new MarketViewModel.NavParameter { MarketId = "EURUSD", MarketName = "EURUSD", ExecutionProvider = UnityIOC.Container.Resolve<ISettingsService>().GetExecutionProvider() });
             Assert.IsType<MarketView>(navigationPage.CurrentPage);
             market.LoadPriceHistoryCommand.Execute(null);
             await Until(() => market.BuyPrice != null && market.Prices?.Count > 0, () => $"buy {market.BuyPrice} bars {market.Prices?.Count} error {market.IsChartLoadError}");
@@ -247,6 +252,18 @@ namespace Obberio.UI.Core.Tests
         }
     }
 
+
+    /// <summary>
+    /// The same screens with the MT5 demo account linked, against the MT5 broker stand-in: the
+    /// screens' commands, streams and queries are the MT5 part's.
+    /// </summary>
+    public class MT5TradeTests : TradeTests
+    {
+        public MT5TradeTests()
+            : base("MT5", "tcp://127.0.0.1:443", "60001")
+        {
+        }
+    }
 
     /// <summary>
     /// The app's main thread for a test: one thread whose synchronization context runs what is
