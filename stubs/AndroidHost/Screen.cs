@@ -109,6 +109,9 @@ namespace AndroidHost
                 case CheckBox check:
                     yield return indent + $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId}";
                     yield break;
+                case RadioButton radio:
+                    yield return indent + $"({(radio.IsChecked ? "o" : " ")}) {radio.Content}";
+                    yield break;
                 case Picker picker:
                     yield return indent + $"{picker.Title ?? picker.AutomationId ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v";
                     yield break;
@@ -292,6 +295,9 @@ namespace AndroidHost
                     return true;
                 case Switch toggle when Same(SwitchName(toggle), text):
                     toggle.IsToggled = !toggle.IsToggled;
+                    return true;
+                case RadioButton radio when Same(radio.Content?.ToString(), text):
+                    radio.IsChecked = true;
                     return true;
                 case ListView list:
                     foreach (var (itemText, index, cell) in ListItems(list))

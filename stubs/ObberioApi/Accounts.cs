@@ -36,11 +36,11 @@ public static partial class Server
             return Doc(view);
         });
 
-        // A demo account on the first MT4 server for a user who has none.
+        // A demo account on the first server of the demo vendor (MT4 unless set) for a user who has none.
         app.MapPost("/api/users/{id}/executionaccounts/assign", (string id, HttpContext c) => s.Locked(() =>
         {
             if (id != Me(c)) return Results.StatusCode(StatusCodes.Status403Forbidden);
-            var server = s.Servers.First(x => Str(x, "Vendor") == "MT4");
+            var server = s.Servers.First(x => Str(x, "Vendor") == s.DemoVendor);
             s.ExecutionAccounts[id] = new JsonObject
             {
                 ["AccountId"] = s.DemoLogin, ["AccountType"] = 2, ["Username"] = s.DemoLogin, ["Password"] = s.DemoPassword,

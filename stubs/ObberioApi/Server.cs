@@ -310,9 +310,11 @@ public class Store(IConfiguration config)
     };
 
     /// <summary>
-    /// The demo account that "assign" hands out on the MT4 server (--DemoLogin, --DemoPassword).
+    /// The demo account that "assign" hands out on the first server of the vendor (--DemoVendor MT4 or
+    /// MT5, --DemoLogin, --DemoPassword).
     /// </summary>
-    public readonly string DemoLogin = config["DemoLogin"] ?? "50001", DemoPassword = config["DemoPassword"] ?? "demo123";
+    public readonly string DemoLogin = config["DemoLogin"] ?? "50001", DemoPassword = config["DemoPassword"] ?? "demo123",
+        DemoVendor = config["DemoVendor"] ?? "MT4";
 
     private readonly int tokenLifetime = int.TryParse(config["TokenLifetimeSeconds"], out var t) ? t : 3600;
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Obberio.Domain;
 using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Activity;
 using Obberio.UI.Core.Views.Discover;
@@ -17,14 +19,19 @@ namespace Obberio.UI.Core.Views
         private INavigationAware currentPage;
 
         public MainViewModel(IPushNotificationTokenChangedMessageHandler pushNotificationTokenChangedMessageHandler,
+            ISettingsService settingsService,
             DiscoverViewModel discover,
-            ActivityViewModel activity,
-            CategoryListViewModel trade,
-            PositionsViewModel positions,
+            Func<ActivityViewModel> activity,
+            Func<CategoryListViewModel> trade,
+            Func<PositionsViewModel> positions,
             AccountProfileViewModel account)
         {
             this.pushNotificationTokenChangedMessageHandler = pushNotificationTokenChangedMessageHandler;
-            Pages = new List<INavigationAware> { discover, activity, trade, positions, account };
+            // The activity, trade and positions tabs take the execution account's services, so they
+            // show once one is linked (unlinked, the profile offers to link one).
+            Pages = string.IsNullOrEmpty(settingsService.GetExecutionVendor())
+                ? new List<INavigationAware> { discover, account }
+                : new List<INavigationAware> { discover, activity(), trade(), positions(), account };
         }
 
         public List<INavigationAware> Pages { get; }

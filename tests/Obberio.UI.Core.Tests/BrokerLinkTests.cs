@@ -1,0 +1,35 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.OnBoarding.Broker;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// Unlinking the trading account, as account information does once confirmed, and the way to the
+    /// broker link screen that the profile then offers.
+    /// </summary>
+    public class BrokerLinkTests : System.IAsyncDisposable
+    {
+        private readonly ScreenHost host = new ScreenHost();
+
+        public ValueTask DisposeAsync() => host.DisposeAsync();
+
+        [Fact]
+        public async Task Unlink_LeavesTheMainPageWithoutTheTradeTabsAndTheProfileOpensTheBrokerLink()
+        {
+            await host.LogIn("Una", "7700900320");
+            await host.OnMain(() => host.Resolve<IUnlinkExecutionAccountCommand>().Execute());
+
+            // The main page again, without the tabs that take the account: discover and account.
+            await host.Until(() => host.Current is MainView && host.Screen<MainViewModel>().Pages.Count == 2);
+            var main = host.Screen<MainViewModel>();
+            await host.OnMain(() => host.Resolve<NavigateToExecutionLinkCommand>().Execute(main.Pages[0]));
+            await host.UntilShown<BrokerView>();
+            var broker = host.Screen<BrokerViewModel>();
+            await host.Until(() => broker.Brokers?.Any() == true && !broker.IsBusy);
+        }
+    }
+}
