@@ -116,6 +116,11 @@ namespace Obberio.UI.Core.Tests
         public Task CloseTrade_ClosesTheTradeAtTheBrokerAndItShowsInClosed() => UiThread.Run(async () =>
         {
             var tradeId = await OpenTrade();
+            // Closed from the open positions tab, which is off screen while the close screen shows.
+            var open = await Show<Obberio.UI.Core.Views.Positions.OpenViewModel>(null);
+            await Until(() => open.Positions.Any(t => t.Id == tradeId));
+            var openPage = navigationPage.CurrentPage;
+            ((IPageController)openPage).SendDisappearing();
             var row = await Row(tradeId);
             var closeTrade = await Show<TradeCloseViewModel>(new TradeCloseViewModel.NavigationParameter
             {
@@ -129,7 +134,9 @@ namespace Obberio.UI.Core.Tests
 
             closeTrade.CloseCommand.Execute(null);
 
-            await Until(() => !(navigationPage.CurrentPage.BindingContext is TradeCloseViewModel));
+            await Until(() => navigationPage.CurrentPage == openPage);
+            ((IPageController)openPage).SendAppearing();
+            await Until(() => !open.Positions.Any(t => t.Id == tradeId));
             var closed = await Show<Obberio.UI.Core.Views.Positions.ClosedViewModel>(null);
             await Until(() => closed.Positions.Any(t => t.Id == tradeId));
         });
@@ -173,6 +180,24 @@ namespace Obberio.UI.Core.Tests
             await Until(() => !(navigationPage.CurrentPage.BindingContext is CancelOrderViewModel));
             var pending = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get().LastAsync().ToTask();
             Assert.DoesNotContain(pending, o => o.OrderId == orderId);
+        });
+
+        [Fact]
+        public Task PendingOrder_OnceFilledLeavesThePendingTabForTheOpenTab() => UiThread.Run(async () =>
+        {
+            var pending = await Show<Obberio.UI.Core.Views.Positions.PendingViewModel>(null);
+            // A buy limit a point below the price, which the broker fills as soon as the price reaches it.
+            var price = await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).SelectMany(p => p).FirstAsync().ToTask();
+            var created = await UnityIOC.Container.Resolve<IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>>().Execute(new CreateOrderRequest
+            {
+                MarketId = "EURUSD", MarketName = "EURUSD", TradeDirection = EnuTradeDirection.Buy, Quantity = 0.1m, CurrencyCode = "USD",
+                OrderType = OrderType.Limit, OrderPrice = price.Buy.Value - 0.00001m
+            });
+            Assert.True(created.RejectionReason == null, created.RejectionReason);
+
+            var open = await Show<Obberio.UI.Core.Views.Positions.OpenViewModel>(null);
+            await Until(() => open.Positions.Any(t => t.Id == created.Order.Id));
+            await Until(() => !pending.Orders.Any(o => o.Id == created.Order.Id));
         });
 
         [Fact]

@@ -15,8 +15,8 @@ namespace Obberio.Execution.MT5.Stream;
 
 /// <summary>
 /// The account's open positions and pending orders, one model per ticket, pushed as whole lists:
-/// a snapshot from the server on connecting and on each order update (a ticket no longer open goes
-/// out once as closed or cancelled), and the price and profit of the orders on a quote's symbol.
+/// a snapshot from the server on connecting and on each order update, and the price and profit of
+/// the orders on a quote's symbol.
 /// </summary>
 internal class TradeStream : ITradeStream, IDisposable
 {
@@ -63,12 +63,14 @@ internal class TradeStream : ITradeStream, IDisposable
             client.Subscribe(order.Symbol);
         }
 
-        var closed = cache.Keys.Where(k => opened.All(o => o.Ticket != k)).ToList()
-            .Select(k => cache.TryRemove(k, out var item) ? item : null)
-            .Where(i => i != null)
-            .ToList();
-        closed.ForEach(i => i!.TradeStatus = i.IsOrder ? TradeStatus.CanceledPendingOrder : TradeStatus.Closed);
-        return Sorted(cache.Values.Concat(closed!));
+        // A ticket no longer open stays as closed or cancelled, so a tab that subscribes later
+        // still drops its row.
+        foreach (var item in cache.Where(c => opened.All(o => o.Ticket != c.Key)).Select(c => c.Value))
+        {
+            item.TradeStatus = item.IsOrder ? TradeStatus.CanceledPendingOrder : TradeStatus.Closed;
+        }
+
+        return Sorted(cache.Values);
     }
 
     private void OnQuote(ApiQuoteUpdate update)
@@ -87,10 +89,15 @@ internal class TradeStream : ITradeStream, IDisposable
         observer.OnNext(Sorted(cache.Values));
     }
 
+    /// <summary>
+    /// A pending order that filled keeps its ticket and comes as an active trade, which the
+    /// pending tab drops and the open tab lists.
+    /// </summary>
     private TradeItemModel ToModel(MT5API client, Order order)
     {
         var info = client.Symbols.GetInfo(order.Symbol);
         var isOrder = order.OrderType != OrderType.Buy && order.OrderType != OrderType.Sell;
+        var filled = !isOrder && cache.TryGetValue(order.Ticket, out var cached) && (cached.IsOrder || cached.TradeStatus == TradeStatus.Active);
         var isBuy = order.OrderType == OrderType.Buy || order.OrderType == OrderType.BuyLimit || order.OrderType == OrderType.BuyStop;
         return new TradeItemModel
         {
@@ -101,7 +108,7 @@ internal class TradeStream : ITradeStream, IDisposable
             MarketName = order.Symbol,
             UserId = userSettings.GetUserId(),
             OpenTimestamp = order.OpenTime.FromServerTime(client),
-            TradeStatus = isOrder ? TradeStatus.PendingOrder : TradeStatus.Open,
+            TradeStatus = isOrder ? TradeStatus.PendingOrder : filled ? TradeStatus.Active : TradeStatus.Open,
             StopPrice = order.StopLoss > 0 ? Convert.ToDecimal(order.StopLoss) : null,
             LimitPrice = order.TakeProfit > 0 ? Convert.ToDecimal(order.TakeProfit) : null,
             OpenPrice = Convert.ToDecimal(order.OpenPrice),
