@@ -226,8 +226,13 @@ namespace AndroidHost
                 case "push":
                     Push(rest);
                     break;
+                case "contact":
+                    // The user saves a contact in the phone's contacts app: contact <first name> [<last name>] <mobile number>
+                    var contact = rest.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                    AndroidDevice.Contacts.Add(contact[0], contact.Length > 2 ? contact[1] : null, null, new[] { (contact[^1], Android.Provider.PhoneDataKind.Mobile) }, null);
+                    break;
                 default:
-                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | quit");
+                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | contact <first> [<last>] <number> | quit");
                     break;
             }
         }

@@ -157,11 +157,13 @@ public static partial class Server
             {
                 if (!s.Groups.TryGetValue(id, out var g)) return Results.NotFound();
                 if (!IsAdmin(g, Me(c))) return Results.StatusCode(StatusCodes.Status403Forbidden);
-                foreach (var m in b.OfType<JsonObject>().Where(m => s.Users.ContainsKey(Str(m, "UserId") ?? "") && !g.Members.ContainsKey(Str(m, "UserId"))))
-                {
-                    g.Members[Str(m, "UserId")] = NewMember(Str(m, "UserId"), Str(m, "Role"));
-                    Post(s, g, Me(c), Activity(1, Str(m, "UserId")));
-                }
+                // An invite from the phone's contacts names the user by phone number or e-mail.
+                foreach (var (m, userId) in b.OfType<JsonObject>().Select(m => (m, s.Users.ContainsKey(Str(m, "UserId") ?? "") ? Str(m, "UserId") : Str(s.FindUser(Str(m, "UserId")), "Id"))))
+                    if (userId != null && !g.Members.ContainsKey(userId))
+                    {
+                        g.Members[userId] = NewMember(userId, Str(m, "Role"));
+                        Post(s, g, Me(c), Activity(1, userId));
+                    }
                 return Results.Ok();
             });
         });

@@ -21,7 +21,14 @@ using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
+using Obberio.UI.Core.Views.Groups.Chat;
+using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.Infrastructure.IOC;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using ObberioApi;
 using Unity;
 using Xunit;
@@ -177,6 +184,102 @@ namespace Obberio.UI.Core.Tests
             }));
 
             Assert.Empty(await dbManager.Uw.ChatMsgRepo.GetChatEntries("g1", DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20));
+        }
+
+        [Fact]
+        public async Task GroupInfo_TheChatsInfoButtonOpensTheGroupsPageWithItsAdminsAndStats()
+        {
+            await using var host = new ScreenHost();
+            var (page, _) = await OpenGroupPage(host);
+
+            Assert.Equal("Signals", page.Description);
+            Assert.Equal("2", page.NumMembers);
+            Assert.Equal(new[] { "Ann Test" }, page.TopMembers.Select(m => m.Name));
+            Assert.True(page.ShowAllMembers);
+            await host.Until(() => page.GroupStats.RecentTrades != null);
+        }
+
+        [Fact]
+        public async Task AllMembers_ListsTheMembersAndTheAdminRemovesOne()
+        {
+            await using var host = new ScreenHost();
+            var (page, groupId) = await OpenGroupPage(host);
+            await host.OnMain(() => page.AllMembersCommand.Execute(null));
+            await host.UntilShown<ViewAllMembersView>();
+            var all = host.Screen<ViewAllMembersViewModel>();
+            Assert.Equal("Traders", all.GroupName);
+            Assert.Equal(new[] { "Ann Test", "Bob Test" }, all.Members.Select(m => m.Name));
+            // Only the other member can be removed, not the admin herself.
+            Assert.Equal(new[] { false, true }, all.Members.Select(m => m.CanDisplayActionSheet));
+
+            var bob = all.Members[1];
+            host.AcceptAlerts = true;
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => sheet.SetResult(sheet.Destruction));
+            try
+            {
+                await host.OnMain(() => bob.DisplayActionSheetCommand.Execute(bob));
+                await host.Until(() => all.Members.Count == 1);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            }
+
+            Assert.Contains(Resources.ViewGroupAsAdminView_RemoveMember_Title, host.Alerts);
+            Assert.False(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(bob.User.UserId)));
+        }
+
+        [Fact]
+        public async Task Invite_AContactPickedOnTheGroupsPageJoinsTheGroup()
+        {
+            await using var host = new ScreenHost();
+            await host.Register("Cat", "+447700900003");
+            var (page, groupId) = await OpenGroupPage(host);
+
+            await host.OnMain(() => page.ContactPickerCommand.Execute(null));
+            await host.Until(() => page.NewMembers.Count == 1 && page.BottomButtonIsVisible);
+            await host.OnMain(() => page.BottomButtonCommand.Execute(null));
+            await host.UntilShown<GroupChatView>();
+
+            var catId = host.Store.Locked(() => host.Store.FindUser("+447700900003")["Id"].ToString());
+            Assert.True(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(catId)));
+        }
+
+        /// <summary>
+        /// Ann signs in, makes a group with Bob, opens its chat and taps the chat's info button. The
+        /// phone's contact picker answers with Cat, its terms viewer does nothing.
+        /// </summary>
+        private static async Task<(ViewGroupAsMemberViewModel Page, string GroupId)> OpenGroupPage(ScreenHost host)
+        {
+            await host.Register("Bob", "+447700900002");
+            await host.LogIn("Ann", "7700900001");
+            UnityIOC.Container.RegisterInstance<IContactPickerService>(new ContactPicker());
+            UnityIOC.Container.RegisterInstance<IViewTermsService>(new ContactPicker());
+            var members = new[] { "+447700900001", "+447700900002" }
+                .Select(mobile => new DeUserCompact { UserId = host.Store.Locked(() => host.Store.FindUser(mobile)["Id"].ToString()) }).ToList();
+            var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", members, GroupType.Private, false, "Full engagement");
+
+            await host.OnMain(() => host.Resolve<INavigationService>().NavigateToGroupChat(groupId, "Traders"));
+            await host.UntilShown<GroupChatView>();
+            var chat = host.Screen<GroupChatViewModel>();
+            await host.Until(() => chat.GroupInfoCommand.CanExecute(null));
+            await host.OnMain(() => chat.GroupInfoCommand.Execute(null));
+            await host.UntilShown<ViewGroupAsMemberView>();
+            var page = host.Screen<ViewGroupAsMemberViewModel>();
+            await host.Until(() => page.Name == "Traders");
+            return (page, groupId);
+        }
+
+        private sealed class ContactPicker : IContactPickerService, IViewTermsService
+        {
+            public Task<ContactPickerModel> Execute()
+            {
+                var contact = new ContactPickerModel { FirstName = "Cat", LastName = "Test" };
+                contact.MobileNumbers.Add("+447700900003");
+                return Task.FromResult(contact);
+            }
+
+            public Task Execute(string url) => Task.CompletedTask;
         }
 
         private static Task<string> CreateGroup(AppUser admin, params AppUser[] members) =>

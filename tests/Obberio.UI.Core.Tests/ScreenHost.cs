@@ -26,7 +26,7 @@ namespace Obberio.UI.Core.Tests
     /// pointed at it, and the app run on a main thread of its own (as a device's UI thread, with
     /// its synchronization context) on a cache file of its own, kept across restarts. A page is
     /// told it appears once it is on top, as the platform tells it. Alerts are answered with
-    /// their cancel button and their titles kept.
+    /// their cancel button (or accept, if set) and their titles kept.
     /// </summary>
     public sealed class ScreenHost : IAsyncDisposable
     {
@@ -43,7 +43,7 @@ namespace Obberio.UI.Core.Tests
             {
                 Alerts.Add(args.Title);
                 AlertMessages.Add(args.Message);
-                args.SetResult(false);
+                args.SetResult(AcceptAlerts);
             });
             BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
         }
@@ -53,6 +53,11 @@ namespace Obberio.UI.Core.Tests
         public List<string> Alerts { get; } = new List<string>();
 
         public List<string> AlertMessages { get; } = new List<string>();
+
+        /// <summary>
+        /// Answers alerts with their accept button (Yes) instead of cancel.
+        /// </summary>
+        public bool AcceptAlerts { get; set; }
 
         public App App { get; private set; }
 

@@ -140,6 +140,12 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string AllMembersView_Admins {
+            get {
+                return ResourceManager.GetString("AllMembersView_Admins", resourceCulture);
+            }
+        }
+        
         public static string BillingAddressView_Address1 {
             get {
                 return ResourceManager.GetString("BillingAddressView_Address1", resourceCulture);
@@ -524,6 +530,18 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string GroupMemberView_ActionSheet_RemoveFromGroup {
+            get {
+                return ResourceManager.GetString("GroupMemberView_ActionSheet_RemoveFromGroup", resourceCulture);
+            }
+        }
+        
+        public static string GroupMemberView_ActionSheet_TitleFormatString {
+            get {
+                return ResourceManager.GetString("GroupMemberView_ActionSheet_TitleFormatString", resourceCulture);
+            }
+        }
+        
         public static string GroupMemberView_ActionSheet_ViewProfile {
             get {
                 return ResourceManager.GetString("GroupMemberView_ActionSheet_ViewProfile", resourceCulture);
@@ -557,6 +575,12 @@ namespace Obberio.UI.Core.Resx {
         public static string GroupView_MemberSectionHeading {
             get {
                 return ResourceManager.GetString("GroupView_MemberSectionHeading", resourceCulture);
+            }
+        }
+        
+        public static string GroupView_MemberSectionSeeAll {
+            get {
+                return ResourceManager.GetString("GroupView_MemberSectionSeeAll", resourceCulture);
             }
         }
         

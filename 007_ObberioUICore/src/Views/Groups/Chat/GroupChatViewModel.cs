@@ -25,6 +25,7 @@ using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Interactions;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.PageViewsAndPageViewModels.GroupsSubPageViews;
+using Obberio.UI.Core.Views.Groups.Edit;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
@@ -1562,7 +1563,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
 
             try
             {
-                await this.Show<GroupsSubPageViewModel>(GroupId);
+                await this.Show<ViewGroupAsMemberViewModel>(new ViewGroupAsMemberViewModel.NavObj { GroupId = GroupId });
             }
             finally
             {

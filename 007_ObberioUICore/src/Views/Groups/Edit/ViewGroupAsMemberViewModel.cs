@@ -28,6 +28,9 @@ using Obberio.UI.Core.Views.Activity.Groups.Edit;
 using Obberio.UI.Core.Views.Profile;
 using Xamarin.Forms;
 using AsyncCommand = MvvmHelpers.Commands.AsyncCommand;
+using Group = Obberio.Domain.DomainEntities.GroupChat.Group;
+using GroupFilters = Obberio.Domain.DomainEntities.GroupChat.GroupFilters;
+using Interaction = Obberio.UI.Interactions.Interaction;
 
 namespace Obberio.UI.Core.Views.Groups.Edit
 {
@@ -88,7 +91,7 @@ namespace Obberio.UI.Core.Views.Groups.Edit
         }
 
         public string Abbreviation => Name.CreateAvatarAbbreviation();
-        public string CreateDateAsString => string.Format(Resources.ViewGroupAsNonMemberView_CreatedFormat, CreateDate?.ToNewDisplayDate());
+        public string CreateDateAsString => string.Format(Resources.ViewGroupAsNonMemberView_CreatedFormat, CreateDate.ToNewDisplayDate());
 
         #region Properties
 
@@ -906,7 +909,7 @@ namespace Obberio.UI.Core.Views.Groups.Edit
                 IsBusy = true;
                 // A copy of the member list is passed, so the next screen does not share this
                 // list, which is re-sorted on every update.
-                var nav = new ViewAllMembersViewModel.NavObj { GroupName = this.Name, AdminUserId = this.adminUserId, AllMembers = existingMembers.ToList() };
+                var nav = new ViewAllMembersViewModel.NavObj { GroupId = this.GroupId, GroupName = this.Name, AdminUserId = this.adminUserId, AllMembers = existingMembers.ToList() };
                 await this.Show<ViewAllMembersViewModel>(nav, true, true);
             }
             catch (Exception ex)

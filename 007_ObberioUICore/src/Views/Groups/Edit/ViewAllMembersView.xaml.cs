@@ -4,9 +4,9 @@ using Xamarin.Forms.Xaml;
 namespace Obberio.UI.Core.Views.Groups.Edit
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class EditAllMembersView : BaseView
+    public partial class ViewAllMembersView : BaseView
     {
-        public EditAllMembersView()
+        public ViewAllMembersView()
         {
             // Builds the compiled XAML layout, which binds to GroupName and Members.
             InitializeComponent();
