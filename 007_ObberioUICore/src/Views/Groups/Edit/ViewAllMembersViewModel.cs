@@ -105,7 +105,6 @@ namespace Obberio.UI.Core.Views.Groups.Edit
             try
             {
                 await removeMembersCommand.Execute(nav.GroupId, new List<DeUserCompact> { member.User });
-                nav.AllMembers.Remove(member.User);
                 Members.Remove(member);
             }
             catch (Exception ex)
