@@ -204,29 +204,31 @@ namespace Obberio.UI.Core.Tests
         {
             await using var host = new ScreenHost();
             var (page, groupId) = await OpenGroupPage(host);
-            await host.OnMain(() => page.AllMembersCommand.Execute(null));
-            await host.UntilShown<ViewAllMembersView>();
-            var all = host.Screen<ViewAllMembersViewModel>();
+            var all = await OpenAllMembers(host, page);
             Assert.Equal("Traders", all.GroupName);
             Assert.Equal(new[] { "Ann Test", "Bob Test" }, all.Members.Select(m => m.Name));
-            // Only the other member can be removed, not the admin herself.
+            // Only the other member has the action sheet, not the admin herself.
             Assert.Equal(new[] { false, true }, all.Members.Select(m => m.CanDisplayActionSheet));
 
             var bob = all.Members[1];
             host.AcceptAlerts = true;
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => sheet.SetResult(sheet.Destruction));
-            try
-            {
-                await host.OnMain(() => bob.DisplayActionSheetCommand.Execute(bob));
-                await host.Until(() => all.Members.Count == 1);
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
-            }
+            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_RemoveFromGroup, () => all.Members.Count == 1);
 
             Assert.Contains(Resources.ViewGroupAsAdminView_RemoveMember_Title, host.Alerts);
             Assert.False(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(bob.User.UserId)));
+        }
+
+        [Fact]
+        public async Task AllMembers_TheAdminGivesAMemberAdminRights()
+        {
+            await using var host = new ScreenHost();
+            var (page, groupId) = await OpenGroupPage(host);
+            var all = await OpenAllMembers(host, page);
+            var bob = all.Members[1];
+
+            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_GiveAdminRights, () => bob.IsAdmin);
+
+            Assert.Equal(0, host.Store.Locked(() => host.Store.Groups[groupId].Members[bob.User.UserId]["Role"].GetValue<int>()));
         }
 
         [Fact]
@@ -268,6 +270,30 @@ namespace Obberio.UI.Core.Tests
             var page = host.Screen<ViewGroupAsMemberViewModel>();
             await host.Until(() => page.Name == "Traders");
             return (page, groupId);
+        }
+
+        private static async Task<ViewAllMembersViewModel> OpenAllMembers(ScreenHost host, ViewGroupAsMemberViewModel page)
+        {
+            await host.OnMain(() => page.AllMembersCommand.Execute(null));
+            await host.UntilShown<ViewAllMembersView>();
+            return host.Screen<ViewAllMembersViewModel>();
+        }
+
+        /// <summary>
+        /// Taps the member's More and chooses the option in the action sheet, until the choice shows.
+        /// </summary>
+        private async Task ChooseInActionSheet(ScreenHost host, GroupMemberViewModel member, string option, Func<bool> done)
+        {
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => sheet.SetResult(option));
+            try
+            {
+                await host.OnMain(() => member.DisplayActionSheetCommand.Execute(member));
+                await host.Until(done);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            }
         }
 
         private sealed class ContactPicker : IContactPickerService, IViewTermsService

@@ -530,9 +530,21 @@ namespace Obberio.UI.Core.Resx {
             }
         }
         
+        public static string GroupMemberView_ActionSheet_GiveAdminRights {
+            get {
+                return ResourceManager.GetString("GroupMemberView_ActionSheet_GiveAdminRights", resourceCulture);
+            }
+        }
+        
         public static string GroupMemberView_ActionSheet_RemoveFromGroup {
             get {
                 return ResourceManager.GetString("GroupMemberView_ActionSheet_RemoveFromGroup", resourceCulture);
+            }
+        }
+        
+        public static string GroupMemberView_ActionSheet_RevokeAdminRights {
+            get {
+                return ResourceManager.GetString("GroupMemberView_ActionSheet_RevokeAdminRights", resourceCulture);
             }
         }
         

@@ -15,18 +15,22 @@ namespace Obberio.UI.Core.Views.Groups.Edit
 {
     /// <summary>
     /// All members of a group (ViewAllMembersView), opened from the group's page with the members it
-    /// has loaded. A group admin removes another member through that member's action sheet.
+    /// has loaded. A group admin removes another member, or gives or takes their admin rights, through
+    /// that member's action sheet.
     /// </summary>
     public class ViewAllMembersViewModel : BaseViewModel
     {
         private readonly ISettingsService settingsService;
         private readonly IRemoveMembersFromGroupCommand removeMembersCommand;
+        private readonly IUpdateGroupMemberCommand updateMemberCommand;
         private NavObj nav;
 
-        public ViewAllMembersViewModel(ISettingsService settingsService, IRemoveMembersFromGroupCommand removeMembersCommand)
+        public ViewAllMembersViewModel(ISettingsService settingsService, IRemoveMembersFromGroupCommand removeMembersCommand,
+            IUpdateGroupMemberCommand updateMemberCommand)
         {
             this.settingsService = settingsService;
             this.removeMembersCommand = removeMembersCommand;
+            this.updateMemberCommand = updateMemberCommand;
             ViewProfileCommand = new Command<GroupMemberViewModel>(async m => await OnViewProfile(m));
             DisplayActionSheetCommand = new Command<GroupMemberViewModel>(async m => await OnActionSheet(m));
         }
@@ -74,15 +78,21 @@ namespace Obberio.UI.Core.Views.Groups.Edit
 
         private async Task OnActionSheet(GroupMemberViewModel member)
         {
+            var toggleAdmin = member.IsAdmin ? Resources.GroupMemberView_ActionSheet_RevokeAdminRights : Resources.GroupMemberView_ActionSheet_GiveAdminRights;
             var action = await this.DisplayActionSheet(
                 string.Format(Resources.GroupMemberView_ActionSheet_TitleFormatString, member.Name),
                 Resources.AlertMessage_Cancel,
                 Resources.GroupMemberView_ActionSheet_RemoveFromGroup,
-                Resources.GroupMemberView_ActionSheet_ViewProfile);
+                Resources.GroupMemberView_ActionSheet_ViewProfile,
+                toggleAdmin);
 
             if (action == Resources.GroupMemberView_ActionSheet_ViewProfile)
             {
                 await OnViewProfile(member);
+            }
+            else if (action == toggleAdmin)
+            {
+                await OnToggleAdmin(member);
             }
             else if (action == Resources.GroupMemberView_ActionSheet_RemoveFromGroup)
             {
@@ -111,6 +121,32 @@ namespace Obberio.UI.Core.Views.Groups.Edit
             {
                 ex.Log();
                 await this.DisplayAlert(Resources.AlertMessage_ErrorTitle, Resources.ViewGroupAsAdminView_SaveFailedErrorMessage, Resources.AlertMessage_OK);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        private async Task OnToggleAdmin(GroupMemberViewModel member)
+        {
+            if (IsBusy)
+            {
+                return;
+            }
+
+            IsBusy = true;
+            member.User.IsGroupAdmin = !member.IsAdmin;
+            try
+            {
+                await updateMemberCommand.Execute(nav.GroupId, member.User);
+                member.IsAdmin = member.User.IsGroupAdmin;
+            }
+            catch (Exception ex)
+            {
+                member.User.IsGroupAdmin = member.IsAdmin;
+                ex.Log();
+                await this.DisplayAlert(Resources.ViewGroupAsAdminView_ToggleAdminError_Title, Resources.ViewGroupAsAdminView_ToggleAdminError_Description, Resources.AlertMessage_OK);
             }
             finally
             {
