@@ -1,0 +1,90 @@
+using System;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Views.Groups.Chat;
+using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.UI.Core.Views.Templates;
+using ObberioApi;
+using Xunit;
+
+namespace Obberio.UI.Core.Tests
+{
+    /// <summary>
+    /// The group screens of a signed-in user who is not a member of the group, against the
+    /// backend stand-in: the group's row opens its information page, whose join button joins.
+    /// </summary>
+    public sealed class GroupScreenTests : IAsyncLifetime
+    {
+        private readonly ScreenHost host = new ScreenHost();
+
+        public Task InitializeAsync() => Task.CompletedTask;
+
+        public async Task DisposeAsync() => await host.DisposeAsync();
+
+        [Fact]
+        public async Task NonMember_TheGroupsPageShowsItAndJoiningOpensItsChat()
+        {
+            var groupId = await PublicGroupOfAnn(null);
+            await host.LogIn("Bob", "7700900402");
+
+            var info = await ShowAsNonMember(groupId);
+            await host.Until(() => info.Name == "Gold traders");
+            Assert.Equal(Resources.ViewGroupAsNonMemberView_PublicGroup, info.CurrentGroupType);
+            Assert.Equal("Signals on gold", info.Description);
+
+            await host.OnMain(() => info.JoinCommand.Execute(null));
+
+            await host.UntilShown<GroupChatView>();
+            Assert.Equal(groupId, host.Screen<GroupChatViewModel>().GroupId);
+            Assert.True(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(host.Store.FindUser("+447700900402")["Id"].ToString())));
+        }
+
+        [Fact]
+        public async Task NonMember_APaidGroupIsNotJoinedWithoutACardOnFile()
+        {
+            var groupId = await PublicGroupOfAnn(10m);
+            await host.LogIn("Bob", "7700900402");
+            var info = await ShowAsNonMember(groupId);
+            await host.Until(() => info.Name == "Gold traders");
+
+            await host.OnMain(() => info.JoinCommand.Execute(null));
+
+            await host.Until(() => host.Alerts.Contains(Resources.ViewGroupAsNonMemberView_JoinSetupPayment_Title));
+            Assert.IsType<ViewGroupAsNonMemberView>(host.Current);
+            Assert.Equal(1, host.Store.Locked(() => host.Store.Groups[groupId].Members.Count));
+        }
+
+        /// <summary>
+        /// A public group that Ann, another user, made (charging the subscription given).
+        /// </summary>
+        private async Task<string> PublicGroupOfAnn(decimal? subscriptionCharge)
+        {
+            await host.Register("Ann", "+447700900401");
+            return host.Store.Locked(() =>
+            {
+                var ann = host.Store.FindUser("+447700900401")["Id"].ToString();
+                var group = new GroupData();
+                group.Info["Id"] = "g1";
+                group.Info["Name"] = "Gold traders";
+                group.Info["Description"] = "Signals on gold";
+                group.Info["CreateTimestamp"] = DateTime.UtcNow;
+                group.Info["GroupType"] = "publicGroup";
+                group.Info["SubscriptionCharge"] = subscriptionCharge;
+                group.Members[ann] = new JsonObject { ["UserId"] = ann, ["Role"] = 0 };
+                host.Store.Groups["g1"] = group;
+                return "g1";
+            });
+        }
+
+        /// <summary>
+        /// Taps the group's row (a discover result or list row for a group the user is not in).
+        /// </summary>
+        private async Task<ViewGroupAsNonMemberViewModel> ShowAsNonMember(string groupId)
+        {
+            await host.OnMain(() => new GroupItemViewModel { Id = groupId, Name = "Gold traders" }.ShowCommand.Execute(null));
+            await host.UntilShown<ViewGroupAsNonMemberView>();
+            return host.Screen<ViewGroupAsNonMemberViewModel>();
+        }
+    }
+}
