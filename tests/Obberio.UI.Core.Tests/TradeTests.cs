@@ -127,6 +127,9 @@ namespace Obberio.UI.Core.Tests
             await Until(() => !(navigationPage.CurrentPage.BindingContext is TradeCloseViewModel));
             var closed = await Show<Obberio.UI.Core.Views.Positions.ClosedViewModel>(null);
             await Until(() => closed.Positions.Any(t => t.Id == tradeId));
+            var closedRow = closed.Positions.First(t => t.Id == tradeId);
+            Assert.NotNull(closedRow.ProfitOrLoss);
+            Assert.InRange(closedRow.ProfitOrLoss.Value - (closedRow.CurrentPrice.Value - closedRow.OpenPrice.Value) * 10000m, -0.01m, 0.01m);
         });
 
         [Fact]
@@ -168,14 +171,28 @@ namespace Obberio.UI.Core.Tests
             await Until(() => !(navigationPage.CurrentPage.BindingContext is CancelOrderViewModel));
             var pending = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get().LastAsync().ToTask();
             Assert.DoesNotContain(pending, o => o.OrderId == orderId);
+
+            // The history lists closed trades only, and the cancelled order is none.
+            await UnityIOC.Container.Resolve<IClosedPositionQuery>().Get().LastAsync().ToTask();
+            var closed = await Show<Obberio.UI.Core.Views.Positions.ClosedViewModel>(null);
+            await Until(() => !closed.IsLoading);
+            Assert.DoesNotContain(closed.Positions, p => p.Id == orderId);
         });
 
         [Fact]
-        public Task OpenPositions_ShowTheOpenTradeWithTheAccountsFunds() => UiThread.Run(async () =>
+        public Task OpenPositions_ShowTheOpenTradeWithItsPriceAndProfitMovingWithTheQuotes() => UiThread.Run(async () =>
         {
             var tradeId = await OpenTrade();
             var open = await Show<Obberio.UI.Core.Views.Positions.OpenViewModel>(null);
             await Until(() => open.Positions.Any(t => t.Id == tradeId));
+
+            // The broker's profit of 0.1 lot of EURUSD bought: 10,000 dollars a unit of the sell price.
+            var row = open.Positions.First(t => t.Id == tradeId);
+            bool ProfitOfPrice() => row.CurrentPrice != null && row.ProfitOrLoss != null
+                && Math.Abs(row.ProfitOrLoss.Value - (row.CurrentPrice.Value - row.OpenPrice.Value) * 10000m) <= 0.01m;
+            await Until(ProfitOfPrice, () => $"price {row.CurrentPrice} profit {row.ProfitOrLoss}");
+            var price = row.CurrentPrice;
+            await Until(() => row.CurrentPrice != price && ProfitOfPrice(), () => $"price {row.CurrentPrice} profit {row.ProfitOrLoss}");
         });
 
         [Fact]

@@ -87,7 +87,8 @@ namespace Obberio.Execution.MT4.Queries
                         CurrencyCode = quoteClient.Account.currency,
 
                         TradeDirection = x.Type == Op.Buy ? TradeDirection.Buy : TradeDirection.Sell,
-                        TradeStatus = TradeStatus.Closed,
+                        // The history also holds the pending orders that were cancelled, under their pending type.
+                        TradeStatus = x.Type == Op.Buy || x.Type == Op.Sell ? TradeStatus.Closed : TradeStatus.CanceledPendingOrder,
 
                         ProductType = (symbol.Value.ProfitMode == ProfitMode.Forex) ? ProductType.Cfd : ProductType.SpreadBet,
                         ExecutionProvider = executionSettings.GetExecutionProvider(),

@@ -276,12 +276,14 @@ internal class TradeStream : ITradeStream, IDisposable
     }
 
     /// <summary>
-    /// CanceledPendingOrder is included so an entry still counts as an order after cancellation.
+    /// CanceledPendingOrder is included so an entry still counts as an order after cancellation;
+    /// so are the statuses the order updates give (Pending, PendingModified, Cancelled).
     /// </summary>
     private static bool IsOrder(TradeStatus? tradeStatus)
     {
         return tradeStatus == TradeStatus.PendingOrder || tradeStatus == TradeStatus.PendingMarketOrder ||
-               tradeStatus == TradeStatus.CanceledPendingOrder;
+               tradeStatus == TradeStatus.CanceledPendingOrder || tradeStatus == TradeStatus.Pending ||
+               tradeStatus == TradeStatus.PendingModified || tradeStatus == TradeStatus.Cancelled;
     }
 
     /// <summary>

@@ -41,6 +41,8 @@ namespace Obberio.UI.Core.Views.Positions
 			viewmodel.Quantity = model.Quantity;
 			viewmodel.SellPrice = model.SellPrice;
 			viewmodel.BuyPrice = model.BuyPrice;
+			viewmodel.CurrentPrice = model.CurrentPrice;
+			viewmodel.ProfitOrLoss = model.ProfitOrLoss;
 			viewmodel.MarketId = model.MarketId;
 			viewmodel.CurrencyCode = model.CurrencyCode;
 			viewmodel.StopPrice = model.StopPrice;

@@ -7,8 +7,8 @@ using Obberio.Domain.Extensions;
 namespace Obberio.UI.Core.Views.Positions
 {
     /// <summary>
-    /// Fody raises PropertyChanged for the computed properties too, so CurrentPrice and
-    /// ProfitOrLoss refresh whenever the prices or status they read change.
+    /// Fody raises PropertyChanged for the computed properties too, so ProfitOrLoss refreshes
+    /// whenever the profit or status it reads change.
     /// </summary>
     [AddINotifyPropertyChangedInterface]
     public class TradeItemViewModel : IProfitable
@@ -38,9 +38,10 @@ namespace Obberio.UI.Core.Views.Positions
         public decimal? OpenPrice { get; set; }
 
         /// <summary>
-        /// Bearish trades are valued at the sell price; every other direction uses the buy price.
+        /// The price the trade would close at, as the trade's model gives it (the broker's stream
+        /// sets it; else the sell price for a buy and the buy price for a sell).
         /// </summary>
-        public decimal? CurrentPrice => TradeDirection == EnuTradeDirection.Bearish ? this.SellPrice : this.BuyPrice;
+        public decimal? CurrentPrice { get; set; }
 
         public decimal? Quantity { get; set; }
 
@@ -57,9 +58,16 @@ namespace Obberio.UI.Core.Views.Positions
         public decimal? LimitPrice { get; set; }
 
         /// <summary>
-        /// Orders report null instead of a profit or loss.
+        /// Orders report null instead of a profit or loss; a trade reports the one its model gives
+        /// (the broker's).
         /// </summary>
-        public decimal? ProfitOrLoss => !this.IsOrder ? this.ToUnrealisedPnl(this.OpenPrice, this.CurrentPrice) : null;
+        public decimal? ProfitOrLoss
+        {
+            get => !this.IsOrder ? this.profitOrLoss : null;
+            set => this.profitOrLoss = value;
+        }
+
+        private decimal? profitOrLoss;
 
         /// <summary>
         /// Any status other than these three counts as a trade and gets a profit or loss.
