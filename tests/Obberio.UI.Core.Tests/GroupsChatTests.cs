@@ -190,13 +190,14 @@ namespace Obberio.UI.Core.Tests
         public async Task GroupInfo_TheChatsInfoButtonOpensTheGroupsPageWithItsAdminsAndStats()
         {
             await using var host = new ScreenHost();
-            var (page, _) = await OpenGroupPage(host);
+            var (page, _) = await OpenGroupPage(host, groupId =>
+                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" }));
 
             Assert.Equal("Signals", page.Description);
             Assert.Equal("2", page.NumMembers);
             Assert.Equal(new[] { "Ann Test" }, page.TopMembers.Select(m => m.Name));
             Assert.True(page.ShowAllMembers);
-            await host.Until(() => page.GroupStats.RecentTrades != null);
+            await host.Until(() => page.GroupStats.TotalTrades == 1);
         }
 
         [Fact]
@@ -248,10 +249,10 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// Ann signs in, makes a group with Bob, opens its chat and taps the chat's info button. The
+        /// Ann signs in, makes a group with Bob (and does what else is given there), opens its chat and taps the chat's info button. The
         /// phone's contact picker answers with Cat, its terms viewer does nothing.
         /// </summary>
-        private static async Task<(ViewGroupAsMemberViewModel Page, string GroupId)> OpenGroupPage(ScreenHost host)
+        private static async Task<(ViewGroupAsMemberViewModel Page, string GroupId)> OpenGroupPage(ScreenHost host, Func<string, Task> inTheGroup = null)
         {
             await host.Register("Bob", "+447700900002");
             await host.LogIn("Ann", "7700900001");
@@ -260,6 +261,7 @@ namespace Obberio.UI.Core.Tests
             var members = new[] { "+447700900001", "+447700900002" }
                 .Select(mobile => new DeUserCompact { UserId = host.Store.Locked(() => host.Store.FindUser(mobile)["Id"].ToString()) }).ToList();
             var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", members, GroupType.Private, false, "Full engagement");
+            await (inTheGroup?.Invoke(groupId) ?? Task.CompletedTask);
 
             await host.OnMain(() => host.Resolve<INavigationService>().NavigateToGroupChat(groupId, "Traders"));
             await host.UntilShown<GroupChatView>();
