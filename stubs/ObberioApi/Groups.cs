@@ -162,7 +162,8 @@ public static partial class Server
                     if (userId != null && !g.Members.ContainsKey(userId))
                     {
                         g.Members[userId] = NewMember(userId, Str(m, "Role"));
-                        Post(s, g, Me(c), Activity(1, userId));
+                        // The app names the added member as the event's sender.
+                        Post(s, g, userId, Activity(1, userId));
                     }
                 return Results.Ok();
             });

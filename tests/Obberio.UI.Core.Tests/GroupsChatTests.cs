@@ -81,6 +81,9 @@ namespace Obberio.UI.Core.Tests
 
             var group = await bob.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
             Assert.Contains(group.Contacts, c => c.UserId == bob.Id && c.Role == GroupRole.Member);
+            // The chat's event names the added member.
+            var added = Assert.Single((await WaitForMessages(ann, groupId, 2)).OfType<DeEventMsgHasObject>(), e => e.EventMsgType == EnuEventMsgType.Added);
+            Assert.Equal("Bob", added.Object.FirstName);
         }
 
         [Fact]

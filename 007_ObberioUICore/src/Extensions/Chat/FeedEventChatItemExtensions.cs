@@ -89,9 +89,11 @@ namespace Obberio.UI.Core.Extensions.Chat
         /// </summary>
         public static ChatItem ToEventChatItem(this ActivityFeedEventModel model)
         {
+            // The event names its own user; another associated user is known by id only.
+            var named = model.AssociatedUserId == model.UserId;
             var associated = string.IsNullOrEmpty(model.AssociatedUserId)
                 ? null
-                : new DeUserCompact { UserId = model.AssociatedUserId, };
+                : new DeUserCompact { UserId = model.AssociatedUserId, FirstName = named ? model.FirstName : null, Surname = named ? model.LastName : null };
 
             if (model.ActivityType == ActivityType.AddMember)
             {
