@@ -310,7 +310,8 @@ namespace AndroidHost
                         var itemText = string.Join(" ", Lines(view, "").Select(l => l.Trim(' ', '[', ']')));
                         if (!itemText.Contains(text, StringComparison.OrdinalIgnoreCase))
                             continue;
-                        if (!TapIn(view, text) && collection.SelectionMode != SelectionMode.None)
+                        // A tap on a row with a check box ticks (or unticks) the box.
+                        if (!TapIn(view, text) && !Tick(view) && collection.SelectionMode != SelectionMode.None)
                             collection.SelectedItem = item;
                         return true;
                     }
@@ -324,6 +325,16 @@ namespace AndroidHost
                 return true;
             }
             return ((IElementController)element).LogicalChildren.Any(c => TapIn(c, text));
+        }
+
+        static bool Tick(Element element)
+        {
+            if (element is CheckBox check)
+            {
+                check.IsChecked = !check.IsChecked;
+                return true;
+            }
+            return ((IElementController)element).LogicalChildren.Any(Tick);
         }
 
         /// <summary>Types into the field of that name; of several fields with one name (the boxes of a code), the first empty one.</summary>

@@ -11,7 +11,10 @@ using Obberio.Domain.Enums;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Extensions;
 using Obberio.UI.Core.Queries;
+using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Services;
+using Unity;
 
 namespace Obberio.UI.Core.Views.Groups.Edit
 {
@@ -37,6 +40,8 @@ namespace Obberio.UI.Core.Views.Groups.Edit
             this.paymentDetailsQuery = paymentDetailsQuery;
             this.joinGroupCommand = joinGroupCommand;
             JoinCommand = new AsyncCommand(OnJoin);
+            // The platform's terms viewer (as on the member's page of the group).
+            ViewMentorTermsCommand = new AsyncCommand(() => UnityIOC.Container.Resolve<IViewTermsService>().Execute("https://docs.example/docs/mentor-terms-and-conditions.pdf"));
         }
 
         public string GroupId { get; private set; }
@@ -52,6 +57,8 @@ namespace Obberio.UI.Core.Views.Groups.Edit
         public string CouponCode { get => couponCode; set => SetProperty(ref couponCode, value); }
 
         public ICommand JoinCommand { get; }
+
+        public ICommand ViewMentorTermsCommand { get; }
 
         public void Init(NavObj nav)
         {
