@@ -1,10 +1,12 @@
 using System;
+using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Services;
+using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Groups.Edit;
-using Obberio.UI.Core.Views.Templates;
 using ObberioApi;
 using Xunit;
 
@@ -12,7 +14,8 @@ namespace Obberio.UI.Core.Tests
 {
     /// <summary>
     /// The group screens of a signed-in user who is not a member of the group, against the
-    /// backend stand-in: the group's row opens its information page, whose join button joins.
+    /// backend stand-in: the group's row in another user's groups opens its information page, whose join
+    /// button joins.
     /// </summary>
     public sealed class GroupScreenTests : IAsyncLifetime
     {
@@ -70,6 +73,7 @@ namespace Obberio.UI.Core.Tests
                 group.Info["Description"] = "Signals on gold";
                 group.Info["CreateTimestamp"] = DateTime.UtcNow;
                 group.Info["GroupType"] = "publicGroup";
+                group.Info["GroupRestrictionType"] = "FullEngagement";
                 group.Info["SubscriptionCharge"] = subscriptionCharge;
                 group.Members[ann] = new JsonObject { ["UserId"] = ann, ["Role"] = 0 };
                 host.Store.Groups["g1"] = group;
@@ -78,11 +82,16 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// Taps the group's row (a discover result or list row for a group the user is not in).
+        /// Opens Ann's groups (as her profile's Groups button does) and taps the group's row.
         /// </summary>
         private async Task<ViewGroupAsNonMemberViewModel> ShowAsNonMember(string groupId)
         {
-            await host.OnMain(() => new GroupItemViewModel { Id = groupId, Name = "Gold traders" }.ShowCommand.Execute(null));
+            var ann = host.Store.Locked(() => host.Store.FindUser("+447700900401")["Id"].ToString());
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<GroupListViewModel>(new GroupListViewModel.NavObj { UserId = ann, UserFirstName = "Ann" }));
+            await host.UntilShown<GroupListView>();
+            var list = host.Screen<GroupListViewModel>();
+            await host.Until(() => list.Items.Any(g => g.Id == groupId));
+            await host.OnMain(() => list.GroupCommand.Execute(list.Items.First(g => g.Id == groupId)));
             await host.UntilShown<ViewGroupAsNonMemberView>();
             return host.Screen<ViewGroupAsNonMemberViewModel>();
         }

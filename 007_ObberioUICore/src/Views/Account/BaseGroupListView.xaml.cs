@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Obberio.UI.Core.Views.Templates;
 
 namespace Obberio.UI.Core.Views.Account
 {
