@@ -20,6 +20,7 @@ using Obberio.Tables;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Core.PageViewsAndPageViewModels.GroupsSubPageViews;
 using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Services;
@@ -204,6 +205,22 @@ namespace Obberio.UI.Core.Tests
         }
 
         [Fact]
+        public async Task Leaderboard_TheChatsLeaderboardButtonListsTheMembersRankedByTheTradesTheyPublished()
+        {
+            await using var host = new ScreenHost();
+            var (chat, _) = await OpenChat(host, true, groupId =>
+                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" }));
+            await host.Until(() => chat.LeaderboardCommand.CanExecute(null));
+
+            await host.OnMain(() => chat.LeaderboardCommand.Execute(null));
+            await host.UntilShown<TraderTablePageView>();
+            var table = host.Screen<TraderTablePageViewModel>();
+
+            await host.Until(() => table.Items.Count == 2);
+            Assert.Equal(new[] { ("Ann Test", 1, 1m), ("Bob Test", 2, 0m) }, table.Items.Select(u => (u.Name, u.Rank, u.RankedData.RankedValue.Value)));
+        }
+
+        [Fact]
         public async Task AllMembers_ListsTheMembersAndTheAdminRemovesOne()
         {
             await using var host = new ScreenHost();
@@ -252,10 +269,24 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// Ann signs in, makes a group with Bob (and does what else is given there), opens its chat and taps the chat's info button. The
+        /// Ann opens the chat of her group with Bob (see OpenChat) and taps the chat's info button. The
         /// phone's contact picker answers with Cat, its terms viewer does nothing.
         /// </summary>
         private static async Task<(ViewGroupAsMemberViewModel Page, string GroupId)> OpenGroupPage(ScreenHost host, Func<string, Task> inTheGroup = null)
+        {
+            var (chat, groupId) = await OpenChat(host, false, inTheGroup);
+            await host.Until(() => chat.GroupInfoCommand.CanExecute(null));
+            await host.OnMain(() => chat.GroupInfoCommand.Execute(null));
+            await host.UntilShown<ViewGroupAsMemberView>();
+            var page = host.Screen<ViewGroupAsMemberViewModel>();
+            await host.Until(() => page.Name == "Traders");
+            return (page, groupId);
+        }
+
+        /// <summary>
+        /// Ann signs in, makes a group (with its leaderboard or not) of Bob and herself, does what else is given there and opens its chat.
+        /// </summary>
+        private static async Task<(GroupChatViewModel Chat, string GroupId)> OpenChat(ScreenHost host, bool hasLeaderboard, Func<string, Task> inTheGroup = null)
         {
             await host.Register("Bob", "+447700900002");
             await host.LogIn("Ann", "7700900001");
@@ -263,18 +294,12 @@ namespace Obberio.UI.Core.Tests
             UnityIOC.Container.RegisterInstance<IViewTermsService>(new ContactPicker());
             var members = new[] { "+447700900001", "+447700900002" }
                 .Select(mobile => new DeUserCompact { UserId = host.Store.Locked(() => host.Store.FindUser(mobile)["Id"].ToString()) }).ToList();
-            var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", members, GroupType.Private, false, "Full engagement");
+            var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", members, GroupType.Private, hasLeaderboard, "Full engagement");
             await (inTheGroup?.Invoke(groupId) ?? Task.CompletedTask);
 
             await host.OnMain(() => host.Resolve<INavigationService>().NavigateToGroupChat(groupId, "Traders"));
             await host.UntilShown<GroupChatView>();
-            var chat = host.Screen<GroupChatViewModel>();
-            await host.Until(() => chat.GroupInfoCommand.CanExecute(null));
-            await host.OnMain(() => chat.GroupInfoCommand.Execute(null));
-            await host.UntilShown<ViewGroupAsMemberView>();
-            var page = host.Screen<ViewGroupAsMemberViewModel>();
-            await host.Until(() => page.Name == "Traders");
-            return (page, groupId);
+            return (host.Screen<GroupChatViewModel>(), groupId);
         }
 
         private static async Task<ViewAllMembersViewModel> OpenAllMembers(ScreenHost host, ViewGroupAsMemberViewModel page)
