@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
 using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Queries;
 using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views;
 using Obberio.UI.Core.Views.OnBoarding;
@@ -70,6 +71,7 @@ namespace Obberio.UI.Core.Tests
             await host.UntilShown<MainView>();
             Assert.Equal(host.Store.Locked(() => host.Store.FindUser("+447700900202")["Id"].ToString()),
                 host.Resolve<ISettingsService>().GetCurrentUserId());
+            Assert.Equal("Bob", host.Resolve<ILoggedInUserQuery>().Get().FirstName);
         }
 
         [Fact]

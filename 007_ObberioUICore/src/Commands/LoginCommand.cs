@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Reactive.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -25,11 +26,13 @@ namespace Obberio.UI.Core.Commands
         private readonly IUserExecutionAccountQuery userExecutionAccountQuery;
         private readonly ILinkExecutionAccountCommand linkExecutionAccountCommand;
         private readonly Obberio.Infrastructure.IUserSettings userSettings;
+        private readonly IProfileQuery profileQuery;
 
         public LoginCommand(IObberioHttpClientFactory apiClientFactory, ISettingsService settingsService,
             Obberio.Infrastructure.IAuthSettings authSettings, IUserExecutionAccountQuery userExecutionAccountQuery, ILinkExecutionAccountCommand linkExecutionAccountCommand,
-            Obberio.Infrastructure.IUserSettings userSettings)
+            Obberio.Infrastructure.IUserSettings userSettings, IProfileQuery profileQuery)
         {
+            this.profileQuery = profileQuery;
             this.apiClientFactory = apiClientFactory;
             this.settingsService = settingsService;
             this.authSettings = authSettings;
@@ -78,6 +81,11 @@ namespace Obberio.UI.Core.Commands
 
             settingsService.SetCurrentUserId(userId);
             settingsService.SetCurrentUserName(username);
+
+            // The user's own names, which the app shows for the user (a new group's owner, published trades).
+            var profile = await profileQuery.Get(userId).LastOrDefaultAsync();
+            settingsService.SetFirstName(profile?.FirstName);
+            settingsService.SetLastName(profile?.LastName);
 
             TradingAccountModel account;
             try
