@@ -229,8 +229,13 @@ namespace AndroidHost
                 case "push":
                     Push(rest);
                     break;
+                case "contact":
+                    // The user saves a contact in the phone's contacts app: contact <first name> [<last name>] <mobile number>
+                    var contact = rest.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                    AndroidDevice.Contacts.Add(contact[0], contact.Length > 2 ? contact[1] : null, null, new[] { (contact[^1], Android.Provider.PhoneDataKind.Mobile) }, null);
+                    break;
                 default:
-                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | quit");
+                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | contact <first> [<last>] <number> | quit");
                     break;
             }
         }
@@ -316,7 +321,8 @@ namespace AndroidHost
                         var itemText = string.Join(" ", Lines(view, "").Select(l => l.Trim(' ', '[', ']')));
                         if (!itemText.Contains(text, StringComparison.OrdinalIgnoreCase))
                             continue;
-                        if (!TapIn(view, text) && collection.SelectionMode != SelectionMode.None)
+                        // A tap on a row with a check box ticks (or unticks) the box.
+                        if (!TapIn(view, text) && !Tick(view) && collection.SelectionMode != SelectionMode.None)
                             collection.SelectedItem = item;
                         return true;
                     }
@@ -330,6 +336,16 @@ namespace AndroidHost
                 return true;
             }
             return ((IElementController)element).LogicalChildren.Any(c => TapIn(c, text));
+        }
+
+        static bool Tick(Element element)
+        {
+            if (element is CheckBox check)
+            {
+                check.IsChecked = !check.IsChecked;
+                return true;
+            }
+            return ((IElementController)element).LogicalChildren.Any(Tick);
         }
 
         /// <summary>Types into the field of that name; of several fields with one name (the boxes of a code), the first empty one.</summary>

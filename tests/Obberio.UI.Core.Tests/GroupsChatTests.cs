@@ -20,8 +20,16 @@ using Obberio.Tables;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Models;
+using Obberio.UI.Core.PageViewsAndPageViewModels.GroupsSubPageViews;
 using Obberio.UI.Core.Queries;
+using Obberio.UI.Core.Resx;
+using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
+using Obberio.UI.Core.Views.Groups.Chat;
+using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.Infrastructure.IOC;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using ObberioApi;
 using Unity;
 using Xunit;
@@ -74,6 +82,9 @@ namespace Obberio.UI.Core.Tests
 
             var group = await bob.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
             Assert.Contains(group.Contacts, c => c.UserId == bob.Id && c.Role == GroupRole.Member);
+            // The chat's event names the added member.
+            var added = Assert.Single((await WaitForMessages(ann, groupId, 2)).OfType<DeEventMsgHasObject>(), e => e.EventMsgType == EnuEventMsgType.Added);
+            Assert.Equal("Bob", added.Object.FirstName);
         }
 
         [Fact]
@@ -177,6 +188,154 @@ namespace Obberio.UI.Core.Tests
             }));
 
             Assert.Empty(await dbManager.Uw.ChatMsgRepo.GetChatEntries("g1", DateTime.UtcNow.AddMinutes(1), ScrollDirection.Down, 20));
+        }
+
+        [Fact]
+        public async Task GroupInfo_TheChatsInfoButtonOpensTheGroupsPageWithItsAdminsAndStats()
+        {
+            await using var host = new ScreenHost();
+            var (page, _) = await OpenGroupPage(host, groupId =>
+                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" }));
+
+            Assert.Equal("Signals", page.Description);
+            Assert.Equal("2", page.NumMembers);
+            Assert.Equal(new[] { "Ann Test" }, page.TopMembers.Select(m => m.Name));
+            Assert.True(page.ShowAllMembers);
+            await host.Until(() => page.GroupStats.TotalTrades == 1);
+        }
+
+        [Fact]
+        public async Task Leaderboard_TheChatsLeaderboardButtonListsTheMembersRankedByTheTradesTheyPublished()
+        {
+            await using var host = new ScreenHost();
+            var (chat, _) = await OpenChat(host, true, groupId =>
+                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" }));
+            await host.Until(() => chat.LeaderboardCommand.CanExecute(null));
+
+            await host.OnMain(() => chat.LeaderboardCommand.Execute(null));
+            await host.UntilShown<TraderTablePageView>();
+            var table = host.Screen<TraderTablePageViewModel>();
+
+            await host.Until(() => table.Items.Count == 2);
+            Assert.Equal(new[] { ("Ann Test", 1, 1m), ("Bob Test", 2, 0m) }, table.Items.Select(u => (u.Name, u.Rank, u.RankedData.RankedValue.Value)));
+        }
+
+        [Fact]
+        public async Task AllMembers_ListsTheMembersAndTheAdminRemovesOne()
+        {
+            await using var host = new ScreenHost();
+            var (page, groupId) = await OpenGroupPage(host);
+            var all = await OpenAllMembers(host, page);
+            Assert.Equal("Traders", all.GroupName);
+            Assert.Equal(new[] { "Ann Test", "Bob Test" }, all.Members.Select(m => m.Name));
+            // Only the other member has the action sheet, not the admin herself.
+            Assert.Equal(new[] { false, true }, all.Members.Select(m => m.CanDisplayActionSheet));
+
+            var bob = all.Members[1];
+            host.AcceptAlerts = true;
+            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_RemoveFromGroup, () => all.Members.Count == 1);
+
+            Assert.Contains(Resources.ViewGroupAsAdminView_RemoveMember_Title, host.Alerts);
+            Assert.False(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(bob.User.UserId)));
+        }
+
+        [Fact]
+        public async Task AllMembers_TheAdminGivesAMemberAdminRights()
+        {
+            await using var host = new ScreenHost();
+            var (page, groupId) = await OpenGroupPage(host);
+            var all = await OpenAllMembers(host, page);
+            var bob = all.Members[1];
+
+            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_GiveAdminRights, () => bob.IsAdmin);
+
+            Assert.Equal(0, host.Store.Locked(() => host.Store.Groups[groupId].Members[bob.User.UserId]["Role"].GetValue<int>()));
+        }
+
+        [Fact]
+        public async Task Invite_AContactPickedOnTheGroupsPageJoinsTheGroup()
+        {
+            await using var host = new ScreenHost();
+            await host.Register("Cat", "+447700900003");
+            var (page, groupId) = await OpenGroupPage(host);
+
+            await host.OnMain(() => page.ContactPickerCommand.Execute(null));
+            await host.Until(() => page.NewMembers.Count == 1 && page.BottomButtonIsVisible);
+            await host.OnMain(() => page.BottomButtonCommand.Execute(null));
+            await host.UntilShown<GroupChatView>();
+
+            var catId = host.Store.Locked(() => host.Store.FindUser("+447700900003")["Id"].ToString());
+            Assert.True(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(catId)));
+        }
+
+        /// <summary>
+        /// Ann opens the chat of her group with Bob (see OpenChat) and taps the chat's info button. The
+        /// phone's contact picker answers with Cat, its terms viewer does nothing.
+        /// </summary>
+        private static async Task<(ViewGroupAsMemberViewModel Page, string GroupId)> OpenGroupPage(ScreenHost host, Func<string, Task> inTheGroup = null)
+        {
+            var (chat, groupId) = await OpenChat(host, false, inTheGroup);
+            await host.Until(() => chat.GroupInfoCommand.CanExecute(null));
+            await host.OnMain(() => chat.GroupInfoCommand.Execute(null));
+            await host.UntilShown<ViewGroupAsMemberView>();
+            var page = host.Screen<ViewGroupAsMemberViewModel>();
+            await host.Until(() => page.Name == "Traders");
+            return (page, groupId);
+        }
+
+        /// <summary>
+        /// Ann signs in, makes a group (with its leaderboard or not) of Bob and herself, does what else is given there and opens its chat.
+        /// </summary>
+        private static async Task<(GroupChatViewModel Chat, string GroupId)> OpenChat(ScreenHost host, bool hasLeaderboard, Func<string, Task> inTheGroup = null)
+        {
+            await host.Register("Bob", "+447700900002");
+            await host.LogIn("Ann", "7700900001");
+            UnityIOC.Container.RegisterInstance<IContactPickerService>(new ContactPicker());
+            UnityIOC.Container.RegisterInstance<IViewTermsService>(new ContactPicker());
+            var members = new[] { "+447700900001", "+447700900002" }
+                .Select(mobile => new DeUserCompact { UserId = host.Store.Locked(() => host.Store.FindUser(mobile)["Id"].ToString()) }).ToList();
+            var groupId = await host.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", members, GroupType.Private, hasLeaderboard, "Full engagement");
+            await (inTheGroup?.Invoke(groupId) ?? Task.CompletedTask);
+
+            await host.OnMain(() => host.Resolve<INavigationService>().NavigateToGroupChat(groupId, "Traders"));
+            await host.UntilShown<GroupChatView>();
+            return (host.Screen<GroupChatViewModel>(), groupId);
+        }
+
+        private static async Task<ViewAllMembersViewModel> OpenAllMembers(ScreenHost host, ViewGroupAsMemberViewModel page)
+        {
+            await host.OnMain(() => page.AllMembersCommand.Execute(null));
+            await host.UntilShown<ViewAllMembersView>();
+            return host.Screen<ViewAllMembersViewModel>();
+        }
+
+        /// <summary>
+        /// Taps the member's More and chooses the option in the action sheet, until the choice shows.
+        /// </summary>
+        private async Task ChooseInActionSheet(ScreenHost host, GroupMemberViewModel member, string option, Func<bool> done)
+        {
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => sheet.SetResult(option));
+            try
+            {
+                await host.OnMain(() => member.DisplayActionSheetCommand.Execute(member));
+                await host.Until(done);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            }
+        }
+
+        private sealed class ContactPicker : IContactPickerService, IViewTermsService
+        {
+            public Task<ContactPickerModel> Execute()
+            {
+                var contact = new ContactPickerModel { FirstName = "Cat", LastName = "Test" };
+                contact.MobileNumbers.Add("+447700900003");
+                return Task.FromResult(contact);
+            }
+
+            public Task Execute(string url) => Task.CompletedTask;
         }
 
         private static Task<string> CreateGroup(AppUser admin, params AppUser[] members) =>
