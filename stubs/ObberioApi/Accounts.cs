@@ -36,12 +36,13 @@ public static partial class Server
             return Doc(view);
         });
 
-        // A demo account on the first server of the demo vendor (MT4 unless set) for a user who has none.
+        // A demo account on the first server of the demo vendor (MT4 unless set) for a user who has none;
+        // a user who registered with a broker's account keeps that one.
         app.MapPost("/api/users/{id}/executionaccounts/assign", (string id, HttpContext c) => s.Locked(() =>
         {
             if (id != Me(c)) return Results.StatusCode(StatusCodes.Status403Forbidden);
             var server = s.Servers.First(x => Str(x, "Vendor") == s.DemoVendor);
-            s.ExecutionAccounts[id] = new JsonObject
+            if (!s.ExecutionAccounts.ContainsKey(id)) s.ExecutionAccounts[id] = new JsonObject
             {
                 ["AccountId"] = s.DemoLogin, ["AccountType"] = 2, ["Username"] = s.DemoLogin, ["Password"] = s.DemoPassword,
                 ["ExecutionProvider"] = Str(server, "ServerCode"), ["IsDemo"] = true, ["CurrencyCode"] = "USD",

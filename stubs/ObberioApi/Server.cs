@@ -79,6 +79,8 @@ public static partial class Server
                     ["JoinedDate"] = DateTime.UtcNow, ["IsDemo"] = true, ["IsMentor"] = false
                 };
                 s.Users[Str(user, "Id")] = user;
+                // The trading account linked at the broker link, the user's execution account from now on.
+                if (b["ExecutionAccount"] is JsonObject account) s.ExecutionAccounts[Str(user, "Id")] = (JsonObject)account.DeepClone();
                 return Results.Ok();
             });
         });

@@ -38,7 +38,8 @@ namespace Obberio.UI.Core.Commands
                 PasswordConfirmation = "<INITIAL_PASSWORD>",
                 Country = Convert.ToInt32(model.Country),
                 Broker = AppConfig.Settings.WhiteLabelBroker,
-                model.Tags
+                model.Tags,
+                model.ExecutionAccount
             };
 
             using var response = await apiClientFactory.Create().PostAsync("api/account/register", requestModel.ToJsonStringContent());

@@ -42,7 +42,8 @@ namespace Obberio.UI.Core.Views.OnBoarding
                 MobileNum = linkExecutionAccountModel.PhoneNumber,
                 Email = linkExecutionAccountModel.Email,
                 Country = linkExecutionAccountModel.CountryCode,
-                DateOfBirth = defaultDateOfBirth
+                DateOfBirth = defaultDateOfBirth,
+                ExecutionAccount = chosenTradingAccount
             };
 
             await this.Show<OnBoardingTagsViewModel>(new OnBoardingTagsViewModel.NavigationParameter
