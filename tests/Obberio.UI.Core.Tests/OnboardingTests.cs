@@ -132,7 +132,7 @@ namespace Obberio.UI.Core.Tests
             account.LastName = "Holder";
             account.PhoneNumber = "7700900206";
             account.CountryCode = CountryDialingCode._44;
-            await host.OnMain(() => host.Resolve<INavigationService>().Show<ChooseTradingAccountViewModel>(
+            await host.OnMain(() => host.Resolve<INavigationService>().ShowModal<ChooseTradingAccountViewModel>(
                 new ChooseTradingAccountViewModel.NavParameter { ExecutionAccount = account }));
             await host.UntilShown<ChooseTradingAccountView>();
             await host.OnMain(() => host.Screen<ChooseTradingAccountViewModel>().BottomButtonCommand.Execute(null));

@@ -73,6 +73,11 @@ namespace Obberio.UI.Core.Tests
                 if (e.PropertyName == nameof(Application.MainPage))
                 {
                     App.MainPage.IsPlatformEnabled = true;
+                    // A new main page gets a platform of its own, as on a device: the modal pages over the old one go.
+                    while (App.MainPage.Navigation.ModalStack.Count > 0)
+                    {
+                        App.MainPage.Navigation.PopModalAsync(false);
+                    }
                 }
             };
             App.MainPage.IsPlatformEnabled = true;

@@ -240,6 +240,13 @@ namespace AndroidStandIn
         internal static void Load(Application application)
         {
             Application = application;
+            // A new main page gets a platform of its own, as on Android: the modal pages over the old one go.
+            application.PropertyChanged += (_, e) =>
+            {
+                var navigation = e.PropertyName == nameof(Application.MainPage) ? application.MainPage?.Navigation : null;
+                while (navigation?.ModalStack.Count > 0)
+                    navigation.PopModalAsync(false);
+            };
             Refresh();
         }
 
