@@ -195,18 +195,28 @@ namespace Obberio.UI.Core.Tests
         public Task PendingOrder_OnceFilledLeavesThePendingTabForTheOpenTab() => UiThread.Run(async () =>
         {
             var pending = await Show<Obberio.UI.Core.Views.Positions.PendingViewModel>(null);
-            // A buy limit a point below the price, which the broker fills as soon as the price reaches it.
-            var price = await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).SelectMany(p => p).FirstAsync().ToTask();
-            var created = await UnityIOC.Container.Resolve<IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>>().Execute(new CreateOrderRequest
-            {
-                MarketId = "EURUSD", MarketName = "EURUSD", TradeDirection = EnuTradeDirection.Buy, Quantity = 0.1m, CurrencyCode = "USD",
-                OrderType = OrderType.Limit, OrderPrice = price.Buy.Value - 0.00001m
-            });
-            Assert.True(created.RejectionReason == null, created.RejectionReason);
-
             var open = await Show<Obberio.UI.Core.Views.Positions.OpenViewModel>(null);
-            await Until(() => open.Positions.Any(t => t.Id == created.Order.Id));
-            await Until(() => !pending.Orders.Any(o => o.Id == created.Order.Id));
+            // A buy limit a point below the price, which the broker fills as soon as the price comes down to it;
+            // the price walks at random, so while it moves away (or past the limit before it is placed) another
+            // is placed at the new price.
+            string orderId = null;
+            for (var attempt = 0; attempt < 10 && !open.Positions.Any(t => t.Id == orderId); attempt++)
+            {
+                var price = await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).SelectMany(p => p).FirstAsync().ToTask();
+                var created = await UnityIOC.Container.Resolve<IInstructionCommand<OrderCreatedInstruction, CreateOrderRequest>>().Execute(new CreateOrderRequest
+                {
+                    MarketId = "EURUSD", MarketName = "EURUSD", TradeDirection = EnuTradeDirection.Buy, Quantity = 0.1m, CurrencyCode = "USD",
+                    OrderType = OrderType.Limit, OrderPrice = price.Buy.Value - 0.00001m
+                });
+                orderId = created.Order?.Id ?? orderId;
+                for (var i = 0; i < 60 && created.RejectionReason == null && !open.Positions.Any(t => t.Id == orderId); i++)
+                {
+                    await Task.Delay(50);
+                }
+            }
+
+            await Until(() => open.Positions.Any(t => t.Id == orderId));
+            await Until(() => !pending.Orders.Any(o => o.Id == orderId));
         });
 
         [Fact]
