@@ -11,11 +11,15 @@ namespace Obberio.UI.Core.Tests
     /// Unlinking the trading account, as account information does once confirmed, and the way to the
     /// broker link screen that the profile then offers.
     /// </summary>
-    public class BrokerLinkTests : System.IAsyncDisposable
+    public sealed class BrokerLinkTests : IAsyncLifetime
     {
         private readonly ScreenHost host = new ScreenHost();
 
-        public ValueTask DisposeAsync() => host.DisposeAsync();
+        public Task InitializeAsync() => Task.CompletedTask;
+
+        // IAsyncLifetime, not IAsyncDisposable, which xunit 2 does not call: an undisposed host's
+        // alert subscriber would answer later tests' alerts first, with cancel.
+        public async Task DisposeAsync() => await host.DisposeAsync();
 
         [Fact]
         public async Task Unlink_LeavesTheMainPageWithoutTheTradeTabsAndTheProfileOpensTheBrokerLink()
