@@ -29,6 +29,9 @@ namespace Obberio.Api.Tests
             app.StartAsync().GetAwaiter().GetResult();
             Uri = new Uri(app.Urls.First() + "/");
             Obberio.UI.AppConfig.Settings.ApiUrl = Uri.ToString();
+            // The app's cache in a file of this run's own: test processes run side by side, and one
+            // file shared between them fails their writes.
+            BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), $"obberio-api-tests-{Guid.NewGuid():N}", "secret.blob"));
         }
 
         public Uri Uri { get; }

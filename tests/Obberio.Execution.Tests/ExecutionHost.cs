@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using Akavache;
@@ -35,8 +36,8 @@ namespace Obberio.Execution.Tests
             container.RegisterInstance<IDebugLogger>(new DebugLogger());
             var messages = new Messages();
             container.RegisterInstance<IMessageService>(messages);
-            Registrations.Start("Obberio");
-            container.RegisterInstance<IBlobCache>(BlobCache.Secure);
+            // A cache file of its own: the other test processes, run side by side, write the app's default one.
+            container.RegisterInstance<IBlobCache>(new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob")));
 
             bootstrapper.Bootstrap(container);
             var manager = container.Resolve<IExecutionServiceManager>();

@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Akavache;
 using Obberio.Domain;
 using Obberio.Domain.Commands;
 using Obberio.Domain.DomainEntities;
@@ -45,6 +47,7 @@ namespace Obberio.UI.Core.Tests
         protected TradeTests(string vendor, string url, string login)
         {
             HeadlessPlatform.Install();
+            BlobCache.Secure = new FileBlobCache(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "secret.blob"));
             UnityIOC.Configure();
             CoreBootstrapper.Bootstrap(UnityIOC.Container);
             var settings = UnityIOC.Container.Resolve<ISettingsService>();
