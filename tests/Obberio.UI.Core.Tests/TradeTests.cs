@@ -69,6 +69,13 @@ namespace Obberio.UI.Core.Tests
             }).Wait();
             navigationPage = (NavigationPage)Application.Current.MainPage;
             navigationService = UnityIOC.Container.Resolve<INavigationService>();
+            // The main page starts the account's services; a price stream asked for before their
+            // client exists ends at once.
+            var manager = UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>();
+            for (var i = 0; i < 200 && !manager.IsConnected; i++)
+            {
+                Thread.Sleep(50);
+            }
 
             MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (_, alert) =>
             {
