@@ -143,8 +143,6 @@ namespace Obberio.UI.Core.Tests
 
             try
             {
-                // The main page's trade screens hold threads until the account's services connect.
-                await Until(() => UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>().IsConnected);
                 await navigation.Show<CreateAutoCopyViewModel>(new CreateAutoCopyViewModel.NavObj { FullName = "Bobby Test", UserId = bob.Id });
                 var create = (CreateAutoCopyViewModel)CurrentPage(app).BindingContext;
                 Appear(app);

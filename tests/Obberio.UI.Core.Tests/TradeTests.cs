@@ -70,8 +70,9 @@ namespace Obberio.UI.Core.Tests
             navigationPage = (NavigationPage)Application.Current.MainPage;
             navigationService = UnityIOC.Container.Resolve<INavigationService>();
             // The main page starts the account's services; a price stream asked for before their
-            // client exists ends at once.
+            // client exists ends at once. IsConnected reads false until the manager is enabled.
             var manager = UnityIOC.Container.Resolve<Obberio.Infrastructure.Execution.IExecutionServiceManager>();
+            manager.IsEnabled = true;
             for (var i = 0; i < 200 && !manager.IsConnected; i++)
             {
                 Thread.Sleep(50);
