@@ -22,10 +22,6 @@ namespace Obberio.Api.Tests
             var container = new UnityContainer();
             CoreBootstrapper.Bootstrap(container);
             container.RegisterInstance<Obberio.Domain.Analytics.IEventLogger>(new NoEvents());
-            // A store of its own, not the app's file that other test runs may be using.
-            var cache = new Akavache.FileBlobCache(System.IO.Path.GetTempFileName());
-            container.RegisterInstance<Akavache.IBlobCache>(cache);
-            container.RegisterInstance<Akavache.IObjectBlobCache>(cache);
             var settings = (SettingsService)container.Resolve<ISettingsService>();
             var requestCode = container.Resolve<IRequestVerificationCodeCommand>();
             var details = new SignUpDetailsModel { FirstName = "Ann", LastName = "Lee", MobileNum = "+447700900001" };
