@@ -137,6 +137,12 @@ namespace Android.Content
         public const string ActionPick = "android.intent.action.PICK";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionMain = "android.intent.action.MAIN";
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ActionGetContent = "android.intent.action.GET_CONTENT";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
 
         readonly Dictionary<string, string> extras = new Dictionary<string, string>();
 
@@ -151,6 +157,12 @@ namespace Android.Content
         public Type Component { get; set; }
         public ActivityFlags Flags { get; set; }
         public IReadOnlyDictionary<string, string> Extras => extras;
+
+        /// <summary>The intent a chooser lets the user send on (EXTRA_INTENT).</summary>
+        internal Intent Target { get; private set; }
+
+        public static Intent CreateChooser(Intent target, string title) =>
+            new Intent(ActionChooser) { Target = target }.PutExtra(ExtraTitle, title);
 
         public string GetStringExtra(string name) => extras.TryGetValue(name, out var value) ? value : null;
 
@@ -252,6 +264,24 @@ namespace Android.Content.PM
 
         public IList<ResolveInfo> QueryIntentActivities(Android.Content.Intent intent, PackageInfoFlags flags) =>
             AndroidDevice.Resolve(intent).Select(name => new ResolveInfo(name)).ToList();
+
+        /// <summary>The installed app's version and label, from its AndroidManifest.xml.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => AndroidDevice.InstalledPackage();
+    }
+
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName { get; internal set; }
+        public string VersionName { get; internal set; }
+        public long LongVersionCode { get; internal set; }
+        public ApplicationInfo ApplicationInfo { get; internal set; }
+    }
+
+    public class ApplicationInfo : Java.Lang.Object
+    {
+        internal string Label;
+
+        public string LoadLabel(PackageManager pm) => Label;
     }
 }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Android system around the app: the main thread's looper, the activity manager (task
-// stack, activity results, permission prompts, system screens such as the contact picker), the
-// notification shade, Firebase delivery, resources and layouts read from the app's res/ files.
+// stack, activity results, permission prompts, system screens such as the contact picker; the other
+// system apps are in SystemApps.cs), the notification shade, Firebase delivery, resources and layouts
+// read from the app's res/ files.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -149,7 +150,7 @@ namespace AndroidStandIn
         }
     }
 
-    public static class AndroidDevice
+    public static partial class AndroidDevice
     {
         static readonly List<Activity> tasks = new List<Activity>();
         static readonly HashSet<string> granted = new HashSet<string>();
@@ -182,7 +183,7 @@ namespace AndroidStandIn
         public static NotificationShade Notifications { get; } = new NotificationShade();
         public static ContactsProvider Contacts { get; } = new ContactsProvider();
         public static string PushToken { get; } = Guid.NewGuid().ToString("N");
-        public static SystemScreen Screen { get; private set; }
+        public static SystemScreen Screen { get; internal set; }
         public static Dialog Dialog { get; private set; }
 
         public static Activity TopActivity
@@ -256,21 +257,21 @@ namespace AndroidStandIn
             activity.PerformDestroy();
         }
 
-        /// <summary>Names of what can take the intent: app activities, and the system's contact picker.</summary>
+        /// <summary>Names of what can take the intent: app activities, the system's contact picker and its other apps.</summary>
         internal static IEnumerable<string> Resolve(Intent intent)
         {
             if (intent.Component != null)
                 return new[] { intent.Component.FullName };
             if (intent.Action == Intent.ActionPick && intent.Data?.ToString() == ContactsContract.Contacts.ContentUri.ToString())
                 return new[] { "com.android.contacts/.ContactPicker" };
-            return Enumerable.Empty<string>();
+            return SystemApps(intent);
         }
 
         static void StartSystemScreen(Intent intent, Activity caller, int requestCode)
         {
             if (!Resolve(intent).Any())
                 throw new InvalidOperationException("ActivityNotFoundException: No Activity found to handle " + intent.Action + " " + intent.Data);
-            Screen = new ContactPickerScreen(caller, requestCode);
+            Screen = intent.Action == Intent.ActionPick ? new ContactPickerScreen(caller, requestCode) : SystemAppScreen(intent, caller, requestCode);
         }
 
         internal static Permission CheckPermission(string permission)
@@ -304,7 +305,7 @@ namespace AndroidStandIn
         }
 
         /// <summary>The activity result goes to the activity that asked for it, on the main thread.</summary>
-        static void DeliverResult(Activity caller, int requestCode, Result result, Intent data)
+        internal static void DeliverResult(Activity caller, int requestCode, Result result, Intent data)
         {
             Screen = null;
             if (caller != null && requestCode >= 0)
