@@ -1,6 +1,6 @@
 // Stand-in for the Android device the app runs on: launches the app as the launcher does (its
 // MainLauncher activity) and is the display, as text. Commands, one a line on standard input:
-//   tap <text>  type <field> <text>  pick <field> <item>  back  show  push <json>  contact <first> [<last>] <number>  quit
+//   tap <text>  type <field> <text>  pick <field> <item>  back  show  push <json>  contact <first> [<last>] <number>  photo <file>  quit
 using System;
 using System.Collections.Concurrent;
 using System.IO;

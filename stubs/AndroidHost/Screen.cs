@@ -89,10 +89,14 @@ namespace AndroidHost
                         yield return indent + (Tappable(label) ? $"[{labelText}]" : labelText);
                     yield break;
                 case Button button:
-                    yield return indent + $"[{button.Text}]";
+                    yield return indent + $"[{ButtonName(button)}]";
                     yield break;
                 case ImageButton imageButton when imageButton.Source is FileImageSource icon:
                     yield return indent + $"[{icon.File}]";
+                    yield break;
+                // A picture loaded from the web (by its address) or from bytes (a photo just picked).
+                case Image image when image.Source is UriImageSource || image.Source is StreamImageSource:
+                    yield return indent + (image.Source is UriImageSource web ? $"(picture {web.Uri})" : "(picture)");
                     yield break;
                 case Entry entry:
                     yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
@@ -160,6 +164,9 @@ namespace AndroidHost
             }
             return "switch";
         }
+
+        /// <summary>A button's text, or its icon's file name when it shows only an icon.</summary>
+        static string ButtonName(Button button) => !string.IsNullOrEmpty(button.Text) ? button.Text : (button.ImageSource as FileImageSource)?.File;
 
         /// <summary>A toolbar item's text, or its icon's file name when it shows only an icon.</summary>
         static string ItemName(ToolbarItem item) => !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File;
@@ -234,8 +241,12 @@ namespace AndroidHost
                     var contact = rest.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
                     AndroidDevice.Contacts.Add(contact[0], contact.Length > 2 ? contact[1] : null, null, new[] { (contact[^1], Android.Provider.PhoneDataKind.Mobile) }, null);
                     break;
+                case "photo":
+                    // The user saves a picture on the phone (its Pictures folder), which the photo picker lists: photo <file>
+                    File.Copy(rest, Path.Combine(Directory.CreateDirectory(AndroidDevice.PicturesDirectory).FullName, Path.GetFileName(rest)), true);
+                    break;
                 default:
-                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | contact <first> [<last>] <number> | quit");
+                    output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | contact <first> [<last>] <number> | photo <file> | quit");
                     break;
             }
         }
@@ -292,7 +303,7 @@ namespace AndroidHost
             switch (element)
             {
                 // A button that lets taps through (InputTransparent) is tapped through its parent's gesture.
-                case Button button when Same(button.Text, text) && !button.InputTransparent:
+                case Button button when Same(ButtonName(button), text) && !button.InputTransparent:
                     ((IButtonController)button).SendClicked();
                     return true;
                 case ImageButton imageButton when imageButton.Source is FileImageSource icon && Same(icon.File, text):
