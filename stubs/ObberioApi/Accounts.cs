@@ -88,7 +88,13 @@ public static partial class Server
             if (file == null) return Results.BadRequest();
             using var data = new MemoryStream();
             await file.CopyToAsync(data);
-            s.Locked(() => s.Media[id] = (data.ToArray(), file.ContentType ?? "application/octet-stream"));
+            s.Locked(() =>
+            {
+                s.Media[id] = (data.ToArray(), file.ContentType ?? "application/octet-stream");
+                // Media under a user's id is the user's photo (the app's photo service uploads it so).
+                if (s.Users.TryGetValue(id, out var user))
+                    user["LastPhotoUpload"] = DateTime.UtcNow;
+            });
             return Results.Ok();
         });
         app.MapGet("/api/media/fullsize/{id}", (string id) => s.Locked(() =>
