@@ -1,6 +1,6 @@
 // Stand-in for the device's display and touch screen: prints what the app shows (page title, tabs,
-// toolbar items, labels, entries, buttons, switches, pickers, list items, alerts, system screens,
-// notifications) and carries out the user's commands on it.
+// toolbar items, labels and their links, entries, buttons, switches, pickers, list items and group headers, alerts,
+// system screens, notifications) and carries out the user's commands on it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,6 +19,11 @@ namespace AndroidHost
     {
         readonly TextWriter output;
         string last;
+        /// <summary>The tappable views by the text they showed on the screens printed since the last command, so a tap
+        /// acts on what the user saw (a price that has ticked on since).</summary>
+        readonly Dictionary<string, Element> shown = new Dictionary<string, Element>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The field typed into last, which has the focus.</summary>
+        VisualElement focused;
 
         public Screen(TextWriter output) { this.output = output; }
 
@@ -86,13 +91,13 @@ namespace AndroidHost
                 case Label label:
                     var labelText = LabelText(label);
                     if (!string.IsNullOrWhiteSpace(labelText))
-                        yield return indent + (Tappable(label) ? $"[{labelText}]" : labelText);
+                        yield return indent + (Tappable(label) ? $"[{Shown(label, labelText)}]" : labelText);
                     yield break;
                 case Button button:
-                    yield return indent + $"[{button.Text}]";
+                    yield return indent + $"[{Shown(button, button.Text)}]";
                     yield break;
                 case ImageButton imageButton when imageButton.Source is FileImageSource icon:
-                    yield return indent + $"[{icon.File}]";
+                    yield return indent + $"[{Shown(imageButton, icon.File)}]";
                     yield break;
                 case Entry entry:
                     yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
@@ -123,15 +128,15 @@ namespace AndroidHost
                         yield return indent + "- " + text;
                     yield break;
                 case CollectionView collection:
-                    foreach (var (item, view) in CollectionItems(collection))
-                        yield return indent + "- " + string.Join(" ", Lines(view, "").Select(l => l.Trim()));
+                    foreach (var (item, view, header) in CollectionItems(collection))
+                        yield return indent + (header ? "" : "- ") + string.Join(" ", Lines(view, "").Select(l => l.Trim()));
                     yield break;
             }
 
             var children = ((IElementController)element).LogicalChildren.ToList();
             if (Tappable(element) && children.Count > 0)
             {
-                yield return indent + "[" + string.Join(" ", children.SelectMany(c => Lines(c, "")).Select(l => l.Trim())) + "]";
+                yield return indent + "[" + Shown(element, string.Join(" ", children.SelectMany(c => Lines(c, "")).Select(l => l.Trim()))) + "]";
                 yield break;
             }
             foreach (var child in children)
@@ -139,8 +144,16 @@ namespace AndroidHost
                     yield return line;
         }
 
+        /// <summary>A label's text; a span with a tap gesture (a link) in brackets.</summary>
         static string LabelText(Label label) =>
-            label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+            label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.GestureRecognizers.OfType<TapGestureRecognizer>().Any() ? $"[{s.Text}]" : s.Text)) : label.Text;
+
+        string Shown(Element element, string text)
+        {
+            if (text != null)
+                shown[text.Trim()] = element;
+            return text;
+        }
 
         static bool Tappable(Element element) =>
             element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
@@ -187,18 +200,32 @@ namespace AndroidHost
             }
         }
 
-        static IEnumerable<(object Item, View View)> CollectionItems(CollectionView collection)
+        /// <summary>The rows; a grouped list's groups as their header (when it has a template) followed by their items.</summary>
+        static IEnumerable<(object Item, View View, bool Header)> CollectionItems(CollectionView collection)
         {
             if (collection.ItemsSource == null)
                 yield break;
             foreach (var item in collection.ItemsSource)
             {
-                var template = collection.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, collection) : collection.ItemTemplate;
-                var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
-                view.BindingContext = item;
-                view.Parent = collection;
-                yield return (item, view);
+                if (!collection.IsGrouped)
+                    yield return (item, Row(collection, collection.ItemTemplate, item), false);
+                else if (item is IEnumerable group)
+                {
+                    if (collection.GroupHeaderTemplate != null)
+                        yield return (item, Row(collection, collection.GroupHeaderTemplate, item), true);
+                    foreach (var groupItem in group)
+                        yield return (groupItem, Row(collection, collection.ItemTemplate, groupItem), false);
+                }
             }
+        }
+
+        static View Row(CollectionView collection, DataTemplate template, object item)
+        {
+            template = template is DataTemplateSelector selector ? selector.SelectTemplate(item, collection) : template;
+            var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+            view.BindingContext = item;
+            view.Parent = collection;
+            return view;
         }
 
         /// <summary>Carries out one command line.</summary>
@@ -238,6 +265,7 @@ namespace AndroidHost
                     output.WriteLine("Commands: tap <text> | type <field> <text> | pick <field> <item> | back | show | push <json> | contact <first> [<last>] <number> | quit");
                     break;
             }
+            shown.Clear();
         }
 
         public bool Tap(string text)
@@ -282,7 +310,18 @@ namespace AndroidHost
             }
             if (NavigationPage.GetTitleView(page) is View titleView && TapIn(titleView, text))
                 return true;
-            return TapIn(page, text);
+            if (TapIn(page, text))
+                return true;
+            // A view still on this page whose text has changed since the screen the user saw takes the tap by what it showed.
+            if (!shown.TryGetValue(text.Trim(), out var seen) || !Ancestors(seen).Contains(page))
+                return false;
+            return TapIn(seen, string.Join(" ", Lines(seen, "").Select(l => l.Trim(' ', '[', ']'))));
+        }
+
+        static IEnumerable<Element> Ancestors(Element element)
+        {
+            for (var parent = element.Parent; parent != null; parent = parent.Parent)
+                yield return parent;
         }
 
         bool TapIn(Element element, string text)
@@ -304,6 +343,11 @@ namespace AndroidHost
                 case RadioButton radio when Same(radio.Content?.ToString(), text):
                     radio.IsChecked = true;
                     return true;
+                // A link in a label: the span with that text and a tap gesture.
+                case Label label when label.FormattedText?.Spans.FirstOrDefault(s => Same(s.Text, text) && s.GestureRecognizers.OfType<TapGestureRecognizer>().Any()) is Span span:
+                    foreach (var tap in span.GestureRecognizers.OfType<TapGestureRecognizer>())
+                        tap.SendTapped(label);
+                    return true;
                 case ListView list:
                     foreach (var (itemText, index, cell) in ListItems(list))
                         if (Same(itemText, text) || (itemText ?? "").Contains(text, StringComparison.OrdinalIgnoreCase))
@@ -316,26 +360,28 @@ namespace AndroidHost
                         }
                     return false;
                 case CollectionView collection:
-                    foreach (var (item, view) in CollectionItems(collection))
+                    foreach (var (item, view, header) in CollectionItems(collection))
                     {
-                        var itemText = string.Join(" ", Lines(view, "").Select(l => l.Trim(' ', '[', ']')));
-                        if (!itemText.Contains(text, StringComparison.OrdinalIgnoreCase))
+                        var lines = Lines(view, "").Select(l => l.Trim(' ', '[', ']')).ToList();
+                        if (!string.Join(" ", lines).Contains(text, StringComparison.OrdinalIgnoreCase))
                             continue;
-                        // A tap on a row with a check box ticks (or unticks) the box.
-                        if (!TapIn(view, text) && !Tick(view) && collection.SelectionMode != SelectionMode.None)
+                        // "<a row's first line> <text>" taps that text in that row (a group header's "see all").
+                        var inRow = text.StartsWith(lines[0] + " ", StringComparison.OrdinalIgnoreCase) ? text.Substring(lines[0].Length + 1) : text;
+                        // A tap on a row with a check box ticks (or unticks) the box; a group header is not selected.
+                        if (!TapIn(view, inRow) && !header && !Tick(view) && collection.SelectionMode != SelectionMode.None)
                             collection.SelectedItem = item;
                         return true;
                     }
                     return false;
             }
-            if (Tappable(element) && Lines(element, "").Any(l => l.Trim(' ', '[', ']').Contains(text, StringComparison.OrdinalIgnoreCase))
-                && !((IElementController)element).LogicalChildren.Any(c => c is Button b && Same(b.Text, text) && !b.InputTransparent))
-            {
-                foreach (var tap in ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>())
-                    tap.SendTapped((View)element);
+            // The innermost view that takes the tap (a button, a list's row) takes it before its parent's gesture.
+            if (((IElementController)element).LogicalChildren.Any(c => TapIn(c, text)))
                 return true;
-            }
-            return ((IElementController)element).LogicalChildren.Any(c => TapIn(c, text));
+            if (!Tappable(element) || !Lines(element, "").Any(l => l.Trim(' ', '[', ']').Contains(text, StringComparison.OrdinalIgnoreCase)))
+                return false;
+            foreach (var tap in ((View)element).GestureRecognizers.OfType<TapGestureRecognizer>())
+                tap.SendTapped((View)element);
+            return true;
         }
 
         static bool Tick(Element element)
@@ -372,6 +418,13 @@ namespace AndroidHost
             }
             if (target == null)
                 return false;
+            // Typing goes to the field the user tapped: it takes the focus from the one before.
+            if (!target.IsFocused)
+            {
+                ((IElementController)focused)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+                ((IElementController)target).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                focused = target;
+            }
             target.Text = rest.Length > targetName.Length ? rest.Substring(targetName.Length + 1) : "";
             return true;
         }
