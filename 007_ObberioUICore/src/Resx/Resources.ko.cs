@@ -1,0 +1,29 @@
+namespace Obberio.UI.Core.Resx {
+    /// <summary>
+    /// The ResourceManager part of the ko strings class; no Resources.ko.resx ships, so nothing reads it.
+    /// </summary>
+    internal partial class Resources_ko {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Obberio.UI.Core.Resx.Resources.ko", typeof(Resources_ko).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+    }
+}
