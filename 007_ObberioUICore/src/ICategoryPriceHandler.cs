@@ -1,6 +1,7 @@
 using System;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
 
 namespace Obberio.UI.Core
 {
@@ -9,7 +10,7 @@ namespace Obberio.UI.Core
     /// </summary>
     public interface ICategoryPriceHandler
     {
-        IObservable<PriceUpdateMessage> PriceUpdates { get; }
+        IObservable<PriceUpdateModel> PriceUpdates { get; }
         /// <summary>
         /// Unsubscribe takes no id, so it applies to the current subscription.
         /// </summary>

@@ -37,7 +37,7 @@ namespace Obberio.UI.Core.Controls
                 }
            
                 SetValue(UrlProperty, value);
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(Url));
             }
         }
 
@@ -52,7 +52,7 @@ namespace Obberio.UI.Core.Controls
                 }
            
                 SetValue(RedirectUrlProperty, value);
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(RedirectUrl));
             }
         }
 
@@ -67,7 +67,7 @@ namespace Obberio.UI.Core.Controls
                 }
            
                 SetValue(ObberioAuthTokenProperty, value);
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(ObberioAuthToken));
             }
         }
 
@@ -82,7 +82,7 @@ namespace Obberio.UI.Core.Controls
                 }
            
                 SetValue(IsLoadingProperty, value);
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(IsLoading));
             }
         }
 
@@ -97,7 +97,7 @@ namespace Obberio.UI.Core.Controls
                 }
            
                 SetValue(IsConnectedProperty, value);
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(IsConnected));
             }
         }
     }

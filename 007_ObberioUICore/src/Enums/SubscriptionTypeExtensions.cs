@@ -10,15 +10,15 @@ namespace Obberio.UI.Core.Enums
         /// </summary>
         public static SubscriptionType ToSubscriptionTypeEnum(this string subsType)
         {
-            // Only "one off payment", in any casing, gives OneOffPayment. Everything else is
-            // Recurring. A null string throws.
+            // Only "one off payment", in any casing, gives OneOff. Everything else is
+            // Monthly. A null string throws.
             switch (subsType.ToLower())
             {
                 case "one off payment":
-                    return SubscriptionType.OneOffPayment;
+                    return SubscriptionType.OneOff;
 
                 default:
-                    return SubscriptionType.Recurring;
+                    return SubscriptionType.Monthly;
             }
         }
     }

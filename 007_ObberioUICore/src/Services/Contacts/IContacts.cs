@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Xamarin.Essentials;
 
 namespace Obberio.UI.Core.Services.Contacts
 {
