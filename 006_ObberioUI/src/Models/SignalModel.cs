@@ -1,3 +1,4 @@
+using System;
 using System.Text.Json.Serialization;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;

@@ -2,7 +2,7 @@ using Akavache;
 using Newtonsoft.Json;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Services;
-using Obberio.UI.Core.Models;
+using Obberio.UI.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;

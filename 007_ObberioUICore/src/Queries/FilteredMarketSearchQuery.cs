@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Queries;
 
 namespace Obberio.UI.Core.Queries
@@ -21,7 +22,7 @@ namespace Obberio.UI.Core.Queries
         /// <summary>
         /// Waits for the whole search, then filters it into a list.
         /// </summary>
-        public async Task<List<MarketSearchResult>> Get(string term, CancellationToken cancellationToken)
+        public async Task<List<MarketSearchResultModel>> Get(string term, CancellationToken cancellationToken)
         {
             var marketModels = await this.marketSearchQuery.Get(term, cancellationToken);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obberio.Domain.DomainEntities;
-using Obberio.Repository.Queries;
 
 namespace Obberio.UI.Core.Queries
 {

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Queries;
-using Obberio.Repository.Queries;
 
 namespace Obberio.UI.Core.Queries
 {
@@ -12,6 +11,6 @@ namespace Obberio.UI.Core.Queries
     /// </summary>
     public interface IFilteredMarketSearchQuery
     {
-        Task<List<MarketSearchResult>> Get(string term, CancellationToken cancellationToken);
+        Task<List<MarketSearchResultModel>> Get(string term, CancellationToken cancellationToken);
     }
 }

@@ -1,0 +1,7 @@
+namespace Obberio.UI.Core.Queries
+{
+    public interface IBlackListNamesQuery
+    {
+        bool IsBlackListed(string name);
+    }
+}
