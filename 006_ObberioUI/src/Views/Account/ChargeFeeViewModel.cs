@@ -1,7 +1,10 @@
+using System.Reactive.Threading.Tasks;
 using System.Windows.Input;
 using MvvmHelpers.Commands;
 using Obberio.Infrastructure;
 using Obberio.UI.Commands;
+using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;

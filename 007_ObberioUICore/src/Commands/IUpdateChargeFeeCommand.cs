@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Obberio.UI.Core.Commands
+{
+    public interface IUpdateChargeFeeCommand
+    {
+        Task Execute();
+    }
+}
