@@ -3,7 +3,6 @@ namespace Obberio.UI.Core.Views.Discover.Templates
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("Views/Discover/Templates/SearchResultGroupViewCellTemplate.xaml")]
     public partial class SearchResultGroupViewCellTemplate : ViewCell
     {
         /// <summary>
