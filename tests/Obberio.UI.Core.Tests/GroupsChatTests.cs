@@ -233,7 +233,7 @@ namespace Obberio.UI.Core.Tests
 
             var bob = all.Members[1];
             host.AcceptAlerts = true;
-            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_RemoveFromGroup, () => all.Members.Count == 1);
+            await ChooseInActionSheet(host, () => bob.DisplayActionSheetCommand.Execute(bob), Resources.GroupMemberView_ActionSheet_RemoveFromGroup, () => all.Members.Count == 1);
 
             Assert.Contains(Resources.ViewGroupAsAdminView_RemoveMember_Title, host.Alerts);
             Assert.False(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(bob.User.UserId)));
@@ -247,7 +247,7 @@ namespace Obberio.UI.Core.Tests
             var all = await OpenAllMembers(host, page);
             var bob = all.Members[1];
 
-            await ChooseInActionSheet(host, bob, Resources.GroupMemberView_ActionSheet_GiveAdminRights, () => bob.IsAdmin);
+            await ChooseInActionSheet(host, () => bob.DisplayActionSheetCommand.Execute(bob), Resources.GroupMemberView_ActionSheet_GiveAdminRights, () => bob.IsAdmin);
 
             Assert.Equal(0, host.Store.Locked(() => host.Store.Groups[groupId].Members[bob.User.UserId]["Role"].GetValue<int>()));
         }
@@ -266,6 +266,40 @@ namespace Obberio.UI.Core.Tests
 
             var catId = host.Store.Locked(() => host.Store.FindUser("+447700900003")["Id"].ToString());
             Assert.True(host.Store.Locked(() => host.Store.Groups[groupId].Members.ContainsKey(catId)));
+        }
+
+        [Fact]
+        public async Task SendText_ShowsOnceInTheOpenChatAndInTheReopenedOne()
+        {
+            await using var host = new ScreenHost();
+            var (chat, groupId) = await OpenChat(host, false);
+
+            await host.OnMain(() => { chat.TextToSend = "Long EURUSD"; chat.SendMsgCommand.Execute(null); });
+            // The placeholder gives way to the server's copy.
+            await host.Until(() => chat.Messages.OfType<TextMessageViewModel>().Select(m => m.ChatItem.ChatMsgId).ToList() is [var id] && !id.StartsWith("temp_"));
+            await host.OnMain(() => host.Current.Navigation.PopAsync());
+            await host.Until(() => host.Current is not GroupChatView);
+            await host.OnMain(() => host.Resolve<INavigationService>().NavigateToGroupChat(groupId, "Traders"));
+            await host.UntilShown<GroupChatView>();
+
+            var reopened = host.Screen<GroupChatViewModel>();
+            await host.Until(() => reopened.Messages.OfType<TextMessageViewModel>().Count(m => m.TextMsg == "Long EURUSD") == 1);
+        }
+
+        [Fact]
+        public async Task FailedText_IsDeletedFromTheOpenChat()
+        {
+            await using var host = new ScreenHost();
+            var (chat, groupId) = await OpenChat(host, false);
+            var annId = host.Resolve<ISettingsService>().GetCurrentUserId();
+            host.Store.Locked(() => host.Store.Groups[groupId].Members.Remove(annId));
+
+            await host.OnMain(() => { chat.TextToSend = "Long EURUSD"; chat.SendMsgCommand.Execute(null); });
+            TextMessageViewModel text = null;
+            await host.Until(() => (text = chat.Messages.OfType<TextMessageViewModel>().SingleOrDefault())?.IsError == true);
+
+            await ChooseInActionSheet(host, () => text.ErrorTappedCommand.Execute(text), Resources.GroupChatView_ResendAction_Delete,
+                () => !chat.Messages.OfType<TextMessageViewModel>().Any());
         }
 
         /// <summary>
@@ -310,14 +344,14 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// Taps the member's More and chooses the option in the action sheet, until the choice shows.
+        /// Taps (a member's More, a failed message) and chooses the option in the action sheet, until the choice shows.
         /// </summary>
-        private async Task ChooseInActionSheet(ScreenHost host, GroupMemberViewModel member, string option, Func<bool> done)
+        private async Task ChooseInActionSheet(ScreenHost host, Action tap, string option, Func<bool> done)
         {
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, sheet) => sheet.SetResult(option));
             try
             {
-                await host.OnMain(() => member.DisplayActionSheetCommand.Execute(member));
+                await host.OnMain(tap);
                 await host.Until(done);
             }
             finally

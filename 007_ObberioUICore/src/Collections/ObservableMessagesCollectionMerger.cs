@@ -26,15 +26,6 @@ namespace Obberio.UI.Core.Collections
 
         public virtual void Merge(MergebleSortableObservableCollection<TViewModel> target, List<TModel> source, ScrollDirection direction, string currentUserId)
         {
-
-            // On a downward scroll, the current user's text and alert messages that already have a
-            // non "temp_" id are left out. This also removes them from the caller's list.
-            if (direction == ScrollDirection.Down)
-            { 
-                foreach (var item in source.Where(x => x.ChatMsgType == ChatMsgType.TextMessage || x.ChatMsgType == ChatMsgType.AlertMessage).Where(x => x.Sender.UserId == currentUserId && !x.ChatMsgId.StartsWith("temp_", StringComparison.InvariantCulture)).ToArray())
-                    source.Remove(item);
-            }
-
             var viewModelSubKeys = target.Select(_viewModelKeySelector).ToArray();
             var transactionsSubKeys = source.Select(_modelKeySelector).ToArray();
 

@@ -34,7 +34,8 @@ namespace Obberio.Repository.SqliteDb.Repositories
 
         public async Task<IEnumerable<IChatItem>> GetChatEntries(string groupId, DateTime fromTimestamp, ScrollDirection direction, int pageSize)
         {
-            var sql = string.Format(PageSql, direction == ScrollDirection.Down ? "<" : ">");
+            // A refresh from the newest shown message reads that message again, so a change of its state shows.
+            var sql = string.Format(PageSql, direction == ScrollDirection.Down ? "<" : ">=");
             var rows = await dbManager.Read(c => c.Query<TbChatMsgHolder>(sql, groupId, fromTimestamp, pageSize)).ConfigureAwait(false);
             return rows.Select(ToChatItem).Where(item => item != null).ToList();
         }

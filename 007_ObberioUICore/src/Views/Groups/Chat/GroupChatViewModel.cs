@@ -739,7 +739,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
                         else
                         {
                             // On a later appearance, the refresh starts from the newest shown
-                            // message with no scroll direction, so only newer items merge in.
+                            // message with no scroll direction, so newer items merge in.
                             RefreshMessages(Messages.First().ChatItem.ClientMsgSendingDateTimeUtc.GetValueOrDefault(), ScrollDirection.None);
                         }
 
@@ -863,6 +863,11 @@ namespace Obberio.UI.Core.Views.Groups.Chat
         {
             scrollDirection = refreshDirection;
 
+            // A refresh reads back to the oldest placeholder shown, whose send may since have failed
+            // or been replaced by the server's copy.
+            if (refreshDirection == ScrollDirection.None)
+                timestamp = Messages.Where(m => IsPlaceholder(m.ChatItem)).Select(m => m.ChatItem.ClientMsgSendingDateTimeUtc.GetValueOrDefault()).Append(timestamp).Min();
+
             IsLoadingMessages = true;
 
             messagesSubscription?.Dispose();
@@ -881,6 +886,11 @@ namespace Obberio.UI.Core.Views.Groups.Chat
         {
             try
             {
+                // A placeholder that a refresh no longer reads back was replaced or deleted in the store.
+                if (scrollDirection == ScrollDirection.None && (items?.Count() ?? 0) < pageSize)
+                    foreach (var placeholder in Messages.Where(m => IsPlaceholder(m.ChatItem) && items?.Any(i => i.ChatMsgId == m.ChatItem.ChatMsgId) != true).ToList())
+                        Messages.Remove(placeholder);
+
                 if (items == null || !items.Any())
                 {
                     return;
@@ -1856,6 +1866,8 @@ namespace Obberio.UI.Core.Views.Groups.Chat
         }
 
         private bool IsCurrentUser(string userId) => userId == currentUserId;
+
+        private static bool IsPlaceholder(IChatItem item) => item.ChatMsgId.StartsWith("temp_", StringComparison.Ordinal);
 
         private async void OnAction()
         {
