@@ -27,6 +27,7 @@ using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
 using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.UI.Core.Views.Trade.List;
 using Obberio.Infrastructure.IOC;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -302,6 +303,16 @@ namespace Obberio.UI.Core.Tests
                 () => !chat.Messages.OfType<TextMessageViewModel>().Any());
         }
 
+        [Fact]
+        public async Task ChatSheetTrade_OpensTheMarketsToPostATradeToTheGroup()
+        {
+            await using var host = new ScreenHost();
+            var (chat, _) = await OpenChat(host, false);
+            await host.Until(() => chat.IsTradingAllowed);
+
+            await ChooseInActionSheet(host, () => chat.ActionCommand.Execute(null), Resources.GroupChatActionSheet_Trade, () => host.Current is CategoryListView);
+        }
+
         /// <summary>
         /// Ann opens the chat of her group with Bob (see OpenChat) and taps the chat's info button. The
         /// phone's contact picker answers with Cat, its terms viewer does nothing.
@@ -344,7 +355,7 @@ namespace Obberio.UI.Core.Tests
         }
 
         /// <summary>
-        /// Taps (a member's More, a failed message) and chooses the option in the action sheet, until the choice shows.
+        /// Taps (a member's More, a failed message, the chat's plus) and chooses the option in the action sheet, until the choice shows.
         /// </summary>
         private async Task ChooseInActionSheet(ScreenHost host, Action tap, string option, Func<bool> done)
         {

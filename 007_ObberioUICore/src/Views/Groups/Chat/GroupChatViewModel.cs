@@ -1894,16 +1894,10 @@ namespace Obberio.UI.Core.Views.Groups.Chat
                     options
                 );
 
-                switch (result)
-                {
-                    case "Post a trade":
-                        await OnTrade();
-                        break;
-
-                    case "Post an image":
-                        await OnCamera();
-                        break;
-                }
+                if (result == Resources.GroupChatActionSheet_Trade)
+                    await OnTrade();
+                else if (result == Resources.GroupChatActionSheet_Image)
+                    await OnCamera();
             }
             catch (Exception ex)
             {
