@@ -27,6 +27,7 @@ using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Streams;
 using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.UI.Core.Views.Trade;
 using Obberio.UI.Core.Views.Trade.List;
 using Obberio.Infrastructure.IOC;
 using Xamarin.Forms;
@@ -311,6 +312,21 @@ namespace Obberio.UI.Core.Tests
             await host.Until(() => chat.IsTradingAllowed);
 
             await ChooseInActionSheet(host, () => chat.ActionCommand.Execute(null), Resources.GroupChatActionSheet_Trade, () => host.Current is CategoryListView);
+        }
+
+        [Fact]
+        public async Task SharedOrder_OpensItsDetailFromTheChat()
+        {
+            await using var host = new ScreenHost();
+            var (chat, _) = await OpenChat(host, false, groupId =>
+                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishOrderModel { OrderId = "O-1", ExecutionProvider = "MT4" }));
+            TradeMessageViewModel card = null;
+            await host.Until(() => (card = chat.Messages.OfType<TradeMessageViewModel>().SingleOrDefault()) != null);
+
+            await host.OnMain(() => chat.DetailCommand.Execute(card.Trade));
+            await host.UntilShown<TradeDetailView>();
+            var detail = host.Screen<TradeDetailViewModel>();
+            await host.Until(() => detail.ShowPage);
         }
 
         /// <summary>

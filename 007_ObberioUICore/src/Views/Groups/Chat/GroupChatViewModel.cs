@@ -1408,7 +1408,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
             var isTradeDeleted = item.TradeUpdateStatus == EnuTradeStatus.TradeDeleted;
             var isOrderCancelled = item.TradeUpdateStatus == EnuTradeStatus.OrderCancelled;
             var isOrderDeleted = item.TradeUpdateStatus == EnuTradeStatus.OrderDeleted;
-            var isOrderMessage = isOrderPlaced || isTradeDeleted || isOrderCancelled || isOrderDeleted;
+            var isOrderMessage = isOrderPlaced || isTradeDeleted || isOrderCancelled || isOrderDeleted || item.TradeUpdateStatus == EnuTradeStatus.OrderShared;
 
             message.Trade.IsOrder = isOrderMessage;
 
