@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Obberio.Domain;
 using Obberio.Domain.DomainEntities;
-using Obberio.Domain.Enums;
 using Obberio.Domain.Queries;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Services;
@@ -17,7 +16,6 @@ using Obberio.UI.Core.Resx;
 using Obberio.UI.Core.Views;
 using Obberio.UI.Core.Views.OnBoarding;
 using Obberio.UI.Core.Views.OnBoarding.Broker;
-using Obberio.UI.Core.Views.Tags;
 using Xunit;
 
 namespace Obberio.UI.Core.Tests
@@ -119,48 +117,24 @@ namespace Obberio.UI.Core.Tests
         }
 
         [Fact]
-        public async Task LinkBroker_TheChosenAccountSignsUpItsHolderWithTagsAndIsLinkedAtSignIn()
+        public async Task LinkBroker_TheChosenAccountIsLinkedForTheSignedInUser()
         {
             await host.LogIn("Ed", "7700900205");
-            // The MT5 login as the broker login screen hands it on, with its holder's details (the
-            // broker stand-ins hold none).
+            var settings = host.Resolve<ISettingsService>();
+            var userId = settings.GetCurrentUserId();
+            // The MT5 login as the broker login screen hands it on.
             var broker = await host.Resolve<IBrokerQuery>().Get("OBBERIO");
             var provider = broker.ExecutionProviders.First(p => p.ExecutionProviderVendor == "MT5");
             var account = (await host.Resolve<ILinkableExecutionAccountsQueryFactory>().Create(provider)
                 .Execute("60001", "demo123", CancellationToken.None)).First();
-            account.FirstName = "Eve";
-            account.LastName = "Holder";
-            account.PhoneNumber = "7700900206";
-            account.CountryCode = CountryDialingCode._44;
             await host.OnMain(() => host.Resolve<INavigationService>().ShowModal<ChooseTradingAccountViewModel>(
                 new ChooseTradingAccountViewModel.NavParameter { ExecutionAccount = account }));
             await host.UntilShown<ChooseTradingAccountView>();
             await host.OnMain(() => host.Screen<ChooseTradingAccountViewModel>().BottomButtonCommand.Execute(null));
 
-            await host.UntilShown<OnBoardingTagsView>();
-            var tags = host.Screen<OnBoardingTagsViewModel>();
-            await host.OnMain(() =>
-            {
-                tags.OnTradingExperienceSelectedCommand.Execute(OnBoardingTag.Beginner);
-                tags.OnMarketSelectedCommand.Execute(OnBoardingTag.Indices);
-                tags.OnTradingDurationSelectedCommand.Execute(OnBoardingTag.ShortTerm);
-                tags.OnGoalSelectedCommand.Execute(OnBoardingTag.CopyExperts);
-                tags.BottomButtonCommand.Execute(null);
-            });
-            await host.UntilShown<SignUpVerifyCodeView>();
-            var verify = host.Screen<SignUpVerifyCodeViewModel>();
-            await host.Until(() => host.CodeFor("+447700900206") != null && !verify.IsBusy);
-            await host.OnMain(() =>
-            {
-                verify.VerificationCode = host.CodeFor("+447700900206");
-                verify.VerifyCommand.Execute(null);
-            });
-
-            var settings = host.Resolve<ISettingsService>();
-            var holderId = host.Store.Locked(() => host.Store.FindUser("+447700900206")["Id"].ToString());
-            await host.Until(() => host.Current is MainView && settings.GetCurrentUserId() == holderId && !(host.Current.BindingContext as BaseViewModel)?.IsBusy == true);
+            await host.Until(() => host.Current is MainView && settings.GetExecutionVendor() == "MT5");
+            Assert.Equal(userId, settings.GetCurrentUserId());
             Assert.Equal("60001", await settings.GetExecutionAccountUsername());
-            Assert.Equal("MT5", settings.GetExecutionVendor());
             Assert.StartsWith("Obberio.Execution.MT5", host.Resolve<ICategoryQuery>().GetType().Namespace);
         }
 

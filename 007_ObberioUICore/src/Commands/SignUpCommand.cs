@@ -38,8 +38,7 @@ namespace Obberio.UI.Core.Commands
                 PasswordConfirmation = "<INITIAL_PASSWORD>",
                 Country = Convert.ToInt32(model.Country),
                 Broker = AppConfig.Settings.WhiteLabelBroker,
-                model.Tags,
-                model.ExecutionAccount
+                model.Tags
             };
 
             using var response = await apiClientFactory.Create().PostAsync("api/account/register", requestModel.ToJsonStringContent());

@@ -1,5 +1,4 @@
 using System;
-using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.UI.Core.Views.Tags;
 
@@ -26,11 +25,5 @@ namespace Obberio.UI.Core.Models
         public string MobileNum { get; set; }
 
         public Tags Tags { get; set; }
-
-        /// <summary>
-        /// The trading account chosen at the broker link, registered with the user (the server keeps it
-        /// as the user's execution account, which sign-in links).
-        /// </summary>
-        public TradingAccountModel ExecutionAccount { get; set; }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
+using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.Views.Base;
 using Obberio.UI.Core.Views.Tags;
@@ -11,47 +12,28 @@ namespace Obberio.UI.Core.Views.OnBoarding
 {
     public class ChooseTradingAccountViewModel : ChooseTradingAccountViewModelBase
     {
-        private ExecutionAccountModel linkExecutionAccountModel;
+        private readonly ILinkExecutionAccountCommand linkExecutionAccountCommand;
+
+        public ChooseTradingAccountViewModel(ILinkExecutionAccountCommand linkExecutionAccountCommand)
+        {
+            this.linkExecutionAccountCommand = linkExecutionAccountCommand;
+        }
 
         /// <summary>
-        /// Static, so it is computed once per process: 35 years before the first time the type is
-        /// used, not before each sign-up.
-        /// </summary>
-        private static readonly DateTime defaultDateOfBirth = DateTime.UtcNow.AddYears(-35);
-
-        /// <summary>
-        /// Sets the execution account in the base and keeps it here for OnLinked, which reads its
-        /// holder details; call this before linking.
+        /// Sets the execution account in the base; call this before linking.
         /// </summary>
         public void Init(NavParameter navParameter)
         {
             base.Init(navParameter.ExecutionAccount);
-            this.linkExecutionAccountModel = navParameter.ExecutionAccount;
         }
 
         /// <summary>
-        /// Sign-up reuses the linked account holder's name, phone, email and country; date of birth
-        /// is the fixed default.
+        /// Every way here has a signed-in user: the chosen account is linked to the app, which then
+        /// shows the main page on it.
         /// </summary>
         protected override async Task OnLinked(TradingAccountModel chosenTradingAccount)
         {
-            var details = new SignUpDetailsModel
-            {
-                FirstName = linkExecutionAccountModel.FirstName,
-                LastName = linkExecutionAccountModel.LastName,
-                MobileNum = linkExecutionAccountModel.PhoneNumber,
-                Email = linkExecutionAccountModel.Email,
-                Country = linkExecutionAccountModel.CountryCode,
-                DateOfBirth = defaultDateOfBirth,
-                ExecutionAccount = chosenTradingAccount
-            };
-
-            await this.Show<OnBoardingTagsViewModel>(new OnBoardingTagsViewModel.NavigationParameter
-            {
-                SignUpDetailsModel = details,
-                ProductType = chosenTradingAccount.AccountType,
-                ExecutionAccountMode =  chosenTradingAccount.IsDemo ? ExecutionAccountMode.Demo : ExecutionAccountMode.Live
-            }, true);
+            await linkExecutionAccountCommand.Execute(chosenTradingAccount);
         }
 
         public class NavParameter
