@@ -174,6 +174,12 @@ namespace Obberio.UI.Core.Tests
             });
             await Until(() => editOrder.OrderPrice != null && editOrder.BuyPrice != null && editOrder.IsStopAndLimitEntriesVisible, () => $"op {editOrder.OrderPrice} buy {editOrder.BuyPrice} vis {editOrder.IsStopAndLimitEntriesVisible}");
             var newPrice = Math.Round(editOrder.OrderPrice.Value - 0.0020m, 5);
+            // An emptied trigger price box is refused; the edit screen stays.
+            IEnumerable<Element> All(Element e) => ((IElementController)e).LogicalChildren.SelectMany(c => new[] { c }.Concat(All(c)));
+            All(navigationPage.CurrentPage).OfType<Entry>().ElementAt(1).Text = "";
+            editOrder.EditCommand.Execute(null);
+            await Until(() => { lock (alerts) return alerts.Contains(Obberio.UI.Core.Resx.Resources.InvalidTriggerPrice_Title); });
+            Assert.IsType<EditOrderViewModel>(navigationPage.CurrentPage.BindingContext);
             editOrder.OrderPrice = newPrice;
             editOrder.EditCommand.Execute(null);
 
