@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
+using Obberio.Infrastructure.IOC;
 using Obberio.UI.Core.Controls;
 using Obberio.UI.Core.Views;
+using Obberio.UI.Core.Views.Activity.Groups.Edit;
 using Obberio.UI.Core.Views.Discover;
 using Obberio.UI.Core.Views.Profile;
+using Unity;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xunit;
@@ -49,6 +52,10 @@ namespace Obberio.UI.Core.Tests
             var view = new DiscoverView();
 
             Assert.IsType<SearchBarWithCancel>(((Grid)view.Content).Children[0]);
+            // A search row shows its ranking through the page's converter.
+            var row = (View)((Grid)view.Content).Children.OfType<CollectionView>().Single().ItemTemplate.CreateContent();
+            row.BindingContext = new { RankedData = new Models.RankedData { RankedBy = Models.RankedBy.Trades, RankedValue = 12 } };
+            Assert.Contains(Descendants(row).OfType<Label>(), l => l.Text == "12 Trades");
         }
 
         /// <summary>
@@ -66,6 +73,39 @@ namespace Obberio.UI.Core.Tests
             Descendants(input).OfType<Entry>().Single().Text = "1.5";
 
             Assert.Equal(1.5m, details.FixedSize);
+        }
+
+        /// <summary>
+        /// The private group switch, turned on, makes the group private (not discoverable).
+        /// </summary>
+        [Fact]
+        public void CreateGroup_ThePrivateSwitchOnMakesThePrivateGroup()
+        {
+            HeadlessPlatform.Install();
+            AppStartTests.StartApp();
+            var model = UnityIOC.Container.Resolve<CreateGroupViewModel>();
+            model.IsDiscoverable = true;
+            var view = new CreateGroupView { BindingContext = model };
+
+            var row = Descendants(view).OfType<Grid>().Single(g => g.Children.OfType<Label>().Any(l => l.Text == Resx.Resources.CreateGroupView_PrivateGroup));
+            var toggle = row.Children.OfType<Switch>().Single();
+            Assert.False(toggle.IsToggled);
+            toggle.IsToggled = true;
+
+            Assert.False(model.IsDiscoverable);
+        }
+
+        /// <summary>
+        /// The market screen shows no price, not 0, until the first one arrives.
+        /// </summary>
+        [Fact]
+        public void MarketView_ShowsNoPriceBeforeTheFirst()
+        {
+            HeadlessPlatform.Install();
+            AppStartTests.StartApp();
+            var view = new Views.Trade.MarketView { BindingContext = new { SellPrice = 0m, BuyPrice = 0m } };
+
+            Assert.All(Descendants(view).OfType<Button>().Take(2), b => Assert.Equal("--", b.Text));
         }
 
         private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element) =>

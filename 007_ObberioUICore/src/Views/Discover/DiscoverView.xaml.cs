@@ -131,7 +131,7 @@ namespace Obberio.UI.Core.Views.Discover
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 ItemSizingStrategy = ItemSizingStrategy.MeasureFirstItem,
                 BackgroundColor = FindResource<Color>("BackgroundColor"),
-                ItemTemplate = new DataTemplate(new DiscoverItemTemplate(this).LoadDataTemplate),
+                ItemTemplate = new DataTemplate(new DiscoverItemTemplate(content, this).LoadDataTemplate),
             };
             Grid.SetRow(searchResultsView, 1);
             searchResultsView.SetBinding(IsVisibleProperty, "ShowSearchResults");

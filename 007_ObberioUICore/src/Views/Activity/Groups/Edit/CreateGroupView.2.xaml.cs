@@ -126,7 +126,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
             settings.Children.Add(CreateSwitchRow(
                 new Thickness(20, 14, 20, 14),
                 AppResources.CreateGroupView_PrivateGroup,
-                "IsDiscoverable"));
+                "IsDiscoverable", FindResource<IValueConverter>("BoolReverseConverter")));
 
             settings.Children.Add(CreateSeparator(new Thickness(20, 0, 0, 0)));
 
@@ -268,7 +268,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
         /// Label and switch share one row; the star column lets the label take the remaining width
         /// while the switch keeps its natural size.
         /// </summary>
-        private Grid CreateSwitchRow(Thickness margin, string text, string toggledPath)
+        private Grid CreateSwitchRow(Thickness margin, string text, string toggledPath, IValueConverter converter = null)
         {
             var grid = new Grid
             {
@@ -296,7 +296,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
                 HorizontalOptions = LayoutOptions.End
             };
             Grid.SetColumn(toggle, 1);
-            toggle.SetBinding(Switch.IsToggledProperty, new Binding(toggledPath));
+            toggle.SetBinding(Switch.IsToggledProperty, new Binding(toggledPath, converter: converter));
             toggle.SetBinding(IsEnabledProperty, CreateNotBusyBinding());
             grid.Children.Add(toggle);
 
