@@ -2,9 +2,9 @@
 # Builds the neutral Resx/Resources.resx and Resx/Resources.Keys.cs from the designer files:
 # every key the Resources class reads, plus the Resources.X names callers read that the class lacks.
 # A key's value is the English text of a "Looks up a localized string similar to" comment given
-# for it in any designer chunk, else the key itself.
+# for it in any designer chunk (see below for a chunk's copied text), else the key itself.
 import glob, os, re
-from xml.sax.saxutils import escape
+from xml.sax.saxutils import escape, unescape
 
 root = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 resx = os.path.join(root, 'src', 'Resx')
@@ -51,15 +51,30 @@ for n in missing:
 for k in keys:
     vocab.update(w.lower() for w in re.findall(r'[A-Z][a-z]+', k))
 
-# English comment texts by key, from every designer chunk.
-texts = {}
+# English comment texts by key, from every designer chunk. A chunk that gives two keys in a row one
+# text may have given one of them the other's: that text is taken only where no other chunk gives the
+# key one, nor a French or Polish designer's comment (worded in its language, it quotes the same text).
+texts, copied, worded = {}, {}, {}
 for p in sorted(glob.glob(os.path.join(resx, '*.cs'))):
-    for text, key in re.findall(r'Looks up a localized string similar to (.*?)\n\s*/// </summary>\s*\n\s*[\w ]*static string \w+\s*\{\s*get\s*\{\s*return ResourceManager\.GetString\("([^"]+)"', read(p), re.S):
+    pairs = []
+    for lead, text, key in re.findall(r'(Looks up a localized string similar to|Recherche une chaîne localisée semblable à|Powiązane z ciągiem wyszukiwania czegoś podobnego do) (.*?)\n\s*/// </summary>\s*\n\s*[\w ]*static string \w+\s*\{\s*get\s*\{\s*return ResourceManager\.GetString\("([^"]+)"', read(p), re.S):
         text = re.sub(r'\n\s*///', '\n', text).strip()
         if text.endswith('.'):
             text = text[:-1]  # the generator ends every comment with a full stop
-        if key not in texts and english(text):
-            texts[key] = text
+        pairs.append((lead, text, key))
+    for i, (lead, text, key) in enumerate(pairs):
+        if not english(text):
+            continue
+        # The comment is XML: its text is unescaped here and escaped once when written.
+        value = unescape(text, {'&apos;': "'", '&quot;': '"'})
+        if not lead.startswith('Looks'):
+            worded.setdefault(key, value)
+        elif text in (pairs[i - 1][1] if i else None, pairs[i + 1][1] if i + 1 < len(pairs) else None):
+            copied.setdefault(key, value)
+        else:
+            texts.setdefault(key, value)
+for key, value in copied.items():
+    texts.setdefault(key, worded.get(key, value))
 
 with open(os.path.join(resx, 'Resources.resx'), 'w', encoding='utf-8') as f:
     f.write('<?xml version="1.0" encoding="utf-8"?>\n<root>\n'

@@ -58,6 +58,17 @@ namespace Obberio.UI.Core.Tests
             Assert.Contains("WelcomeBackView_LogInButton", buttons);
         }
 
+        /// <summary>
+        /// The neutral strings carry each key's own text, with an ampersand or apostrophe as such.
+        /// </summary>
+        [Fact]
+        public void Strings_AreTheKeysOwnTextsUnescaped()
+        {
+            Assert.Equal("Are you sure you want to edit copy settings?", Obberio.UI.Core.Resx.Resources.EditCopy_Confirmation_Text);
+            Assert.Equal("Realised P&L (Closed Positions)", Obberio.UI.Core.Resx.Resources.AvailableFundsView_ProfitDescription);
+            Assert.Equal("Don't have a {0} account?", Obberio.UI.Core.Resx.Resources.AccountProfileView_BrokerSignUp);
+        }
+
         [Fact]
         public async Task NavigationService_ShowsSecondPageAndGoesBack()
         {
