@@ -99,9 +99,11 @@ namespace AndroidHost
                 case ImageButton imageButton when imageButton.Source is FileImageSource icon:
                     yield return indent + $"[{Shown(imageButton, icon.File)}]";
                     yield break;
-                // A picture loaded from the web (by its address) or from bytes (a photo just picked).
-                case Image image when image.Source is UriImageSource || image.Source is StreamImageSource:
-                    yield return indent + (image.Source is UriImageSource web ? $"(picture {web.Uri})" : "(picture)");
+                // A picture loaded from the web (by its address), from bytes (a photo just picked) or from a file the app stored
+                // (by its name; an app's own icons go by their resource name and are not shown), or one still to load that takes a tap.
+                case Image image when image.Source is UriImageSource || image.Source is StreamImageSource || image.Source is FileImageSource { File: var stored } && Path.IsPathRooted(stored) || Tappable(image):
+                    var picture = image.Source switch { UriImageSource web => $"(picture {web.Uri})", FileImageSource file when Path.IsPathRooted(file.File) => $"(picture {Path.GetFileName(file.File)})", _ => "(picture)" };
+                    yield return indent + (Tappable(image) ? $"[{Shown(image, picture)}]" : picture);
                     yield break;
                 case Entry entry:
                     yield return indent + $"{entry.Placeholder ?? entry.AutomationId ?? "entry"}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}_";
