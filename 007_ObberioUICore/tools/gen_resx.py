@@ -45,6 +45,8 @@ for p in glob.glob(os.path.join(repo, '00[78]_*', 'src', '**', '*.*'), recursive
     for name in re.findall(r'\b(?:App)?Resources\.([A-Z]\w*)', read(p)):
         if name not in NOT_KEYS and name not in used:
             used.append(name)
+# Keys read by a name built at run time: ValidationExtensions' "Validation_" plus a name of 006's Validation enum.
+used += ['Validation_' + n for n in re.findall(r'^\s*(\w+),?\s*$', read(os.path.join(repo, '006_ObberioUI', 'src', 'Validation.cs')), re.M)]
 missing = sorted(n for n in used if n not in props)
 for n in missing:
     vocab.update(w.lower() for w in re.findall(r'[A-Z][a-z]+', n))

@@ -12,6 +12,7 @@ namespace Obberio.Domain.DomainEntities
         SportBet = 4,
         TradeFollow = 5,
         Derivative = 6,
+        BinaryOption = 7,
         Cfd = CFD,
         Cfds = CFD,
         Spreadbet = SpreadBet,

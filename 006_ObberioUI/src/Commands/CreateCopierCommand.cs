@@ -66,7 +66,7 @@ public class CreateCopierCommand
             IsEnabled = true,
             Connection = new ConnectionModel()
             {
-                BrokerCode = model.BrokerCode,
+                BrokerCode = _userSettings.GetBrokerCode(),
                 ServerCode = model.ExecutionProvider,
                 CurrencyCode = model.CurrencyCode,
                 Username = model.Username,

@@ -63,7 +63,7 @@ public class CreateStrategyCommand
             IsEnabled = true,
             Connection = new ConnectionModel()
             {
-                BrokerCode = model.BrokerCode,
+                BrokerCode = _userSettings.GetBrokerCode(),
                 ServerCode = model.ExecutionProvider,
                 CurrencyCode = model.CurrencyCode,
                 Username = model.Username,

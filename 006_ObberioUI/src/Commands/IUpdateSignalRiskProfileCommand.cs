@@ -1,14 +1,14 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Obberio.Domain.DomainEntities;
-using Obberio.UI.Views.Account;
+using Obberio.UI.Core.Views.Account;
 
 namespace Obberio.UI.Commands;
 
 public interface IUpdateSignalRiskProfileCommand
 {
     /// <summary>
-    /// Signal counterpart of IUpdateRiskProfileCommand. It uses a different question model type.
+    /// Signal counterpart of IUpdateRiskProfileCommand. It takes the same question model.
     /// </summary>
-    Task Execute(RiskProfile? riskProfile, IEnumerable<SignalQuestionItemModel> selectedOptions);
+    Task Execute(RiskProfile? riskProfile, IEnumerable<QuestionItemModel> selectedOptions);
 }

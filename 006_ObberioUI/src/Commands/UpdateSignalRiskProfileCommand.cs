@@ -1,7 +1,7 @@
 using Obberio.Domain.DomainEntities;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.Services;
-using Obberio.UI.Views.Account;
+using Obberio.UI.Core.Views.Account;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
@@ -28,7 +28,7 @@ public class UpdateSignalRiskProfileCommand : IUpdateSignalRiskProfileCommand
     }
 
 
-    public async Task Execute(RiskProfile? riskProfile, IEnumerable<SignalQuestionItemModel> selectedOptions)
+    public async Task Execute(RiskProfile? riskProfile, IEnumerable<QuestionItemModel> selectedOptions)
     {
         await this.UpdateRiskProfile(riskProfile)
             .ConfigureAwait(false);
@@ -56,7 +56,7 @@ public class UpdateSignalRiskProfileCommand : IUpdateSignalRiskProfileCommand
         httpResponse.EnsureSuccessStatusCode();
     }
 
-    private async Task UpdateRiskProfileForm(IEnumerable<SignalQuestionItemModel> selectedOptions)
+    private async Task UpdateRiskProfileForm(IEnumerable<QuestionItemModel> selectedOptions)
     {
         using var request = new StringContent(JsonSerializer.Serialize(selectedOptions), Encoding.UTF8, "application/json");
         using var httpResponse = await this.httpClientFactory.Create().

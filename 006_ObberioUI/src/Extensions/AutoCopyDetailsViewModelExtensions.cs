@@ -1,4 +1,4 @@
-using Obberio.UI.Views.Profile;
+using Obberio.UI.Core.Views.Profile;
 using Obberio.UI.Models;
 
 namespace Obberio.UI.Extensions;
@@ -6,8 +6,8 @@ namespace Obberio.UI.Extensions;
 public static class AutoCopyDetailsViewModelExtensions
 {
     /// <summary>
-    /// A null TradeSizeType maps to the enum default, and TradeSizeValue then comes from
-    /// Proportional, not FixedSize.
+    /// The trade size type (007's enum) is carried over by its value; TradeSizeValue comes from
+    /// FixedSize for Fixed, else from Proportional.
     /// </summary>
     public static AutoCopyModel ToModel(this AutoCopyDetailsViewModel viewmodel, int copierId, int strategyId)
     {
@@ -15,8 +15,8 @@ public static class AutoCopyDetailsViewModelExtensions
         {
             CopierId = copierId,
             StrategyId = strategyId,
-            TradeSizeType = viewmodel.TradeSizeType ?? default(AutoCopyTradeSizeType),
-            TradeSizeValue = viewmodel.TradeSizeType == AutoCopyTradeSizeType.Fixed ? viewmodel.FixedSize : viewmodel.Proportional,
+            TradeSizeType = (AutoCopyTradeSizeType)viewmodel.TradeSizeType,
+            TradeSizeValue = viewmodel.TradeSizeType == Obberio.UI.Core.Models.AutoCopyTradeSizeType.Fixed ? viewmodel.FixedSize : viewmodel.Proportional,
             IsRoundUpToMinimumSize = viewmodel.IsRoundUpToMinimumSize,
         };
     }

@@ -11,7 +11,7 @@ public static class HttpExtensions
     /// </summary>
     public static Uri AddQuery(this Uri uri, string name, string value)
     {
-        HttpQSCollection httpValueCollection = HttpUtility.ParseQueryString(uri.Query);
+        var httpValueCollection = System.Web.HttpUtility.ParseQueryString(uri.Query);
 
         httpValueCollection.Remove(name);
         httpValueCollection.Add(name, value);

@@ -1225,5 +1225,17 @@ namespace Obberio.UI.Core.Resx {
                 return ResourceManager.GetString("UnobservedTaskException_Title", resourceCulture);
             }
         }
+        
+        public static string Validation_InvalidUrl {
+            get {
+                return ResourceManager.GetString("Validation_InvalidUrl", resourceCulture);
+            }
+        }
+        
+        public static string Validation_Required {
+            get {
+                return ResourceManager.GetString("Validation_Required", resourceCulture);
+            }
+        }
     }
 }

@@ -12,12 +12,9 @@ namespace Obberio.UI.Views.Account;
 
 public partial class ContactView : BaseView
 {
-    private readonly IConfigurationRoot _configs;
-
     public ContactView()
     {
         InitializeComponent();
-        _configs = ConfigurationBuilder.GetConfigurationBuilder();
     }
 
     /// <summary>

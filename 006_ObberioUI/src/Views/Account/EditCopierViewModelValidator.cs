@@ -1,3 +1,4 @@
+using Obberio.UI.Core.Views.Account;
 using FluentValidation;
 
 namespace Obberio.UI.Views.Account

@@ -1,3 +1,4 @@
+using Obberio.UI.Core.Views.Account;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using FluentValidation;

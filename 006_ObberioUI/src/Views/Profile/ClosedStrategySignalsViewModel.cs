@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.UI.Extensions;
+using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Models;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;
@@ -147,12 +148,12 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
                             CurrentPrice = x.CurrentPrice,
                             ClosePrice = x.ClosePrice,
                             CloseTimestamp = x.CloseTimestamp,
-                            TradeStatus = TradeStatus.Closed,
+                            TradeStatus = EnuTradeStatus.Closed,
                             StopPrice = x.StopPrice,
                             LimitPrice = x.LimitPrice,
                             OpenTimestamp = x.OpenTimestamp,
                             OpenPrice = x.OpenPrice,
-                            TradeDirection = x.Direction.GetValueOrDefault() == Obberio.UI.Models.TradeDirection.Buy ? Obberio.Domain.Enums.TradeDirection.Buy : Obberio.Domain.Enums.TradeDirection.Sell,
+                            TradeDirection = x.Direction.GetValueOrDefault() == Obberio.UI.Models.TradeDirection.Buy ? Obberio.Domain.Enums.EnuTradeDirection.Buy : Obberio.Domain.Enums.EnuTradeDirection.Sell,
                             ProductType = ProductType.CFD,
                             CurrencyCode = x.CurrencyCode
                         }).ToList()

@@ -196,7 +196,7 @@ public class OpenCopierSignalsViewModel : BaseViewModel
                                                                                          LimitPrice = x.LimitPrice,
                                                                                          OpenTimestamp = x.OpenTimestamp,
                                                                                          OpenPrice = x.OpenPrice,
-                                                                                         TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? Domain.Enums.TradeDirection.Long : Domain.Enums.TradeDirection.Short,
+                                                                                         TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy ? Domain.Enums.TradeDirection.Buy : Domain.Enums.TradeDirection.Sell,
                                                                                          ProductType = Obberio.Domain.DomainEntities.ProductType.CFD,
                                                                                          CurrencyCode = x.CurrencyCode,                                                                             
                                                                                      },

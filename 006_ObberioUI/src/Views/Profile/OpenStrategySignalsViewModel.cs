@@ -161,10 +161,10 @@ OpenStrategySignalsViewModel : BaseViewModel
                                                                                 CurrentPrice = x.CurrentPrice,
                                                                                 ClosePrice = x.CurrentPrice,
                                                                                 CloseTimestamp = x.CloseTimestamp,
-                                                                                TradeStatus = TradeStatus.Open,
+                                                                                TradeStatus = EnuTradeStatus.Open,
                                                                                 TradeDirection = x.Direction.GetValueOrDefault() == Models.TradeDirection.Buy
-                                                                                                        ? Domain.Enums.TradeDirection.Buy
-                                                                                                        : Domain.Enums.TradeDirection.Sell,
+                                                                                                        ? Domain.Enums.EnuTradeDirection.Buy
+                                                                                                        : Domain.Enums.EnuTradeDirection.Sell,
                                                                                 StopPrice = x.StopPrice,
                                                                                 LimitPrice = x.LimitPrice,
                                                                                 OpenTimestamp = x.OpenTimestamp,

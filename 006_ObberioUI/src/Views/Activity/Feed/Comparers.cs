@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Obberio.UI.Views.Activity.Feed;
+using Obberio.UI.Core.Views.Activity.Feed;
 using Obberio.UI.Views.UniversalTrade;
 
 namespace Obberio.UI.Views.Activity.Feed;
