@@ -42,6 +42,7 @@ public class ContainerService : IContainerService
         container.RegisterType<Infrastructure.Analytics.IEventLogger, Analytics.EventLogger>();
         container.RegisterType<Queries.IProfileQuery, Queries.ProfileQuery>();
         container.RegisterType<Queries.IMissedSignalsQuery, Queries.MissedSignalsQuery>();
+        container.RegisterType<Queries.IStatsQuery, Queries.StatsQuery>();
         container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
         container.RegisterType<Analytics.IPlatformEventLogger, GoogleAnalyticsEventLogger>(nameof(GoogleAnalyticsEventLogger));
         container.RegisterType<Analytics.IPlatformEventLogger, Analytics.ApplicationInsightsEventLogger>(nameof(Analytics.ApplicationInsightsEventLogger));

@@ -1,4 +1,5 @@
 using Obberio.UI.Views.Templates;
+using Obberio.UI.Core.Views.Templates;
 using System;
 using System.Collections.Generic;
 

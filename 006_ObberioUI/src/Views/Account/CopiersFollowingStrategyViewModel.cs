@@ -9,6 +9,8 @@ using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Discover;
 using Obberio.UI.Views.Profile;
+using Obberio.UI.Views.Templates;
+using DiscoverViewModel = Obberio.UI.Core.Views.Discover.DiscoverViewModel;
 
 namespace Obberio.UI.Views.Account
 {

@@ -1,7 +1,6 @@
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.UI.Extensions;
-using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Models;
 using Obberio.UI.Queries;
 using Obberio.UI.Services;

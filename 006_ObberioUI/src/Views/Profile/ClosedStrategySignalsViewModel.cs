@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Enums;
 using Obberio.UI.Extensions;
-using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Models;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;

@@ -5,6 +5,7 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Windows.Input;
 using Command = Microsoft.Maui.Controls.Command;
+using Obberio.UI.Views.Templates;
 
 namespace Obberio.UI.Views.Profile;
 
@@ -198,6 +199,6 @@ public class CopierStrategiesViewModel : BaseViewModel, IErrorAware
             StrategyId = vm.StrategyId,
         };
 
-        await this.Show<StrategyViewModel>(navObj, fullscreen: true, showPrevious: true);
+        await this.Show<StrategyViewModel>(navObj, true, true);
     }
 }

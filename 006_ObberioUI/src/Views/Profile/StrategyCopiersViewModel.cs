@@ -10,6 +10,8 @@ using Obberio.Domain.DomainEntities;
 using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using System.Threading.Tasks;
+using Obberio.UI.Views.Templates;
+using Command = Microsoft.Maui.Controls.Command;
 
 namespace Obberio.UI.Views.Profile
 {
@@ -171,7 +173,7 @@ namespace Obberio.UI.Views.Profile
             if(vm == null || !Items.Contains(vm))
                 return;
 
-            await this.Show<CopierViewModel>(vm.CopierId, true, inPopup: true);
+            await this.Show<CopierViewModel>(vm.CopierId, true, true);
         }
 
         public class NavObj

@@ -13,6 +13,9 @@ using System.Threading;
 using Obberio.UI.Extensions;
 using Obberio.UI.Commands;
 using Obberio.UI.Models;
+using Command = Microsoft.Maui.Controls.Command;
+using CreateAutoCopyViewModel = Obberio.UI.Core.Views.Profile.CreateAutoCopyViewModel;
+using UpdateAutoCopyViewModel = Obberio.UI.Core.Views.Profile.UpdateAutoCopyViewModel;
 
 namespace Obberio.UI.Views.Profile;
 

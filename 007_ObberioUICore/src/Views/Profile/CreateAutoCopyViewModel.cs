@@ -153,6 +153,11 @@ namespace Obberio.UI.Core.Views.Profile
         {
             public string FullName { get; set; }
             public string UserId { get; set; }
+
+            /// <summary>
+            /// The strategy copied, as 006's StrategyViewModel opens this screen.
+            /// </summary>
+            public int StrategyId { get; set; }
         }
     }
 }

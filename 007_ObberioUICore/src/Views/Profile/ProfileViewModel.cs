@@ -952,6 +952,12 @@ namespace Obberio.UI.Core.Views.Profile
             }
         }
 
+        /// <summary>
+        /// The stats section of 006's ProfileView (its StatsView) reads this view model's figures (AccountPnl,
+        /// AccountReturn, MaxDrawdown, TotalTrades, Min, Max), the names 006's StatsViewModel has too.
+        /// </summary>
+        public ProfileViewModel Stats => this;
+
         private bool hasExecutionAccount;
 
         public bool HasExecutionAccount

@@ -36,6 +36,13 @@ namespace Obberio.UI.Core.Views.Profile
             public int AmountToMirror { get; set; }
 
             public bool TradingEnabled { get; set; }
+
+            /// <summary>
+            /// The strategy copied and its name, as 006's StrategyViewModel opens this screen.
+            /// </summary>
+            public string StrategyName { get; set; }
+
+            public int StrategyId { get; set; }
         }
 
         private AutoCopyDetailsViewModel details;

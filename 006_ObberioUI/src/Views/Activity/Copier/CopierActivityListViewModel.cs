@@ -13,7 +13,6 @@ using Obberio.Domain.DomainEntities;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure;
 using Obberio.UI.Extensions;
-using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;
 using Obberio.UI.Views.UniversalTrade;

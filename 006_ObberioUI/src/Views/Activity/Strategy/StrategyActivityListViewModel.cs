@@ -11,7 +11,6 @@ using Obberio.Domain.Extensions;
 using Obberio.Domain.Streaming;
 using Obberio.Infrastructure;
 using Obberio.UI.Extensions;
-using static Obberio.UI.Core.Extensions.CollectionExtensions;
 using Obberio.UI.Models;
 using Obberio.UI.Queries;
 using Obberio.UI.Views.Positions;
