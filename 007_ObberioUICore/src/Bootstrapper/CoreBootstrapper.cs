@@ -174,6 +174,7 @@ namespace Obberio.UI.Core.Bootstrapper
             container.RegisterType<IUpdateSubscriptionPaymentDetailsCommand, UpdateSubscriptionPaymentDetailsCommand>();
             container.RegisterType<IUpdateFeeCommand, UpdateFeeCommand>();
             container.RegisterType<IUpdateRiskProfileCommand, UpdateRiskProfileCommand>();
+            container.RegisterType<IDeleteProfileCommand, DeleteProfileCommand>();
             container.RegisterType<IUpdateGroupChatFilters, UpdateGroupChatFiltersCommand>();
             container.RegisterType<IReadAllGroupMessagesCommand, ReadAllGroupMessagesCommand>();
             container.RegisterType<IPublishToGroupCommand, PublishToGroupCommand>();

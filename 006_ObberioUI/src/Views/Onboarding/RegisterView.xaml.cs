@@ -60,12 +60,12 @@ public partial class RegisterView : BaseView
 			return;
 		}
 
-		var qs = HttpUtility.ParseQueryString(candidateUri.Query);
+		var qs = System.Web.HttpUtility.ParseQueryString(candidateUri.Query);
 		// Stays null when the query has no userId, and the command still runs.
 		string userId = null;
 		if(qs is not null)
 		{
-			if(qs.ContainsKey("userId"))
+			if(qs.AllKeys.Contains("userId"))
 			{
 				userId = qs["userId"];
 			}

@@ -13,6 +13,7 @@ using Obberio.UI.Controls;
 using Unity;
 using Obberio.Infrastructure.IOC;
 using Obberio.Infrastructure;
+using Obberio.UI.Core.Views.Account.Settings;
 
 namespace Obberio.UI.Views.Account.Settings;
 

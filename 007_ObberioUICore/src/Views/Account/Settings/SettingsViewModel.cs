@@ -6,16 +6,17 @@ namespace Obberio.UI.Core.Views.Account.Settings
 {
     /// <summary>
     /// The settings list: account information (shown only while a trading account is linked)
-    /// and the notification settings.
+    /// and the notification settings; 006's settings page deletes the account (its profile).
     /// </summary>
     public class SettingsViewModel : BaseViewModel
     {
         private readonly ISettingsService settingsService;
         private bool isExecutionAccountConnected;
 
-        public SettingsViewModel(ISettingsService settingsService)
+        public SettingsViewModel(ISettingsService settingsService, IDeleteProfileCommand deleteProfileCommand)
         {
             this.settingsService = settingsService;
+            DeleteAccountCommand = new AsyncCommand(deleteProfileCommand.Execute);
             AccountInformationCommand = new AsyncCommand(() => Show<AccountInformationViewModel>());
             NotificationSettingsCommand = new AsyncCommand(() => Show<NotificationSettingsViewModel>());
         }
@@ -23,6 +24,8 @@ namespace Obberio.UI.Core.Views.Account.Settings
         public ICommand AccountInformationCommand { get; }
 
         public ICommand NotificationSettingsCommand { get; }
+
+        public ICommand DeleteAccountCommand { get; }
 
         public bool IsExecutionAccountConnected
         {
