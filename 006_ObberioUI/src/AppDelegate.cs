@@ -75,7 +75,7 @@ namespace Obberio.UI
             AppsFlyerLib.Shared.handleOpenUrl(url, options);
 
             Facebook.CoreKit.ApplicationDelegate.SharedInstance.OpenUrl(app, url, options);
-            return MauiUIApplicationDelegate.Current.OpenUrl(app, url, options);
+            return base.OpenUrl(app, url, options);
         }
 
         public override bool ContinueUserActivity(UIApplication application, NSUserActivity userActivity, UIApplicationRestorationHandler completionHandler)

@@ -1,5 +1,6 @@
 // Stand-ins for the iOS SDK bindings that 006's iOS head calls: UserNotifications, Firebase (Core, Analytics),
-// Facebook.CoreKit, AppsFlyer and Solnetra's iOS push manager. No SDK runs here; calls are recorded in memory.
+// Facebook.CoreKit, AppsFlyer and Solnetra's iOS push manager. No SDK runs here; calls are recorded in memory, and
+// AppsFlyer hands the deep link of a OneLink URL opened in the app to its delegate.
 using System;
 using System.Collections.Generic;
 using Foundation;
@@ -121,7 +122,18 @@ namespace AppsFlyerXamarinBinding
 
         public void waitForATTUserAuthorizationWithTimeoutInterval(double timeout) => AttTimeout = timeout;
         public void Start() => IsStarted = true;
-        public void handleOpenUrl(NSUrl url, NSDictionary options) { }
+        /// <summary>
+        /// A OneLink URL opened in the app: its deep_link_value and deep_link_sub1 are the deep link resolved
+        /// for the delegate, as AppsFlyer resolves them.
+        /// </summary>
+        public void handleOpenUrl(NSUrl url, NSDictionary options)
+        {
+            if (!Uri.TryCreate(url?.AbsoluteString, UriKind.Absolute, out var uri))
+                return;
+            var query = System.Web.HttpUtility.ParseQueryString(uri.Query);
+            if (query["deep_link_value"] is { } value)
+                DeepLinkDelegate?.DidResolveDeepLink(new AppsFlyerDeepLinkResult { deepLink = new AppsFlyerDeepLink { deeplinkValue = value, afSub1 = query["deep_link_sub1"] } });
+        }
         public void ContinueUserActivity(NSUserActivity userActivity, UIApplicationRestorationHandler restorationHandler) { }
     }
 }

@@ -111,10 +111,25 @@ namespace Foundation
         public IEnumerable<TKey> Keys => items.Keys.Cast<TKey>();
     }
 
-    /// <summary>The app bundle; InfoDictionary holds the Info.plist keys (none ship with 006).</summary>
+    /// <summary>The app bundle; InfoDictionary holds the string keys of the app's Info.plist, next to its assembly.</summary>
     public class NSBundle : NSObject
     {
         public static NSBundle MainBundle { get; } = new NSBundle();
-        public NSDictionary InfoDictionary { get; } = new NSMutableDictionary();
+        public NSDictionary InfoDictionary { get; } = ReadInfoPlist(System.IO.Path.Combine(AppContext.BaseDirectory, "Info.plist"));
+
+        private static NSDictionary ReadInfoPlist(string path)
+        {
+            var dictionary = new NSMutableDictionary();
+            if (!System.IO.File.Exists(path))
+                return dictionary;
+            using var reader = System.Xml.XmlReader.Create(path, new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Ignore });
+            var entries = System.Xml.Linq.XDocument.Load(reader).Root?.Element("dict")?.Elements().ToList() ?? new();
+            for (var i = 0; i + 1 < entries.Count; i += 2)
+            {
+                if (entries[i].Name == "key" && entries[i + 1].Name == "string")
+                    dictionary.SetValueForKey(new NSString(entries[i + 1].Value), new NSString(entries[i].Value));
+            }
+            return dictionary;
+        }
     }
 }

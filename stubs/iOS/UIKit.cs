@@ -1,5 +1,6 @@
 // Stand-in for the iOS UIKit namespace: UIApplication.Main launching the registered delegate, then running
-// the main queue, with a text screen (Microsoft.Maui.Screen) standing in for the display.
+// the main queue, with a text screen (Microsoft.Maui.Screen) standing in for the display; "open <url>" opens a
+// link in the app.
 using System;
 using System.IO;
 using System.Linq;
@@ -68,7 +69,10 @@ namespace UIKit
                 while ((line = input.ReadLine()) != null && line.Trim() != "quit")
                 {
                     string command = line;
-                    queue.DispatchAsync(() => Microsoft.Maui.Screen.Run(command, Console.Out));
+                    // "open <url>": a link opened on the phone reaches the app delegate's OpenUrl.
+                    if (command.StartsWith("open "))
+                        queue.DispatchAsync(() => application.Delegate.OpenUrl(application, new NSUrl(command.Substring(5).Trim()), new NSDictionary()));
+                    queue.DispatchAsync(() => Microsoft.Maui.Screen.Run(command.StartsWith("open ") ? "show" : command, Console.Out));
                 }
                 queue.DispatchAsync(() => application.terminated = true);
             }) { IsBackground = true };
