@@ -271,7 +271,8 @@ public class Store(IConfiguration config)
     public ILogger Log;
     public IHubContext<GroupHub> Hub;
     public int LastId;
-    public readonly Dictionary<string, JsonObject> Users = new();
+    /// <summary>By user id, a GUID: any of its written forms finds the user (the app's deep link writes it with dashes).</summary>
+    public readonly Dictionary<string, JsonObject> Users = new(new GuidKeyComparer());
     public readonly Dictionary<string, string> Codes = new();
     public readonly Dictionary<string, (string UserId, DateTime Expires)> AccessTokens = new();
     public readonly Dictionary<string, string> RefreshTokens = new();
@@ -416,4 +417,16 @@ public class Store(IConfiguration config)
         foreach (var k in RefreshTokens.Where(p => p.Value == userId).Select(p => p.Key).ToList())
             RefreshTokens.Remove(k);
     }
+}
+
+/// <summary>
+/// Compares user ids as the backend's GUIDs do: "6cb6...02bb" and "6cb6...-...02bb" are one id.
+/// </summary>
+public class GuidKeyComparer : IEqualityComparer<string>
+{
+    private static string Key(string id) => Guid.TryParse(id, out var guid) ? guid.ToString("N") : id;
+
+    public bool Equals(string x, string y) => Key(x) == Key(y);
+
+    public int GetHashCode(string id) => Key(id)?.GetHashCode() ?? 0;
 }

@@ -135,6 +135,19 @@ namespace Obberio.UI.Core.Tests
             Assert.False(string.IsNullOrEmpty(host.Resolve<ISettingsService>().GetCurrentUserId()));
         }
 
+        /// <summary>
+        /// The settings' delete account (006's settings page offers it) deletes the user's profile on the server.
+        /// </summary>
+        [Fact]
+        public async Task Settings_DeleteAccountDeletesTheProfile()
+        {
+            await host.LogIn("Ida", "7700900233");
+            await host.OnMain(() => host.Resolve<INavigationService>().Show<SettingsViewModel>());
+            await host.UntilShown<SettingsView>();
+            await host.OnMain(() => host.Screen<SettingsViewModel>().DeleteAccountCommand.Execute(null));
+            await host.Until(() => host.Store.Locked(() => host.Store.FindUser("+447700900233")) == null);
+        }
+
         [Fact]
         public async Task Settings_AccountInformationListsTheLinkedTradingAccount()
         {

@@ -25,7 +25,8 @@ public class StartTests
     /// <summary>
     /// The iOS head starts as the phone starts it (Program.Main, UIApplication.Main with AppDelegate): on a
     /// fresh install the first page is the hosted sign-in form; the phone number and the SMS code sign the
-    /// user in, the user's profile is stored and the shell becomes the root page, with its tabs.
+    /// user in, the user's profile is stored and the shell becomes the root page, with its tabs; a deep link
+    /// then opens another user's profile.
     /// </summary>
     [Fact]
     public async Task AFreshInstallStartsAtSignInAndTheSmsCodeOpensTheShell()
@@ -69,6 +70,14 @@ public class StartTests
             Assert.Equal(new[] { "discover", "account" }, tabs.Select(t => t.CurrentItem.Route));
             input.Type($"tab {tabs[1].Title}");
             await Until(screen, () => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Sam Start") == true);
+
+            // A deep link to another user's profile (an AppsFlyer OneLink URL opened on the phone) opens the
+            // profile page on that user.
+            (await http.PostAsJsonAsync("api/account/register", new { FirstName = "Bea", LastName = "Bright", Mobile = "+447700900231" })).EnsureSuccessStatusCode();
+            var otherId = await http.GetFromJsonAsync<string>("api/account/id?username=%2B447700900231");
+            input.Type($"open https://obberio.onelink.me/x?deep_link_value=user&deep_link_sub1={otherId}");
+            await Until(screen, () => Microsoft.Maui.Screen.CurrentPage is Views.Profile.ProfileView { BindingContext: Core.Views.Profile.ProfileViewModel profile }
+                && Guid.Parse(profile.UserId) == Guid.Parse(otherId));
         }
         finally
         {
