@@ -147,12 +147,12 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
                             CurrentPrice = x.CurrentPrice,
                             ClosePrice = x.ClosePrice,
                             CloseTimestamp = x.CloseTimestamp,
-                            TradeStatus = TradeStatus.Closed,
+                            TradeStatus = EnuTradeStatus.Closed,
                             StopPrice = x.StopPrice,
                             LimitPrice = x.LimitPrice,
                             OpenTimestamp = x.OpenTimestamp,
                             OpenPrice = x.OpenPrice,
-                            TradeDirection = x.Direction.GetValueOrDefault() == Obberio.UI.Models.TradeDirection.Buy ? Obberio.Domain.Enums.TradeDirection.Buy : Obberio.Domain.Enums.TradeDirection.Sell,
+                            TradeDirection = x.Direction.GetValueOrDefault() == Obberio.UI.Models.TradeDirection.Buy ? Obberio.Domain.Enums.EnuTradeDirection.Buy : Obberio.Domain.Enums.EnuTradeDirection.Sell,
                             ProductType = ProductType.CFD,
                             CurrencyCode = x.CurrencyCode
                         }).ToList()
