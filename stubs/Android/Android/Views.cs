@@ -1,8 +1,12 @@
 // Stand-in for Android.Views, Android.Views.InputMethods, Android.Graphics (+ .Drawables, .Shapes) and
-// Android.Webkit: a view tree that holds its state (children, ids, visibility, padding, listeners) and
-// draws nothing.
+// Android.Webkit: a view tree that holds its state (children, ids, visibility, padding, listeners, its laid-out
+// size) and draws nothing; a bitmap drawn from a view is as blank as a new one, and compresses to a plain PNG.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
@@ -167,6 +171,9 @@ namespace Android.Views
         public int MeasuredWidth { get; private set; }
         public int MeasuredHeight { get; private set; }
         public int MinimumHeight { get; set; }
+        /// <summary>The size its last layout gave it.</summary>
+        public int Width { get; private set; }
+        public int Height { get; private set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public bool IsFocused => focused;
 
@@ -198,7 +205,15 @@ namespace Android.Views
             MeasuredHeight = Math.Max(MinimumHeight, heightMeasureSpec & ~(3 << 30));
         }
 
-        public void Layout(int l, int t, int r, int b) => OnLayout(true, l, t, r, b);
+        public void Layout(int l, int t, int r, int b)
+        {
+            Width = r - l;
+            Height = b - t;
+            OnLayout(true, l, t, r, b);
+        }
+
+        /// <summary>Draws the view on the canvas: the stand-in's views have no pixels, so the canvas stays as it was.</summary>
+        public void Draw(Canvas canvas) { }
 
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
 
@@ -422,7 +437,73 @@ namespace Android.Graphics
     public class Bitmap : Java.Lang.Object
     {
         public Bitmap(int resourceId) { ResourceId = resourceId; }
+        Bitmap(int width, int height)
+        {
+            Width = width;
+            Height = height;
+        }
+
         public int ResourceId { get; }
+        public int Width { get; }
+        public int Height { get; }
+
+        public sealed class Config : Java.Lang.Object
+        {
+            Config() { }
+            public static Config Argb8888 { get; } = new Config();
+        }
+
+        public sealed class CompressFormat : Java.Lang.Object
+        {
+            CompressFormat() { }
+            public static CompressFormat Png { get; } = new CompressFormat();
+        }
+
+        /// <summary>A bitmap of that size with every pixel transparent, as Android makes it.</summary>
+        public static Bitmap CreateBitmap(int width, int height, Config config) =>
+            width > 0 && height > 0 ? new Bitmap(width, height) : throw new ArgumentException("width and height must be > 0");
+
+        /// <summary>Writes the pixels to the stream as a PNG (8-bit RGBA; nothing draws on the stand-in, so all transparent).</summary>
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            var header = new byte[13];
+            BinaryPrimitives.WriteInt32BigEndian(header, Width);
+            BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), Height);
+            header[8] = 8;
+            header[9] = 6;
+            var pixels = new MemoryStream();
+            using (var zlib = new ZLibStream(pixels, CompressionLevel.Optimal, true))
+                for (int y = 0; y < Height; y++)
+                    zlib.Write(new byte[1 + 4 * Width]);
+            stream.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0x0D, 0x0A, 0x1A, 0x0A });
+            WriteChunk(stream, "IHDR", header);
+            WriteChunk(stream, "IDAT", pixels.ToArray());
+            WriteChunk(stream, "IEND", Array.Empty<byte>());
+            return true;
+        }
+
+        static void WriteChunk(Stream stream, string type, byte[] data)
+        {
+            var chunk = new byte[data.Length + 12];
+            BinaryPrimitives.WriteInt32BigEndian(chunk, data.Length);
+            Encoding.ASCII.GetBytes(type, 0, 4, chunk, 4);
+            data.CopyTo(chunk, 8);
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < chunk.Length - 4; i++)
+            {
+                crc ^= chunk[i];
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            BinaryPrimitives.WriteUInt32BigEndian(chunk.AsSpan(chunk.Length - 4), ~crc);
+            stream.Write(chunk);
+        }
+    }
+
+    public class Canvas : Java.Lang.Object
+    {
+        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
+        public Bitmap Bitmap { get; }
     }
 
     public static class BitmapFactory

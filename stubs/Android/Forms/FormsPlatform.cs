@@ -210,8 +210,8 @@ namespace AndroidStandIn
 
     /// <summary>
     /// The screen: which page of the loaded application shows (top modal, else the main page down through
-    /// navigation, tabbed and flyout pages), its Appearing/Disappearing as that changes, and the alerts and
-    /// action sheets pages open.
+    /// navigation, tabbed and flyout pages), its Appearing/Disappearing as that changes, its layout on the screen
+    /// with its layouts' renderers, and the alerts and action sheets pages open.
     /// </summary>
     public static class Display
     {
@@ -290,7 +290,7 @@ namespace AndroidStandIn
             }
         }
 
-        /// <summary>Sends Appearing to a page that came on screen and Disappearing to the one that left.</summary>
+        /// <summary>Sends Appearing to a page that came on screen and Disappearing to the one that left; lays it out.</summary>
         public static void Refresh()
         {
             var root = RootPage;
@@ -317,6 +317,25 @@ namespace AndroidStandIn
                 if (page != null)
                     ((IPageController)page).SendAppearing();
             }
+            // As Android's platform: each element shown has a platform (Forms measures it) and the layouts their
+            // renderers (the controls' native views are this text screen's own part); the pages fill the screen.
+            if (page != null)
+                CreateRenderers(page);
+            root?.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
+        }
+
+        static void CreateRenderers(Element element)
+        {
+            if (element is VisualElement visual)
+                visual.IsPlatformEnabled = true;
+            if (element is Layout layout && Platform.GetRenderer(layout) == null
+                && Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(layout, Forms.Context) is IVisualElementRenderer renderer)
+            {
+                renderer.SetElement(layout);
+                Platform.SetRenderer(layout, renderer);
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                CreateRenderers(child);
         }
 
         /// <summary>Answers the open alert or action sheet with the button of that text; false when none matches.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the renderer and effect base classes and helpers of Xamarin.Forms.Platform.Android that
 // the Android head derives from or calls. A renderer, once given an element, reports element changes to
-// OnElementChanged/OnElementPropertyChanged; the text screen (AndroidStandIn.Display) does not create them.
+// OnElementChanged/OnElementPropertyChanged and lays its view out where Forms lays the element; the screen
+// (AndroidStandIn.Display) creates the exported renderer of each layout the page on screen shows.
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;
@@ -136,11 +137,25 @@ namespace Xamarin.Forms.Platform.Android
         {
             var old = Element;
             if (old != null)
+            {
                 old.PropertyChanged -= OnElementPropertyChanged;
+                old.SizeChanged -= UpdateLayout;
+            }
             Element = (TElement)element;
             if (Element != null)
+            {
                 Element.PropertyChanged += OnElementPropertyChanged;
+                Element.SizeChanged += UpdateLayout;
+                UpdateLayout(Element, EventArgs.Empty);
+            }
             OnElementChanged(new ElementChangedEventArgs<TElement>(old, Element));
+        }
+
+        /// <summary>The view takes the bounds Forms lays the element out in, in pixels, as the platform's tracker does.</summary>
+        void UpdateLayout(object sender, EventArgs e)
+        {
+            var bounds = Element.Bounds;
+            Layout((int)Context.ToPixels(bounds.X), (int)Context.ToPixels(bounds.Y), (int)Context.ToPixels(bounds.Right), (int)Context.ToPixels(bounds.Bottom));
         }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke(this, e);
@@ -152,7 +167,10 @@ namespace Xamarin.Forms.Platform.Android
         protected override void Dispose(bool disposing)
         {
             if (disposing && Element != null)
+            {
                 Element.PropertyChanged -= OnElementPropertyChanged;
+                Element.SizeChanged -= UpdateLayout;
+            }
             base.Dispose(disposing);
         }
     }
