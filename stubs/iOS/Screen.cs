@@ -1,16 +1,52 @@
-// Stand-in for the iPhone display: prints the window's current page as text (title, tabs, labels, entries,
-// buttons, list items) and runs the commands read by UIApplication.Main: show, tab <title>, tap <text>,
-// type <field> <text>.
+// Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
+// labels, entries, buttons, list items, alerts) and runs the commands read by UIApplication.Main: show,
+// tab <title>, tap <text>, type <field> <text>.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
+using System.Threading.Tasks;
 
 namespace Microsoft.Maui
 {
     public static class Screen
     {
+        /// <summary>The alerts and action sheets on screen, the oldest first (iOS shows one at a time).</summary>
+        private static readonly List<object> popups = new();
+
+        /// <summary>Shows a page's alert, as UIAlertController does, until one of its buttons is tapped.</summary>
+        public static Task<bool> ShowAlert(Page sender, AlertArguments arguments) => Show(arguments, arguments.Result.Task);
+
+        /// <summary>Shows a page's action sheet until one of its buttons is tapped.</summary>
+        public static Task<string> ShowActionSheet(Page sender, ActionSheetArguments arguments) => Show(arguments, arguments.Result.Task);
+
+        private static Task<T> Show<T>(object popup, Task<T> answer)
+        {
+            popups.Add(popup);
+            Print(Console.Out);
+            return answer;
+        }
+
+        /// <summary>A tap on an alert's or action sheet's button answers it.</summary>
+        private static bool Answer(string button)
+        {
+            switch (popups.FirstOrDefault())
+            {
+                case AlertArguments alert when Same(alert.Accept, button) || Same(alert.Cancel, button):
+                    popups.RemoveAt(0);
+                    alert.SetResult(Same(alert.Accept, button));
+                    return true;
+                case ActionSheetArguments sheet when sheet.Buttons.Any(b => Same(b, button)) || Same(sheet.Cancel, button) || Same(sheet.Destruction, button):
+                    popups.RemoveAt(0);
+                    sheet.SetResult(new[] { sheet.Destruction, sheet.Cancel }.Concat(sheet.Buttons).First(b => Same(b, button)));
+                    return true;
+                default:
+                    return false;
+            }
+        }
         public static Page CurrentPage
         {
             get
@@ -40,11 +76,8 @@ namespace Microsoft.Maui
                         shell.CurrentItem.CurrentItem = item;
                     break;
                 case "tap":
-                    var button = Descendants(CurrentPage).OfType<Button>().FirstOrDefault(b => b.Text == argument);
-                    if (button == null)
-                        output.WriteLine($"no button '{argument}'");
-                    else
-                        ((IButtonController)button).SendClicked();
+                    if (!Answer(argument) && !Tap(CurrentPage, argument))
+                        output.WriteLine($"nothing to tap '{argument}'");
                     break;
                 case "type":
                     var words = argument.Split(' ', 2);
@@ -82,7 +115,18 @@ namespace Microsoft.Maui
                 return;
             }
             output.WriteLine($"page: {page.GetType().Name} \"{page.Title}\"");
+            if (page.ToolbarItems.Any(i => ItemName(i) != null))
+                output.WriteLine("toolbar: " + string.Join("  ", page.ToolbarItems.Select(ItemName).Where(n => n != null).Select(n => $"[{n}]")));
             Print(page, output, 1);
+            switch (popups.FirstOrDefault())
+            {
+                case AlertArguments alert:
+                    output.WriteLine($"*** {alert.Title}: {alert.Message} ***  " + string.Join("  ", new[] { alert.Accept, alert.Cancel }.Where(b => b != null).Select(b => $"[{b}]")));
+                    break;
+                case ActionSheetArguments sheet:
+                    output.WriteLine($"*** {sheet.Title} ***  " + string.Join("  ", new[] { sheet.Destruction }.Concat(sheet.Buttons).Append(sheet.Cancel).Where(b => b != null).Select(b => $"[{b}]")));
+                    break;
+            }
             output.WriteLine("================");
         }
 
@@ -95,30 +139,91 @@ namespace Microsoft.Maui
                 var line = Describe(child);
                 if (line != null)
                     output.WriteLine(new string(' ', depth * 2) + line);
-                if (child is ItemsView items && items.ItemsSource is IEnumerable source)
+                if (child is ItemsView items)
                 {
-                    foreach (var data in source.Cast<object>().Take(20))
-                    {
-                        output.WriteLine(new string(' ', depth * 2 + 2) + "- " + ItemText(items, data));
-                    }
+                    foreach (var (_, row) in Rows(items).Take(20))
+                        output.WriteLine(new string(' ', depth * 2 + 2) + "- " + RowText(row));
                 }
                 else
                     Print(child, output, depth + (line == null ? 0 : 1));
             }
         }
 
-        private static string ItemText(ItemsView items, object data)
+        /// <summary>A list's rows: each item with its template's content, in the list as the platform places it (its commands find the page's view model).</summary>
+        private static IEnumerable<(object Data, Element Row)> Rows(ItemsView items)
         {
-            var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(data, items) : items.ItemTemplate;
-            if (template?.CreateContent() is not Element content)
-                return data?.ToString();
-            if (content is BindableObject bindable)
-                bindable.BindingContext = data;
-            if (content is ViewCell cell)
-                content = cell.View;
-            var texts = Descendants(content).Prepend(content).Select(Describe).Where(t => t != null);
-            return string.Join("  ", texts);
+            if (items.ItemsSource is not IEnumerable source)
+                yield break;
+            foreach (var data in source.Cast<object>())
+            {
+                var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(data, items) : items.ItemTemplate;
+                var content = template?.CreateContent() as Element ?? new Label { Text = data?.ToString() };
+                if (content is ViewCell cell)
+                    content = cell.View;
+                content.Parent = items;
+                content.BindingContext = data;
+                yield return (data, content);
+            }
         }
+
+        private static string RowText(Element row)
+            => string.Join("  ", Descendants(row).Prepend(row).Where(e => e is not VisualElement { IsVisible: false }).Select(Describe).Where(t => t != null));
+
+        /// <summary>
+        /// Taps the toolbar item, button, list row or tappable view with that text: in a row, its own button
+        /// of that text or tappable view first, else the row (selected where the list selects).
+        /// </summary>
+        private static bool Tap(Page page, string text)
+        {
+            var item = page?.ToolbarItems.FirstOrDefault(i => Same(ItemName(i), text));
+            if (item != null)
+            {
+                ((IMenuItemController)item).Activate();
+                return true;
+            }
+            return page != null && TapIn(page, text);
+        }
+
+        private static bool TapIn(Element element, string text)
+        {
+            if (element is VisualElement { IsVisible: false } or VisualElement { IsEnabled: false })
+                return false;
+            switch (element)
+            {
+                case Button button when Same(button.Text, text):
+                    ((IButtonController)button).SendClicked();
+                    return true;
+                case ItemsView items:
+                    foreach (var (data, row) in Rows(items))
+                    {
+                        if (!RowText(row).Contains(text, StringComparison.OrdinalIgnoreCase))
+                            continue;
+                        if (!TapIn(row, text) && items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
+                            selectable.SelectedItem = data;
+                        return true;
+                    }
+                    return false;
+                case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && RowText(view).Contains(text, StringComparison.OrdinalIgnoreCase)
+                                    && !Descendants(view).OfType<Button>().Any(b => Same(b.Text, text)):
+                    foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
+                        SendTapped(tap, view);
+                    return true;
+            }
+            return Children(element).Any(child => TapIn(child, text));
+        }
+
+        /// <summary>As the platform's gesture handler does: MAUI's own (internal) SendTapped runs the command and the Tapped event.</summary>
+        private static void SendTapped(TapGestureRecognizer tap, View view)
+        {
+            var send = typeof(TapGestureRecognizer).GetMethod("SendTapped", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            send.Invoke(tap, send.GetParameters().Select((p, i) => i == 0 ? view : p.HasDefaultValue ? p.DefaultValue : null).ToArray());
+        }
+
+        /// <summary>A toolbar item's text, or its icon's file name when it shows only an icon.</summary>
+        private static string ItemName(ToolbarItem item)
+            => !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File;
+
+        private static bool Same(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
 
         private static string Describe(Element element) => element switch
         {
