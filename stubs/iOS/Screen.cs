@@ -1,6 +1,6 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
 // labels, entries, buttons, list items, alerts) and runs the commands read by UIApplication.Main: show,
-// tab <title>, tap <text>, type <field> <text>.
+// tab <title>, tap <text>, type <field> <text>, back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -70,10 +70,13 @@ namespace Microsoft.Maui
             {
                 case "tab" when window?.Page is Shell shell:
                     var item = ((IShellItemController)shell.CurrentItem).GetItems().FirstOrDefault(i => i.Title == argument);
-                    if (item == null)
-                        output.WriteLine($"no tab '{argument}'");
-                    else
+                    var content = ((IShellSectionController)shell.CurrentItem.CurrentItem).GetItems().FirstOrDefault(c => c.Title == argument);
+                    if (item != null)
                         shell.CurrentItem.CurrentItem = item;
+                    else if (content != null)
+                        shell.CurrentItem.CurrentItem.CurrentItem = content;
+                    else
+                        output.WriteLine($"no tab '{argument}'");
                     break;
                 case "tap":
                     if (!Answer(argument) && !Tap(CurrentPage, argument))
@@ -89,10 +92,20 @@ namespace Microsoft.Maui
                     }
                     field.Text = words.Length > 1 ? words[1] : string.Empty;
                     return;
+                case "back":
+                    // The navigation bar's back button: closes the top modal page, else pops the current tab's page.
+                    var navigation = CurrentPage?.Navigation;
+                    if (navigation?.ModalStack.Count > 0)
+                        navigation.PopModalAsync();
+                    else if (navigation?.NavigationStack.Count > 1)
+                        navigation.PopAsync();
+                    else
+                        output.WriteLine("nothing to go back to");
+                    break;
                 case "show":
                     break;
                 default:
-                    output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, quit");
+                    output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, back, quit");
                     return;
             }
             Print(output);
@@ -107,6 +120,11 @@ namespace Microsoft.Maui
                 var tabs = (shell.CurrentItem as IShellItemController)?.GetItems()
                     .Select(i => i == shell.CurrentItem.CurrentItem ? $"[{i.Title}]" : i.Title);
                 output.WriteLine("tabs: " + string.Join(" | ", tabs ?? Enumerable.Empty<string>()));
+                // A tab of several pages shows them as the top tabs of its section.
+                var section = shell.CurrentItem?.CurrentItem;
+                var pages = (section as IShellSectionController)?.GetItems();
+                if (pages?.Count > 1)
+                    output.WriteLine("  " + string.Join(" | ", pages.Select(c => c == section.CurrentItem ? $"[{c.Title}]" : c.Title)));
             }
             var page = CurrentPage;
             if (page == null)
