@@ -128,12 +128,12 @@ public partial class AppShellView : Shell
    protected override void OnAppearing()
    {
       base.OnAppearing();
-      (BindingContext as INavigationAware)?.OnViewAppearing();
+      (BindingContext as Core.Views.INavigationAware)?.OnViewAppearing();
    }
 
    protected override void OnDisappearing()
    {
       base.OnDisappearing();
-      (BindingContext as INavigationAware)?.OnViewDisappearing();
+      (BindingContext as Core.Views.INavigationAware)?.OnViewDisappearing();
    }
 }

@@ -27,12 +27,15 @@ public class ContainerService : IContainerService
 
         var container = UnityIOC.Container;
         Core.Bootstrapper.CoreBootstrapper.Bootstrap(container);
-        container.RegisterInstance<IContainerService>(this, new ExternallyControlledLifetimeManager());
+        container.RegisterInstance<IContainerService>(this);
         container.RegisterInstance<Domain.IOC.IContainerService>(new Core.Services.ContainerService(), new ContainerControlledLifetimeManager());
         container.RegisterSingleton<Infrastructure.Services.ICopyTradeHttpClientFactory, Core.Services.CopyTradeHttpClientFactory>();
         container.RegisterType<IViewFactory, ViewFactory>();
         container.RegisterSingleton<INavigationService, NavigationService>();
         container.RegisterInstance<IAlertService>(AlertService.Instance);
+        // 007's view models navigate and alert through the same MAUI services.
+        container.RegisterSingleton<Core.Services.INavigationService, NavigationService>();
+        container.RegisterInstance<Core.Services.IAlertService>(AlertService.Instance);
         container.RegisterType<IOidcClientFactory, OidcClientFactory>();
         container.RegisterType<ILoginCommand, LoginCommand>();
         container.RegisterSingleton<ILogoutCommand, LogoutCommand>();
@@ -42,6 +45,7 @@ public class ContainerService : IContainerService
         container.RegisterType<Infrastructure.Analytics.IEventLogger, Analytics.EventLogger>();
         container.RegisterType<Queries.IProfileQuery, Queries.ProfileQuery>();
         container.RegisterType<Queries.IMissedSignalsQuery, Queries.MissedSignalsQuery>();
+        container.RegisterType<IUpdateSignalRiskProfileCommand, UpdateSignalRiskProfileCommand>();
         container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
         container.RegisterType<Analytics.IPlatformEventLogger, GoogleAnalyticsEventLogger>(nameof(GoogleAnalyticsEventLogger));
         container.RegisterType<Analytics.IPlatformEventLogger, Analytics.ApplicationInsightsEventLogger>(nameof(Analytics.ApplicationInsightsEventLogger));

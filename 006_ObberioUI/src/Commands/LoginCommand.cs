@@ -26,8 +26,9 @@ public class LoginCommand : ILoginCommand
 	private readonly IOidcClientFactory						_oidcClientFactory;
 	private readonly IEventLogger							_eventLogger;
 	private readonly IProfileQuery						 	_profileQuery;
+	private readonly Obberio.Infrastructure.IOC.IContainerService	_containerService;
 
-	public LoginCommand(Obberio.Infrastructure.Services.ICopyTradeHttpClientFactory httpClientFactory, Obberio.Infrastructure.IUserSettings userSettings, Obberio.Infrastructure.IAuthSettings authSettings, Obberio.Infrastructure.IExecutionSettings executionSettings, IOidcClientFactory oidcClientFactory, Obberio.Infrastructure.Analytics.IEventLogger eventLogger, Obberio.UI.Queries.IProfileQuery profileQuery)
+	public LoginCommand(Obberio.Infrastructure.Services.ICopyTradeHttpClientFactory httpClientFactory, Obberio.Infrastructure.IUserSettings userSettings, Obberio.Infrastructure.IAuthSettings authSettings, Obberio.Infrastructure.IExecutionSettings executionSettings, IOidcClientFactory oidcClientFactory, Obberio.Infrastructure.Analytics.IEventLogger eventLogger, Obberio.UI.Queries.IProfileQuery profileQuery, Obberio.Infrastructure.IOC.IContainerService containerService)
 		{
 		_httpClientFactory = httpClientFactory;
 		_userSettings = userSettings;
@@ -36,6 +37,7 @@ public class LoginCommand : ILoginCommand
 		_oidcClientFactory = oidcClientFactory;
 		_eventLogger = eventLogger;
 		_profileQuery = profileQuery;
+		_containerService = containerService;
 		}
 
 
@@ -70,6 +72,8 @@ public class LoginCommand : ILoginCommand
 				}
 
 			await SetupUser(userId, result);
+			// The shell resolves the linked account's services: the stored vendor's execution part starts first.
+			_containerService.InitExecutionProvider();
 
 			await _eventLogger.TrackEvent("Login");
 

@@ -8,7 +8,7 @@ namespace Obberio.UI.Services;
 /// <summary>
 /// Shows alerts and action sheets on the page at the top of the current window, on the main thread.
 /// </summary>
-public class AlertService : IAlertService
+public class AlertService : IAlertService, Core.Services.IAlertService
 {
     public static AlertService Instance { get; } = new AlertService();
 

@@ -8,9 +8,10 @@ namespace Obberio.UI.Services;
 
 /// <summary>
 /// Navigates the current window by view model: the view factory builds the page for TViewModel and its
-/// Init(parameter) runs, then the page is pushed on the shell's (or root page's) navigation stack.
+/// Init(parameter) runs, then the page is pushed on the shell's (or root page's) navigation stack. 007's view
+/// models navigate through it too (Core.Services.INavigationService).
 /// </summary>
-public class NavigationService : INavigationService
+public class NavigationService : INavigationService, Core.Services.INavigationService
 {
     private readonly IViewFactory viewFactory;
 
@@ -54,4 +55,14 @@ public class NavigationService : INavigationService
             .SelectMany(p => p is NavigationPage n ? n.Navigation.NavigationStack : new[] { p })
             .Any(p => p?.BindingContext is TViewModel viewModel && predicate(viewModel));
     }
+
+    public void ShowMainPage() => ((App)Application.Current).ShowRootPage();
+
+    public Task NavigateToGroupChat(string groupId, string groupName)
+        => IsGroupChatViewAlreadyShowing(groupId)
+            ? Task.CompletedTask
+            : Show<Core.Views.Groups.Chat.GroupChatViewModel>(new Core.Views.Groups.Chat.GroupChatViewModel.NavParameter { GroupId = groupId, GroupName = groupName });
+
+    public bool IsGroupChatViewAlreadyShowing(string groupId)
+        => IsDisplaying<Core.Views.Groups.Chat.GroupChatViewModel>(chat => chat.GroupId == groupId);
 }

@@ -24,13 +24,13 @@ public class BaseView : ContentPage
     protected override void OnAppearing()
     {
         base.OnAppearing();
-        (BaseViewModel as INavigationAware)?.OnViewAppearing();
+        (BaseViewModel as Core.Views.INavigationAware)?.OnViewAppearing();
     }
 
     protected override void OnDisappearing()
     {
         base.OnDisappearing();
-        (BaseViewModel as INavigationAware)?.OnViewDisappearing();
+        (BaseViewModel as Core.Views.INavigationAware)?.OnViewDisappearing();
     }
 }
 

@@ -14,6 +14,8 @@ public abstract class BaseViewModel : MvvmHelpers.BaseViewModel, INavigationAwar
 
     public INavigationService NavigationService => navigationService ??= UnityIOC.Container.Resolve<INavigationService>();
 
+    Core.Services.INavigationService Core.Views.INavigationAware.NavigationService => (Core.Services.INavigationService)NavigationService;
+
     public virtual void OnViewAppearing()
     {
     }

@@ -1,7 +1,11 @@
 using Obberio.UI.Services;
 
 namespace Obberio.UI.Views;
-public interface INavigationAware
+/// <summary>
+/// 006's view models; 007's view models implement only the base (Obberio.UI.Core.Views.INavigationAware), which
+/// the views call when they appear.
+/// </summary>
+public interface INavigationAware : Core.Views.INavigationAware
 {
     /// <summary>
     /// Each view model exposes the navigation service it uses.
