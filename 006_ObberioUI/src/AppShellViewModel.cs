@@ -45,6 +45,8 @@ public class AppShellViewModel : BaseViewModel
     this.logoutCommand = logoutCommand;
 
     this.Discover = discoverViewModel;
+    // The discover tab asks for the risk assessment, which is this app's screen.
+    this.Discover.RiskProfileCommand = new MvvmHelpers.Commands.AsyncCommand(() => this.Show<SignalRiskProfilingViewModel>());
     this.Account = accountProfileViewModel;
   }
 

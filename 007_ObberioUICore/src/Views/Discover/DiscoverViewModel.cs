@@ -46,6 +46,7 @@ namespace Obberio.UI.Core.Views.Discover
         private readonly IDiscoverSearchQuery discoverSearchQuery;
         private readonly IDiscoverItemsFeedQuery discoverItemsFeedQuery;
         private readonly IDebugLogger debugLogger;
+        private readonly Infrastructure.IUserSettings userSettings;
         private IDisposable searchResultsSubscription;
         private IDisposable refreshSubscription;
         private IDisposable itemsSubscription;
@@ -92,6 +93,7 @@ namespace Obberio.UI.Core.Views.Discover
 
                 isError = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(HasError));
             }
         }
 
@@ -109,6 +111,22 @@ namespace Obberio.UI.Core.Views.Discover
                 OnPropertyChanged();
             }
         }
+
+        /// <summary>The feed shows only once the user's profile has a risk profile; until then MAUI's view asks for the assessment.</summary>
+        public bool HasRiskProfile => userSettings.GetRiskProfile().HasValue;
+
+        public bool HasItems => Items.Any();
+
+        // The names MAUI's discover view binds: the error state, the search results shown, and the search
+        // box's text when typing stops.
+        public bool HasError => IsError;
+
+        public bool HasSearchResults => ShowSearchResults;
+
+        public System.Windows.Input.ICommand SearchCommand { get; }
+
+        /// <summary>Opens the risk assessment; the app that shows this view model sets it (its screen is the app's own).</summary>
+        public System.Windows.Input.ICommand RiskProfileCommand { get; set; }
 
         public System.Windows.Input.ICommand SeeAllCommand
         {
@@ -221,6 +239,7 @@ namespace Obberio.UI.Core.Views.Discover
 
                 showSearchResults = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(HasSearchResults));
             }
         }
 
@@ -302,9 +321,12 @@ namespace Obberio.UI.Core.Views.Discover
         public DiscoverViewModel(
             IDiscoverSearchQuery discoverSearchQuery,
             IDiscoverItemsFeedQuery discoverItemsFeedQuery,
-            IDebugLogger debugLogger
+            IDebugLogger debugLogger,
+            Infrastructure.IUserSettings userSettings
         )
         {
+            this.userSettings = userSettings;
+            Items.CollectionChanged += (_, _) => OnPropertyChanged(nameof(HasItems));
             this.discoverSearchQuery = discoverSearchQuery;
             this.discoverItemsFeedQuery = discoverItemsFeedQuery;
             this.debugLogger = debugLogger;
@@ -341,6 +363,8 @@ namespace Obberio.UI.Core.Views.Discover
             SearchPlaceholderCommand = new Command(CancelSearch);
 
             SearchCancelledCommand = new Command(CancelSearch);
+
+            SearchCommand = new Xamarin.Forms.Command<string>(text => SearchQuery = text);
         }
 
         public override void OnViewAppearing()
@@ -348,7 +372,8 @@ namespace Obberio.UI.Core.Views.Discover
             base.OnViewAppearing();
 
             // The feed is resubscribed each time the view appears. SubscribeToDiscoverFeed
-            // disposes the previous subscription first.
+            // disposes the previous subscription first. The risk profile may have been set since.
+            OnPropertyChanged(nameof(HasRiskProfile));
             IsLoading = true;
             SubscribeToDiscoverFeed();
         }

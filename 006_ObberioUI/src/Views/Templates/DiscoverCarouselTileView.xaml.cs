@@ -1,0 +1,9 @@
+namespace Obberio.UI.Views.Templates;
+
+public partial class DiscoverCarouselTileView : VerticalStackLayout
+{
+    public DiscoverCarouselTileView()
+    {
+        InitializeComponent();
+    }
+}
