@@ -93,21 +93,27 @@ namespace Microsoft.Maui
                     field.Text = words.Length > 1 ? words[1] : string.Empty;
                     return;
                 case "back":
-                    // The navigation bar's back button: closes the top modal page, else pops the current tab's page.
-                    var navigation = CurrentPage?.Navigation;
-                    if (navigation?.ModalStack.Count > 0)
-                        navigation.PopModalAsync();
-                    else if (navigation?.NavigationStack.Count > 1)
-                        navigation.PopAsync();
-                    else
-                        output.WriteLine("nothing to go back to");
-                    break;
+                    Back(output);
+                    return;
                 case "show":
                     break;
                 default:
                     output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, back, quit");
                     return;
             }
+            Print(output);
+        }
+
+        /// <summary>The navigation bar's back button: closes the top modal page, else pops the current tab's page; the screen shows once it has gone.</summary>
+        private static async void Back(TextWriter output)
+        {
+            var navigation = CurrentPage?.Navigation;
+            if (navigation?.ModalStack.Count > 0)
+                await navigation.PopModalAsync();
+            else if (navigation?.NavigationStack.Count > 1)
+                await navigation.PopAsync();
+            else
+                output.WriteLine("nothing to go back to");
             Print(output);
         }
 
