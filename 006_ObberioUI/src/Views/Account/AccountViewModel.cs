@@ -7,7 +7,8 @@ using Obberio.UI.Resources.Localization;
 namespace Obberio.UI.Views.Account;
 
 /// <summary>
-/// The account tab: the signed-in user's name and logging out after the user confirms.
+/// The account tab: the signed-in user's name, the profile and settings screens (007's view models, as 007's
+/// account tab opens them), and logging out after the user confirms.
 /// </summary>
 public class AccountViewModel : BaseViewModel
 {
@@ -20,6 +21,8 @@ public class AccountViewModel : BaseViewModel
         this.userSettings = userSettings;
         this.logoutCommand = logoutCommand;
         LogoutCommand = new AsyncCommand(OnLogout, _ => !IsBusy);
+        ProfileCommand = new AsyncCommand(() => this.Show<Core.Views.Account.EditProfileViewModel>());
+        SettingsCommand = new AsyncCommand(() => this.Show<Core.Views.Account.Settings.SettingsViewModel>());
     }
 
     public string Name
@@ -29,6 +32,10 @@ public class AccountViewModel : BaseViewModel
     }
 
     public ICommand LogoutCommand { get; }
+
+    public ICommand ProfileCommand { get; }
+
+    public ICommand SettingsCommand { get; }
 
     public void Init()
     {
