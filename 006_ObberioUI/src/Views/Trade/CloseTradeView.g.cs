@@ -12,3 +12,11 @@ public partial class CloseTradeView : BaseView
 		this.InitializeComponent();
 	}
 }
+
+/// <summary>
+/// The close form under the name of the view model it shows (007's TradeCloseViewModel), which the view factory
+/// looks for.
+/// </summary>
+public class TradeCloseView : CloseTradeView
+{
+}
