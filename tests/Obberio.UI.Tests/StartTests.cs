@@ -81,7 +81,7 @@ public class StartTests
     }
 
     /// <summary>Waits up to 30 s for the condition; on failure the message is what the phone printed.</summary>
-    private static async Task Until(StringWriter screen, Func<bool> condition)
+    internal static async Task Until(StringWriter screen, Func<bool> condition)
     {
         for (var i = 0; i < 300 && !condition(); i++)
             await Task.Delay(100);
@@ -89,7 +89,7 @@ public class StartTests
     }
 
     /// <summary>Standard input of the phone: the lines typed by the test, read as they come.</summary>
-    private sealed class Keyboard : TextReader
+    internal sealed class Keyboard : TextReader
     {
         private readonly BlockingCollection<string> lines = new();
 

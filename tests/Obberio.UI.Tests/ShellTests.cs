@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text.Json.Nodes;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Obberio.Infrastructure;
+using Obberio.Infrastructure.IOC;
+using Obberio.UI.Views.Account;
+using ObberioApi;
+using Unity;
+using Xunit;
+using static Obberio.UI.Tests.StartTests;
+using Keyboard = Obberio.UI.Tests.StartTests.Keyboard;
+
+namespace Obberio.UI.Tests;
+
+/// <summary>The shell after sign-in on the iOS stand-in, driven through its text screen as the README says.</summary>
+public class ShellTests
+{
+    private static readonly (TextReader In, TextWriter Out) console = (Console.In, Console.Out);
+
+    /// <summary>The page on screen, read on the main queue as the screen reads it (reading it makes the shell's page).</summary>
+    private static Page CurrentPage => OnMain(() => Microsoft.Maui.Screen.CurrentPage);
+
+    private static T OnMain<T>(Func<T> read)
+    {
+        var result = new TaskCompletionSource<T>();
+        CoreFoundation.DispatchQueue.MainQueue.DispatchAsync(() => result.SetResult(read()));
+        return result.Task.Wait(TimeSpan.FromSeconds(5)) ? result.Task.Result : default;
+    }
+
+    /// <summary>
+    /// A strategy on the MT5 broker stand-in: its shell shows the activity and positions tabs, the discover feed
+    /// once the tab has appeared, the broker's open trades with their close screen; relaunched, the app opens the
+    /// shell again.
+    /// </summary>
+    [Fact]
+    public async Task ALinkedStrategysShellShowsItsTabsAndContentAndARelaunchShowsItAgain()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700900458";
+        var (token, profileId) = await Register(http, server, mobile, "Stan", "Strat");
+        http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
+        (await http.PostAsJsonAsync($"api/profiles/{profileId}/strategies", new { Name = "Stan's", RiskProfile = 2, Connection = new { ServerCode = "OBBERIO-MT5", Username = "60001", Password = "demo123", CurrencyCode = "USD" } })).EnsureSuccessStatusCode();
+        (await http.PostAsJsonAsync("api/groups", new { Name = "Gold traders", IsPublicGroup = true })).EnsureSuccessStatusCode();
+
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            await Until(screen, () => Tabs().Count == 4);
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Gold traders") == true));
+
+            input.Type($"tab {Tabs()[2].Title}");
+            await Until(screen, () => OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Core.Views.Positions.OpenViewModel)?.Positions.Count > 0));
+            input.Type("tap TradeActionButton_CloseText");
+            await Until(screen, () => CurrentPage is Views.Trade.TradeCloseView);
+
+            input.Type("quit");
+            Assert.True(phone.Join(TimeSpan.FromSeconds(10)));
+            (input, screen, phone) = Launch();
+            await Until(screen, () => Tabs().Count == 4);
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    /// <summary>
+    /// A user with no risk profile: the discover tab asks for the assessment and its button opens it; the account
+    /// tab's log out asks first, and the answer returns the app to the sign-in.
+    /// </summary>
+    [Fact]
+    public async Task TheRiskAssessmentOpensFromDiscoverAndLogOutAsksBeforeReturningToSignIn()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700900459";
+        await Register(http, server, mobile, "Nora", "New");
+
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "DiscoverView_RiskProfilingCompleteAssessment" && b.IsVisible) == true));
+            input.Type("tap DiscoverView_RiskProfilingCompleteAssessment");
+            await Until(screen, () => CurrentPage is SignalRiskProfilingView);
+            input.Type("back");
+
+            input.Type($"tab {Tabs()[1].Title}");
+            input.Type("tap AccountProfileView_LogoutButton");
+            await Until(screen, () => screen.ToString().Contains("*** AccountProfileView_LogoutDialog_Title"));
+            input.Type("tap AccountProfileView_LogoutButton");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Entry>().Any(e => e.Placeholder == "username") == true));
+            Assert.Null(UnityIOC.Container.Resolve<IUserSettings>().GetProfileId());
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    private static async Task<WebApplication> StartServer()
+    {
+        var server = Server.Build(new[] { "--urls", "http://127.0.0.1:0" });
+        await server.StartAsync();
+        var uri = new Uri(server.Urls.First() + "/");
+        AppConfig.Settings.ApiUrl = uri.ToString();
+        AppConfig.Settings.IdentityAuthorityUrl = uri.ToString().TrimEnd('/');
+        return server;
+    }
+
+    /// <summary>Registers the user on the backend and signs in there with the SMS code: the access token and the profile id.</summary>
+    private static async Task<(string Token, int ProfileId)> Register(HttpClient http, WebApplication server, string mobile, string first, string last)
+    {
+        (await http.PostAsJsonAsync("api/account/register", new { FirstName = first, LastName = last, Mobile = mobile })).EnsureSuccessStatusCode();
+        var code = await Code(http, server, mobile);
+        var response = await http.PostAsync("connect/token", new FormUrlEncodedContent(new[] { KeyValuePair.Create("grant_type", "password"), KeyValuePair.Create("username", mobile), KeyValuePair.Create("password", code) }));
+        var token = (await response.Content.ReadFromJsonAsync<JsonObject>())!["access_token"]!.GetValue<string>();
+        var profileId = new System.IdentityModel.Tokens.Jwt.JwtSecurityTokenHandler().ReadJwtToken(token).Claims.First(c => c.Type == "https://copy-trade.io/profile").Value;
+        return (token, int.Parse(profileId));
+    }
+
+    private static async Task<string> Code(HttpClient http, WebApplication server, string mobile)
+    {
+        (await http.PostAsJsonAsync("api/account/verificationcode", new { Username = mobile })).EnsureSuccessStatusCode();
+        var userId = await http.GetFromJsonAsync<string>($"api/account/id?username={Uri.EscapeDataString(mobile)}");
+        var store = server.Services.GetRequiredService<Store>();
+        return store.Locked(() => store.Codes[userId]);
+    }
+
+    private static async Task SignIn(Keyboard input, StringWriter screen, HttpClient http, WebApplication server, string mobile)
+    {
+        await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Entry>().Any(e => e.Placeholder == "username") == true));
+        input.Type($"type username {mobile}");
+        input.Type($"type code {await Code(http, server, mobile)}");
+        input.Type("tap Log in");
+        await Until(screen, () => (MauiUIApplicationDelegate.Current.Window as Window)?.Page is AppShellView);
+    }
+
+    /// <summary>Starts the app as the phone does (Program.Main), its screen written to a StringWriter and its keyboard the test's.</summary>
+    private static (Keyboard Input, StringWriter Screen, Thread Phone) Launch()
+    {
+        var input = new Keyboard();
+        var screen = new StringWriter();
+        Console.SetIn(input);
+        Console.SetOut(TextWriter.Synchronized(screen));
+        var phone = new Thread(() => typeof(App).Assembly.EntryPoint!.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true };
+        phone.Start();
+        return (input, screen, phone);
+    }
+
+    private static IReadOnlyList<ShellSection> Tabs()
+        => OnMain(() => ((Window)MauiUIApplicationDelegate.Current.Window).Page is Shell shell ? ((IShellItemController)shell.CurrentItem).GetItems().ToList() : new List<ShellSection>());
+
+    /// <summary>The next test starts as a fresh install: the settings the app keeps for the signed-in user go.</summary>
+    private static void SignOut()
+    {
+        Console.SetIn(console.In);
+        Console.SetOut(console.Out);
+        UnityIOC.Container?.Resolve<IUserSettings>().Clear();
+        UnityIOC.Container?.Resolve<IAuthSettings>().Clear();
+        UnityIOC.Container?.Resolve<IExecutionSettings>().Clear();
+    }
+}
