@@ -1,14 +1,14 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
-// labels, entries, buttons, list items, alerts) and runs the commands read by UIApplication.Main: show,
-// tab <title>, tap <text>, type <field> <text>, back.
+// labels, entries, buttons, switches, check boxes, pickers, list items, alerts) and runs the commands read by UIApplication.Main: show,
+// tab <title>, tap <text>, type <field> <text>, pick <title> <item>, back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
-using System.Threading.Tasks;
 
 namespace Microsoft.Maui
 {
@@ -47,6 +47,7 @@ namespace Microsoft.Maui
                     return false;
             }
         }
+
         public static Page CurrentPage
         {
             get
@@ -92,13 +93,23 @@ namespace Microsoft.Maui
                     }
                     field.Text = words.Length > 1 ? words[1] : string.Empty;
                     return;
+                case "pick":
+                    // pick <title> <item>: of several pickers with one title, the first with nothing chosen.
+                    var picker = Descendants(CurrentPage).OfType<Picker>().Where(p => p.IsVisible && argument.StartsWith((p.Title ?? "picker") + " ", StringComparison.OrdinalIgnoreCase))
+                        .OrderBy(p => p.SelectedIndex >= 0).FirstOrDefault();
+                    var index = picker?.Items.ToList().FindIndex(i => Same(i, argument.Substring((picker.Title ?? "picker").Length + 1))) ?? -1;
+                    if (index < 0)
+                        output.WriteLine($"nothing to pick '{argument}'");
+                    else
+                        picker.SelectedIndex = index;
+                    break;
                 case "back":
                     Back(output);
                     return;
                 case "show":
                     break;
                 default:
-                    output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, back, quit");
+                    output.WriteLine("commands: show, tab <title>, tap <text>, type <field> <text>, pick <title> <item>, back, quit");
                     return;
             }
             Print(output);
@@ -217,6 +228,9 @@ namespace Microsoft.Maui
                 case Button button when Same(button.Text, text):
                     ((IButtonController)button).SendClicked();
                     return true;
+                case CheckBox check when Same(check.AutomationId ?? "checkbox", text):
+                    check.IsChecked = !check.IsChecked;
+                    return true;
                 case ItemsView items:
                     foreach (var (data, row) in Rows(items))
                     {
@@ -257,6 +271,8 @@ namespace Microsoft.Maui
             Entry entry => $"<{entry.Placeholder}: {entry.Text}>",
             Editor editor => $"<{editor.Placeholder}: {editor.Text}>",
             Switch toggle => $"({(toggle.IsToggled ? "on" : "off")})",
+            CheckBox check => $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId ?? "checkbox"}",
+            Picker picker => $"<{picker.Title ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v>",
             _ => null,
         };
 

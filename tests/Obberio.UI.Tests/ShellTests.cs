@@ -54,6 +54,7 @@ public class ShellTests
         (await http.PostAsJsonAsync($"api/profiles/{profileId}/strategies", new { Name = "Stan's", RiskProfile = 2, Connection = new { ServerCode = "OBBERIO-MT5", Username = "60001", Password = "demo123", CurrencyCode = "USD" } })).EnsureSuccessStatusCode();
         (await http.PostAsJsonAsync("api/groups", new { Name = "Gold traders", IsPublicGroup = true })).EnsureSuccessStatusCode();
 
+        SignOut();
         var (input, screen, phone) = Launch();
         try
         {
@@ -91,6 +92,7 @@ public class ShellTests
         const string mobile = "+447700900459";
         await Register(http, server, mobile, "Nora", "New");
 
+        SignOut();
         var (input, screen, phone) = Launch();
         try
         {
@@ -168,7 +170,7 @@ public class ShellTests
     private static IReadOnlyList<ShellSection> Tabs()
         => OnMain(() => ((Window)MauiUIApplicationDelegate.Current.Window).Page is Shell shell ? ((IShellItemController)shell.CurrentItem).GetItems().ToList() : new List<ShellSection>());
 
-    /// <summary>The next test starts as a fresh install: the settings the app keeps for the signed-in user go.</summary>
+    /// <summary>The app starts as a fresh install: the settings it keeps for a signed-in user (an earlier test's) go.</summary>
     private static void SignOut()
     {
         Console.SetIn(console.In);
