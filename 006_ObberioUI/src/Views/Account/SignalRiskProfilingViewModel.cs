@@ -30,7 +30,7 @@ public class SignalRiskProfilingViewModel : BaseViewModel
         Questions = new ObservableCollection<SignalQuestionItemModel>(new[] { 3, 3, 3, 2, 3, 2, 3, 3, 2, 3, 3, 3 }.Select((answers, q) => new SignalQuestionItemModel
         {
             Description = AppResources.ResourceManager.GetString($"SignalRiskProfilingViewModel_Risk_Q{q + 1}"),
-            Options = Enumerable.Range(1, answers).Select(a => new SignalQuestionOptionModel
+            Options = Enumerable.Range(1, answers).Select(a => new Obberio.UI.Core.Views.Account.QuestionOptionModel
             {
                 Description = AppResources.ResourceManager.GetString($"SignalRiskProfilingViewModel_Risk_Q{q + 1}_A{a}"),
                 Weight = a
@@ -89,15 +89,7 @@ public class SignalRiskProfilingViewModel : BaseViewModel
         => Uri.TryCreate(parameter, UriKind.Absolute, out var uri) ? Microsoft.Maui.ApplicationModel.Launcher.TryOpenAsync(uri) : Task.CompletedTask;
 }
 
-public class SignalQuestionItemModel
+/// <summary>The question as the view's template names it: 007's QuestionItemModel, which the command takes.</summary>
+public class SignalQuestionItemModel : Obberio.UI.Core.Views.Account.QuestionItemModel
 {
-    public string Description { get; set; }
-    public SignalQuestionOptionModel SelectedOption { get; set; }
-    public IEnumerable<SignalQuestionOptionModel> Options { get; set; }
-}
-
-public class SignalQuestionOptionModel
-{
-    public string Description { get; set; }
-    public int Weight { get; set; }
 }
