@@ -715,8 +715,12 @@ namespace Obberio.UI.Core.Views.Profile
 
                 isError = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(HasError));
             }
         }
+
+        /// <summary>The error state by the name MAUI's error view binds.</summary>
+        public bool HasError => IsError;
 
         private bool canViewTrades;
 
