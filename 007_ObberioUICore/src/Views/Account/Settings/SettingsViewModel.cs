@@ -19,7 +19,14 @@ namespace Obberio.UI.Core.Views.Account.Settings
             DeleteAccountCommand = new AsyncCommand(deleteProfileCommand.Execute);
             AccountInformationCommand = new AsyncCommand(() => Show<AccountInformationViewModel>());
             NotificationSettingsCommand = new AsyncCommand(() => Show<NotificationSettingsViewModel>());
+            EditCommand = new AsyncCommand(() => Show<EditProfileViewModel>());
         }
+
+        /// <summary>Edit profile, which 006's settings page offers with the account information.</summary>
+        public ICommand EditCommand { get; }
+
+        /// <summary>006's settings page shows offset trading only where the app's settings enable it.</summary>
+        public bool HasOffsetTrading => AppConfig.Settings.HasOffsetTrading;
 
         public ICommand AccountInformationCommand { get; }
 
