@@ -117,6 +117,82 @@ public class ShellTests
         }
     }
 
+    /// <summary>
+    /// A copier opens a trader's profile from a discover row (its stats from the backend), copies the trader from the
+    /// header's copy button and changes the copy from its edit button; settings opens the account information.
+    /// </summary>
+    [Fact]
+    public async Task DiscoverOpensAProfileWhoseCopyButtonsCreateAndUpdateTheCopy()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        var (traderToken, traderProfile) = await Register(http, server, "+447700900263", "Tom", "Trader");
+        var auth = new AuthenticationHeaderValue("Bearer", traderToken);
+        var traderId = await http.GetFromJsonAsync<string>("api/account/id?username=%2B447700900263");
+        await Send(http, HttpMethod.Put, $"api/profiles/{traderProfile}", auth, new { IsMentor = true });
+        await Send(http, HttpMethod.Post, $"api/users/{traderId}/executionaccounts/assign", auth, new { });
+        var group = await (await Send(http, HttpMethod.Post, "api/groups", auth, new { Name = "Tom's", IsPublicGroup = true })).Content.ReadFromJsonAsync<JsonObject>();
+        await Send(http, HttpMethod.Post, $"api/groups/{group!["GroupId"]}/messages/trade", auth, new { TradeId = "1", MarketId = "EURUSD", MarketName = "EURUSD", RealisedPnL = 42.5 });
+        const string mobile = "+447700900264";
+        var (token, profileId) = await Register(http, server, mobile, "Cora", "Copier");
+        auth = new AuthenticationHeaderValue("Bearer", token);
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", auth, new { });
+        await Send(http, HttpMethod.Put, $"api/profiles/{profileId}", auth, new { RiskProfile = 2 });
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/copiers", auth, new { Name = "Cora's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60002", Password = "demo456", CurrencyCode = "USD" } });
+
+        SignOut();
+        // The discover feed is cached for a minute: an earlier test's would lack this trader.
+        if (UnityIOC.Container != null) System.Reactive.Linq.Observable.Wait(UnityIOC.Container.Resolve<Akavache.IObjectBlobCache>().InvalidateAll());
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Tom Trader" && l.IsVisible) == true));
+            input.Type("tap Tom Trader");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is Views.Profile.ProfileView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.FormattedText?.Spans.Any(s => s.Text == "42.50") == true)));
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "Copy_Text" && b.IsVisible) == true));
+            input.Type("tap Copy_Text");
+            await Until(screen, () => CurrentPage is Views.Profile.CreateAutoCopyView);
+            input.Type("tap CreateAutoCopyView_OkCommand");
+            input.Type("tap Yes");
+            await Until(screen, () => screen.ToString().Contains("*** Success"));
+            input.Type("tap OK");
+            await Until(screen, () => CurrentPage is Views.Discover.DiscoverView);
+
+            input.Type("tap Tom Trader");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "EditCopy_Text" && b.IsVisible) == true));
+            input.Type("tap EditCopy_Text");
+            await Until(screen, () => CurrentPage is Views.Profile.UpdateAutoCopyView);
+            input.Type("pick Trade Size Fixed");
+            input.Type("tap AutoCopyDetails_UpdateLabel");
+            input.Type("tap Yes");
+            await Until(screen, () => screen.ToString().Contains("*** Copy Updated"));
+            var copy = await (await Send(http, HttpMethod.Get, $"api/users/{await http.GetFromJsonAsync<string>($"api/account/id?username=%2B447700900264")}/signalProviders/{traderId}", auth)).Content.ReadFromJsonAsync<JsonObject>();
+            Assert.Equal("Fixed", copy!["TradeSizeType"]!.GetValue<string>());
+            input.Type("tap OK");
+            await Until(screen, () => CurrentPage is Views.Discover.DiscoverView);
+
+            input.Type($"tab {Tabs()[3].Title}");
+            input.Type("tap AccountProfileView_SettingsButton");
+            await Until(screen, () => screen.ToString().Contains("page: SettingsView"));
+            input.Type("tap SettingsView_AccountInformationButton");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is AccountInformationView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "60002")));
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    private static async Task<HttpResponseMessage> Send(HttpClient http, HttpMethod method, string uri, AuthenticationHeaderValue auth, object body = null)
+    {
+        var request = new HttpRequestMessage(method, uri) { Content = body == null ? null : JsonContent.Create(body) };
+        request.Headers.Authorization = auth;
+        return (await http.SendAsync(request)).EnsureSuccessStatusCode();
+    }
+
     private static async Task<WebApplication> StartServer()
     {
         var server = Server.Build(new[] { "--urls", "http://127.0.0.1:0" });
