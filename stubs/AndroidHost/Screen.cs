@@ -228,10 +228,12 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>A row as Android's platform binds it (TemplatedItemViewHolder.Bind): the template's content cast to View
+        /// (a cell throws InvalidCastException); only a list with no template shows the item's text.</summary>
         static View Row(CollectionView collection, DataTemplate template, object item)
         {
-            template = template is DataTemplateSelector selector ? selector.SelectTemplate(item, collection) : template;
-            var view = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+            var view = template == null ? new Label { Text = item?.ToString() }
+                : (View)(template is DataTemplateSelector selector ? selector.SelectTemplate(item, collection) : template).CreateContent();
             view.BindingContext = item;
             view.Parent = collection;
             return view;
