@@ -3,6 +3,7 @@
 //   tap <text>  type <field> <text>  pick <field> <item>  back  show  push <json>  contact <first> [<last>] <number>  photo <file>  quit
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -50,13 +51,15 @@ namespace AndroidHost
             return 0;
         }
 
-        /// <summary>Runs the step, then the main thread's work until it settles; a crash is printed, not fatal here.</summary>
+        /// <summary>Runs the step, then the main thread's work until it settles (at most 2 s: a timer that repeats sooner never
+        /// lets it settle, and a phone takes the next touch all the same); a crash is printed, not fatal here.</summary>
         static void Run(Action step)
         {
             try
             {
                 step();
-                MainThread.RunUntilIdle(TimeSpan.FromMilliseconds(300));
+                var settling = Stopwatch.StartNew();
+                while (settling.Elapsed < TimeSpan.FromSeconds(2) && MainThread.RunOne(TimeSpan.FromMilliseconds(300))) { }
             }
             catch (Exception e)
             {
