@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Obberio.Domain;
@@ -6,6 +8,7 @@ using Obberio.UI.Core.Commands;
 using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Activity.Feed;
 using Obberio.UI.Core.Views.Groups.List;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Obberio.UI.Core.Tests
@@ -14,7 +17,9 @@ namespace Obberio.UI.Core.Tests
     {
         /// <summary>
         /// A signed-in user with the MT4 demo account linked opens the feed: the trades of the
-        /// traders the user follows show, on the broker's market.
+        /// traders the user follows show, on the broker's market, each as the card the list's
+        /// template makes (its content a View, as Android's platform casts it), whose like button
+        /// counts the like and tells the trader.
         /// </summary>
         [Fact]
         public async Task TheFeedShowsTheFollowedTradersTrades()
@@ -27,7 +32,7 @@ namespace Obberio.UI.Core.Tests
             host.Store.Locked(() => host.Store.Events.Add(new JsonObject
             {
                 ["Id"] = "t1", ["UserId"] = bobId, ["EventTimeUtc"] = DateTime.UtcNow.AddMinutes(-5), ["EventDescription"] = "Open",
-                ["Trade"] = new JsonObject { ["MarketId"] = "EURUSD.pro", ["MarketName"] = "EUR/USD" }
+                ["Trade"] = new JsonObject { ["TradeId"] = "7", ["MarketId"] = "EURUSD.pro", ["MarketName"] = "EUR/USD" }
             }));
             var settings = host.Resolve<ISettingsService>();
             settings.SetExecutionVendor("MT4");
@@ -45,6 +50,20 @@ namespace Obberio.UI.Core.Tests
             Assert.Equal(bobId, row.UserId);
             Assert.Equal("EURUSD", row.Trade.MarketId);
             Assert.True(feed.HasAtLeastOneItem);
+
+            await host.OnMain(() =>
+            {
+                var list = host.Current.FindByName<CollectionView>("FeedList");
+                var card = (View)((DataTemplateSelector)list.ItemTemplate).SelectTemplate(row, list).CreateContent();
+                card.BindingContext = row;
+                card.Parent = list;
+                ((IButtonController)Descendants(card).OfType<ImageButton>().Single(b => ((FileImageSource)b.Source).File == "like_icon")).SendClicked();
+            });
+            await host.Until(() => row.Trade.LikeCount == 1);
+            Assert.Contains(host.Store.Locked(() => host.Store.Notifications.ToList()), n => n["OwnerId"].ToString() == bobId);
         }
+
+        private static IEnumerable<Element> Descendants(Element element) =>
+            ((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 }
