@@ -1,6 +1,6 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
 // labels, entries, buttons, switches, check boxes, pickers, list items, alerts) and runs the commands read by UIApplication.Main: show,
-// tab <title>, tap <text>, type <field> <text>, pick <title> <item>, back.
+// tab <title>, tap <text>, type <field> <text> (an entry's placeholder, else its row's label), pick <title> <item>, back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,7 +85,7 @@ namespace Microsoft.Maui
                     break;
                 case "type":
                     var words = argument.Split(' ', 2);
-                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => i.Placeholder == words[0]);
+                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => Name(i) == words[0]);
                     if (field == null)
                     {
                         output.WriteLine($"no field '{words[0]}'");
@@ -268,13 +268,30 @@ namespace Microsoft.Maui
             Label { Text: { Length: > 0 } text } => text,
             Label label when label.FormattedText != null => label.FormattedText.ToString(),
             Button button => $"[ {button.Text} ]",
-            Entry entry => $"<{entry.Placeholder}: {entry.Text}>",
-            Editor editor => $"<{editor.Placeholder}: {editor.Text}>",
+            Entry entry => $"<{Name(entry)}: {entry.Text}>",
+            Editor editor => $"<{Name(editor)}: {editor.Text}>",
             Switch toggle => $"({(toggle.IsToggled ? "on" : "off")})",
             CheckBox check => $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId ?? "checkbox"}",
             Picker picker => $"<{picker.Title ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v>",
             _ => null,
         };
+
+        /// <summary>
+        /// An entry's name on the screen and for type: its placeholder, else its row's label (the last label before it
+        /// in the nearest layout around it that holds one), as a form row shows a label and an entry with no placeholder.
+        /// </summary>
+        private static string Name(InputView input)
+        {
+            if (!string.IsNullOrEmpty(input.Placeholder))
+                return input.Placeholder;
+            for (var parent = input.Parent; parent != null && parent is not Page; parent = parent.Parent)
+            {
+                var label = Descendants(parent).TakeWhile(e => e != input).OfType<Label>().LastOrDefault(l => !string.IsNullOrEmpty(l.Text));
+                if (label != null)
+                    return label.Text;
+            }
+            return input.Placeholder;
+        }
 
         private static System.Collections.Generic.IEnumerable<Element> Children(Element element)
             => ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>();
