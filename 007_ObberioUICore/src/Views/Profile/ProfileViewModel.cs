@@ -868,6 +868,26 @@ namespace Obberio.UI.Core.Views.Profile
             }
         }
 
+        private decimal fee;
+
+        /// <summary>The profile's fee; a profile without one gives 0, which 006's header hides.</summary>
+        public decimal Fee
+        {
+            get => fee;
+            set
+            {
+                if (decimal.Equals(fee, value))
+                {
+                    return;
+                }
+
+                fee = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public bool HasSocial => AppConfig.Settings.HasSocial;
+
         private bool isCopyEnabled;
 
         public bool IsCopyEnabled
@@ -1175,6 +1195,7 @@ namespace Obberio.UI.Core.Views.Profile
                     FactsheetUri = Uri.TryCreate(profile.FactsheetUrl, UriKind.Absolute, out var uri) ? uri : null;
                     IsMentor = profile.IsMentor;
                     IsFeeEnabled = profile.IsFeeEnabled;
+                    Fee = profile.Fee.GetValueOrDefault();
                     // Copying is never offered on the signed-in user's own profile, even if the
                     // profile allows it.
                     IsCopyEnabled = profile.IsCopyEnabled && settingsService.GetCurrentUserId() != UserId;
