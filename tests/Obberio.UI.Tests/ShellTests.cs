@@ -118,11 +118,12 @@ public class ShellTests
     }
 
     /// <summary>
-    /// A copier opens a trader's profile from a discover row (its stats from the backend), copies the trader from the
-    /// header's copy button and changes the copy from its edit button; settings opens the account information.
+    /// A copier opens a trader's profile from a discover row (its stats from the backend, the trader's fee in its
+    /// header), copies the trader from the header's copy button and changes the copy from its edit button; settings
+    /// opens the account information.
     /// </summary>
     [Fact]
-    public async Task DiscoverOpensAProfileWhoseCopyButtonsCreateAndUpdateTheCopy()
+    public async Task DiscoverOpensAProfileWithItsFeeWhoseCopyButtonsCreateAndUpdateTheCopy()
     {
         await using var server = await StartServer();
         var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
@@ -130,6 +131,7 @@ public class ShellTests
         var auth = new AuthenticationHeaderValue("Bearer", traderToken);
         var traderId = await http.GetFromJsonAsync<string>("api/account/id?username=%2B447700900263");
         await Send(http, HttpMethod.Put, $"api/profiles/{traderProfile}", auth, new { IsMentor = true });
+        await Send(http, HttpMethod.Patch, $"api/users/{traderId}/profile", auth, new { FeeType = 0, Fee = 0.2 });
         await Send(http, HttpMethod.Post, $"api/users/{traderId}/executionaccounts/assign", auth, new { });
         var group = await (await Send(http, HttpMethod.Post, "api/groups", auth, new { Name = "Tom's", IsPublicGroup = true })).Content.ReadFromJsonAsync<JsonObject>();
         await Send(http, HttpMethod.Post, $"api/groups/{group!["GroupId"]}/messages/trade", auth, new { TradeId = "1", MarketId = "EURUSD", MarketName = "EURUSD", RealisedPnL = 42.5 });
@@ -150,6 +152,7 @@ public class ShellTests
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Tom Trader" && l.IsVisible) == true));
             input.Type("tap Tom Trader");
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is Views.Profile.ProfileView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.FormattedText?.Spans.Any(s => s.Text == "42.50") == true)));
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.IsVisible && l.FormattedText?.Spans.Any(s => s.Text == string.Format(" {0:P0}", 0.2m)) == true) == true));
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "Copy_Text" && b.IsVisible) == true));
             input.Type("tap Copy_Text");
             await Until(screen, () => CurrentPage is Views.Profile.CreateAutoCopyView);
@@ -177,6 +180,38 @@ public class ShellTests
             await Until(screen, () => screen.ToString().Contains("page: SettingsView"));
             input.Type("tap SettingsView_AccountInformationButton");
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is AccountInformationView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "60002")));
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    /// <summary>Edit profile, from the account tab, saves a changed first name (typed by its row's label) on the backend.</summary>
+    [Fact]
+    public async Task EditProfileSavesAChangedName()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700900611";
+        var (token, _) = await Register(http, server, mobile, "Cody", "Copier");
+
+        SignOut();
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            input.Type($"tab {Tabs()[1].Title}");
+            input.Type("tap AccountProfileView_ProfileButton");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Entry>().Any(e => e.Text == "Cody") == true));
+            input.Type("type EditProfileView_FirstNameHeader Cyrus");
+            input.Type("tap AlertMessage_OK");
+            await Until(screen, () => CurrentPage is AccountView);
+            var userId = await http.GetFromJsonAsync<string>("api/account/id?username=%2B447700900611");
+            var profile = await (await Send(http, HttpMethod.Get, $"api/users/{userId}/profile", new AuthenticationHeaderValue("Bearer", token))).Content.ReadFromJsonAsync<JsonObject>();
+            Assert.Equal("Cyrus", profile!["FirstName"]!.GetValue<string>());
         }
         finally
         {
