@@ -1,6 +1,7 @@
 using FluentValidation;
 using FluentValidation.Validators;
 using Obberio.Domain.DomainEntities;
+using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Resources.Localization;
 
 namespace Obberio.UI.Views.Onboarding.Broker;
