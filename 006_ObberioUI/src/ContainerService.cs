@@ -46,6 +46,11 @@ public class ContainerService : IContainerService
         container.RegisterType<Queries.IProfileQuery, Queries.ProfileQuery>();
         container.RegisterType<Queries.IMissedSignalsQuery, Queries.MissedSignalsQuery>();
         container.RegisterType<Queries.IStatsQuery, Queries.StatsQuery>();
+        container.RegisterType<Queries.IBrokerQuery, Queries.BrokerQuery>();
+        container.RegisterType<ILinkableExecutionAccountsQueryFactory, LinkableExecutionAccountsQueryFactory>();
+        // The profile's broker-required sheet (007's view model) links and signs up through the MAUI app's commands.
+        container.RegisterType<Core.Commands.NavigateToExecutionLinkCommand, NavigateToExecutionLinkCommand>();
+        container.RegisterType<Core.Commands.NavigateToExecutionSignUpCommand, NavigateToExecutionSignUpCommand>();
         container.RegisterType<IUpdateSignalRiskProfileCommand, UpdateSignalRiskProfileCommand>();
         container.RegisterSingleton<IInvalidExecutionCredentialsService, InvalidExecutionCredentialsService>();
         container.RegisterType<Analytics.IPlatformEventLogger, GoogleAnalyticsEventLogger>(nameof(GoogleAnalyticsEventLogger));

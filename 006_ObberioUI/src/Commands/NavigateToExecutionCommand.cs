@@ -5,23 +5,27 @@ using Obberio.UI.Extensions;
 using Obberio.UI.Queries;
 using Obberio.UI.Resources.Localization;
 using Obberio.UI.Views;
+using Obberio.UI.Core;
+using Obberio.UI.Services;
 using Obberio.UI.Views.Onboarding.Broker;
-using BrokerLoginViewModel = Obberio.UI.Core.Views.OnBoarding.Broker.BrokerLoginViewModel;
 
 namespace Obberio.UI.Commands;
 
-public class NavigateToExecutionSignUpCommand
+/// <summary>
+/// The container gives 006's commands where 007's view models (the profile's broker-required sheet) take 007's.
+/// </summary>
+public class NavigateToExecutionSignUpCommand : Core.Commands.NavigateToExecutionSignUpCommand
 	{
 private readonly IBrokerQuery						_brokerQuery;
 private readonly Obberio.Infrastructure.IUserSettings	 _userSettings;
 
-	public NavigateToExecutionSignUpCommand(IBrokerQuery brokerQuery, Obberio.Infrastructure.IUserSettings userSettings)
+	public NavigateToExecutionSignUpCommand(IBrokerQuery brokerQuery, Obberio.Infrastructure.IUserSettings userSettings) : base(null, AlertService.Instance)
 		{
 		_brokerQuery = brokerQuery;
 		_userSettings = userSettings;
 		}
 
-	public async Task Execute(INavigationAware viewmodel)
+	public override async Task Execute(Core.Views.INavigationAware viewmodel)
 		{
 		// White label builds send the user straight to that broker's sign-up page. Other builds
 		// show the broker login modal.
@@ -47,7 +51,7 @@ private readonly Obberio.Infrastructure.IUserSettings	 _userSettings;
 			}
 		else
 			{
-			await viewmodel.ShowModal<BrokerLoginView>();
+			await viewmodel.NavigationService.ShowModal<BrokerLoginViewModel>(true);
 			}
 		}
 	}
@@ -55,13 +59,15 @@ private readonly Obberio.Infrastructure.IUserSettings	 _userSettings;
 /// <summary>
 /// Opens the broker login modal; any failure while showing it becomes the broker error alert.
 /// </summary>
-public class NavigateToExecutionLinkCommand
+public class NavigateToExecutionLinkCommand : Core.Commands.NavigateToExecutionLinkCommand
 	{
-		public async Task Execute(INavigationAware viewmodel)
+		public NavigateToExecutionLinkCommand() : base(AlertService.Instance) { }
+
+		public override async Task Execute(Core.Views.INavigationAware viewmodel)
 		{
 		try
 		{
-				await viewmodel.ShowModal<BrokerLoginViewModel>(true);
+				await viewmodel.NavigationService.ShowModal<BrokerLoginViewModel>(true);
 			}
 		catch (Exception)
 		{

@@ -24,7 +24,7 @@ namespace Obberio.UI.Core.Commands
             this.alertService = alertService;
         }
 
-        public async Task Execute(INavigationAware viewmodel)
+        public virtual async Task Execute(INavigationAware viewmodel)
         {
             try
             {
@@ -56,7 +56,7 @@ namespace Obberio.UI.Core.Commands
             this.alertService = alertService;
         }
 
-        public async Task Execute(INavigationAware viewmodel)
+        public virtual async Task Execute(INavigationAware viewmodel)
         {
             try
             {
