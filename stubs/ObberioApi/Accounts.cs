@@ -12,10 +12,13 @@ public static partial class Server
         ["ExecutionProviderUrl"] = Str(server, "Uri"), ["BrokerCode"] = Str(server, "BrokerCode"), ["Name"] = Str(server, "Name")
     };
 
+    /// <summary>A broker with its servers, in 007's fields (BrokerCode, ExecutionProviders) and the later ones 006 reads (Code, Servers).</summary>
     private static JsonObject Broker(Store s, string code) => new()
     {
-        ["BrokerCode"] = code, ["BrokerName"] = code,
-        ["ExecutionProviders"] = new JsonArray(s.Servers.Where(x => Str(x, "BrokerCode") == code).Select(x => (JsonNode)Provider(x)).ToArray())
+        ["BrokerCode"] = code, ["BrokerName"] = code, ["Code"] = code, ["Name"] = code,
+        ["ExecutionProviders"] = new JsonArray(s.Servers.Where(x => Str(x, "BrokerCode") == code).Select(x => (JsonNode)Provider(x)).ToArray()),
+        ["Servers"] = new JsonArray(s.Servers.Where(x => Str(x, "BrokerCode") == code)
+            .Select(x => (JsonNode)new JsonObject { ["Code"] = Str(x, "ServerCode"), ["Name"] = Str(x, "Name"), ["Vendor"] = Str(x, "Vendor"), ["Uri"] = Str(x, "Uri") }).ToArray())
     };
 
     private static void MapAccounts(WebApplication app, Store s)

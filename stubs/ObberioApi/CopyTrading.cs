@@ -106,11 +106,12 @@ public static partial class Server
                     var u = UserOfProfile(s, pid);
                     if (u == null || Str(u, "Id") != Me(c)) return Results.StatusCode(StatusCodes.Status403Forbidden);
                     var connection = b["Connection"] as JsonObject;
-                    if (string.IsNullOrEmpty(Str(connection, "Username"))) return Results.BadRequest("InvalidAccount");
+                    // The error as plain text (as the server's controllers answer a string), which the app matches.
+                    if (string.IsNullOrEmpty(Str(connection, "Username"))) return Results.Text("InvalidAccount", statusCode: 400);
                     if (s.Strategies.Values.Concat(s.ProfileCopiers.Values).Any(x =>
                             Str(x["Connection"], "ServerCode") == Str(connection, "ServerCode") && Str(x["Connection"], "Username") == Str(connection, "Username")))
-                        return Results.BadRequest("Duplicate");
-                    if (kind == "copiers" && !Bool(u, "IsSuitable")) return Results.BadRequest("SuitabilityRequired");
+                        return Results.Text("Duplicate", statusCode: 400);
+                    if (kind == "copiers" && !Bool(u, "IsSuitable")) return Results.Text("SuitabilityRequired", statusCode: 400);
                     var x = (JsonObject)b.DeepClone();
                     x["Id"] = ++s.LastId;
                     x["ProfileId"] = int.Parse(pid);
