@@ -1,5 +1,5 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
-// labels, entries, buttons, switches, check boxes, pickers, list items, alerts) and runs the commands read by UIApplication.Main: show,
+// labels, entries, buttons, switches, check boxes, pickers and combo boxes, list items, alerts) and runs the commands read by UIApplication.Main: show,
 // tab <title>, tap <text>, type <field> <text>, pick <title> <item>, back.
 using System;
 using System.Collections;
@@ -85,14 +85,27 @@ namespace Microsoft.Maui
                     break;
                 case "type":
                     var words = argument.Split(' ', 2);
-                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => i.Placeholder == words[0]);
+                    // The field by its placeholder, which may be of several words ("Username or Email").
+                    var field = Descendants(CurrentPage).OfType<InputView>().Where(i => i.Placeholder != null && (argument + " ").StartsWith(i.Placeholder + " ", StringComparison.Ordinal))
+                        .OrderByDescending(i => i.Placeholder.Length).FirstOrDefault();
                     if (field == null)
                     {
                         output.WriteLine($"no field '{words[0]}'");
                         return;
                     }
-                    field.Text = words.Length > 1 ? words[1] : string.Empty;
+                    field.Text = argument.Length > field.Placeholder.Length ? argument.Substring(field.Placeholder.Length + 1) : string.Empty;
                     return;
+                case "pick" when Descendants(CurrentPage).OfType<Syncfusion.Maui.Inputs.SfComboBox>()
+                                     .FirstOrDefault(c => c.IsVisible && argument.StartsWith(c.Placeholder + " ", StringComparison.OrdinalIgnoreCase)) is { } combo:
+                    // A combo box by its placeholder: the item that shows that text (DisplayMemberPath).
+                    var chosen = combo.ItemsSource?.Cast<object>().FirstOrDefault(i => Same(
+                        combo.DisplayMemberPath == null ? i?.ToString() : i?.GetType().GetProperty(combo.DisplayMemberPath)?.GetValue(i)?.ToString(),
+                        argument.Substring(combo.Placeholder.Length + 1)));
+                    if (chosen == null)
+                        output.WriteLine($"nothing to pick '{argument}'");
+                    else
+                        combo.SelectedItem = chosen;
+                    break;
                 case "pick":
                     // pick <title> <item>: of several pickers with one title, the first with nothing chosen.
                     var picker = Descendants(CurrentPage).OfType<Picker>().Where(p => p.IsVisible && argument.StartsWith((p.Title ?? "picker") + " ", StringComparison.OrdinalIgnoreCase))
@@ -273,6 +286,7 @@ namespace Microsoft.Maui
             Switch toggle => $"({(toggle.IsToggled ? "on" : "off")})",
             CheckBox check => $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId ?? "checkbox"}",
             Picker picker => $"<{picker.Title ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v>",
+            Syncfusion.Maui.Inputs.SfComboBox combo => $"<{combo.Placeholder}: {combo.Text} v>",
             _ => null,
         };
 
