@@ -186,6 +186,60 @@ public class ShellTests
         }
     }
 
+    /// <summary>
+    /// An unlinked user taps a trader's copy button: the broker-required sheet's link opens the broker login, where a
+    /// wrong MT4 password gets the broker's error and the right one links 50001 to copy trades; the shell then shows
+    /// the linked tabs, also after a relaunch.
+    /// </summary>
+    [Fact]
+    public async Task TheBrokerRequiredSheetLinksAnMt4AccountAndTheShellShowsTheLinkedTabs()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        var (traderToken, _) = await Register(http, server, "+447700900510", "Lou", "Leader");
+        var traderId = await http.GetFromJsonAsync<string>("api/account/id?username=%2B447700900510");
+        await Send(http, HttpMethod.Post, $"api/users/{traderId}/executionaccounts/assign", new AuthenticationHeaderValue("Bearer", traderToken), new { });
+        const string mobile = "+447700900511";
+        var (token, profileId) = await Register(http, server, mobile, "Una", "Linked");
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", new AuthenticationHeaderValue("Bearer", token), new { });
+
+        SignOut();
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            Assert.Equal(2, Tabs().Count);
+            input.Type($"open https://obberio.onelink.me/x?deep_link_value=user&deep_link_sub1={traderId}");
+            await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "Copy_Text" && b.IsVisible) == true));
+            input.Type("tap Copy_Text");
+            await Until(screen, () => screen.ToString().Contains("*** AccountProfileView_BrokerRequiredTitle"));
+            input.Type("tap Broker Link");
+            await Until(screen, () => OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Views.Onboarding.Broker.BrokerLoginViewModel)?.ExecutionProvider?.Name == "Obberio MT4"));
+            input.Type("type Username or Email 50001");
+            input.Type("type UserDetailsView_Password wrong");
+            input.Type("tap ChooseTradingAccountView_CopyTrades");
+            input.Type("tap checkbox");
+            input.Type("tap Message received, linking in progress");
+            await Until(screen, () => screen.ToString().Contains("*** Login Failed"));
+            input.Type("tap AlertMessage_OK");
+            input.Type("type UserDetailsView_Password demo123");
+            input.Type("tap Message received, linking in progress");
+            await Until(screen, () => Tabs().Count == 4);
+            Assert.Equal("50001", await UnityIOC.Container.Resolve<IExecutionSettings>().GetExecutionAccountUsername());
+
+            input.Type("quit");
+            Assert.True(phone.Join(TimeSpan.FromSeconds(10)));
+            (input, screen, phone) = Launch();
+            await Until(screen, () => Tabs().Count == 4);
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
     private static async Task<HttpResponseMessage> Send(HttpClient http, HttpMethod method, string uri, AuthenticationHeaderValue auth, object body = null)
     {
         var request = new HttpRequestMessage(method, uri) { Content = body == null ? null : JsonContent.Create(body) };
