@@ -61,7 +61,9 @@ public class ContainerService : IContainerService
             return;
 
         ExecutionBootstrapperFactory.GetExecutionBootstrapper(vendor).Bootstrap(UnityIOC.Container);
-        Resolve<IExecutionServiceManager>().Start();
+        var manager = Resolve<IExecutionServiceManager>();
+        manager.IsEnabled = vendor == "MT4" ? AppConfig.Settings.IsMT4ExecutionEnabled : AppConfig.Settings.IsMT5ExecutionEnabled;
+        manager.Start();
     }
 
     public T Resolve<T>() where T : class => UnityIOC.Container.Resolve<T>();

@@ -56,8 +56,8 @@ namespace Obberio.UI.Core.Services
         }
 
         /// <summary>
-        /// Registers the services of the stored execution vendor and starts its service manager;
-        /// with no vendor stored there is nothing to start.
+        /// Registers the services of the stored execution vendor and starts its service manager,
+        /// enabled as the app's settings enable that vendor; with no vendor stored there is nothing to start.
         /// </summary>
         public void InitExecutionProvider()
         {
@@ -68,7 +68,9 @@ namespace Obberio.UI.Core.Services
             }
 
             ExecutionBootstrapperFactory.GetExecutionBootstrapper(vendor).Bootstrap(UnityIOC.Container);
-            Resolve<Infrastructure.Execution.IExecutionServiceManager>().Start();
+            var manager = Resolve<Infrastructure.Execution.IExecutionServiceManager>();
+            manager.IsEnabled = vendor == "MT4" ? AppConfig.Settings.IsMT4ExecutionEnabled : AppConfig.Settings.IsMT5ExecutionEnabled;
+            manager.Start();
         }
 
         public T Resolve<T>() where T : class
