@@ -452,8 +452,9 @@ namespace Obberio.UI.Core.Views.Trade.List
                 if (item.TradeListItemType == TradeListItemType.Market)
                 {
                     // On UWP a market opens a different page. That page gets no execution provider
-                    // and receives the group as FromGroupId.
-                    if(Device.RuntimePlatform == Device.UWP)
+                    // and receives the group as FromGroupId. Device throws where Xamarin.Forms never
+                    // started (the MAUI head), which is no UWP app.
+                    if(Application.Current != null && Device.RuntimePlatform == Device.UWP)
                     {
                         await this.Show<MarketTradeViewModel>(new MarketTradeNavParameter
                         {

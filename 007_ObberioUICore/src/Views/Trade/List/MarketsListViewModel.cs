@@ -194,8 +194,9 @@ namespace Obberio.UI.Core.Views.Trade.List
             try
             {
                 // UWP goes straight to the trade page; every other platform opens the market
-                // detail page, and only that page is given the market's execution provider.
-                if (Device.RuntimePlatform == Xamarin.Forms.Device.UWP)
+                // detail page, and only that page is given the market's execution provider. Device
+                // throws where Xamarin.Forms never started (the MAUI head), which is no UWP app.
+                if (Application.Current != null && Device.RuntimePlatform == Xamarin.Forms.Device.UWP)
                 {
                     await this.Show<MarketTradeViewModel>( 
                         new MarketTradeNavParameter
