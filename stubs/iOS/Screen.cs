@@ -17,6 +17,9 @@ namespace Microsoft.Maui
         /// <summary>The alerts and action sheets on screen, the oldest first (iOS shows one at a time).</summary>
         private static readonly List<object> popups = new();
 
+        /// <summary>The buttons by the text they showed on the last screen printed, so a tap acts on what the user saw (a price that has ticked on since).</summary>
+        private static readonly Dictionary<string, Button> shown = new(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>Shows a page's alert, as UIAlertController does, until one of its buttons is tapped.</summary>
         public static Task<bool> ShowAlert(Page sender, AlertArguments arguments) => Show(arguments, arguments.Result.Task);
 
@@ -80,7 +83,7 @@ namespace Microsoft.Maui
                         output.WriteLine($"no tab '{argument}'");
                     break;
                 case "tap":
-                    if (!Answer(argument) && !Tap(CurrentPage, argument))
+                    if (!Answer(argument) && !Tap(CurrentPage, argument) && !(shown.TryGetValue(argument, out var seen) && CurrentPage.GetVisualTreeDescendants().Contains(seen) && TapIn(seen, seen.Text)))
                         output.WriteLine($"nothing to tap '{argument}'");
                     break;
                 case "type":
@@ -132,6 +135,7 @@ namespace Microsoft.Maui
         {
             var window = MauiUIApplicationDelegate.Current?.Window as Window;
             output.WriteLine("==== screen ====");
+            shown.Clear();
             if (window?.Page is Shell shell)
             {
                 var tabs = (shell.CurrentItem as IShellItemController)?.GetItems()
@@ -174,6 +178,8 @@ namespace Microsoft.Maui
                 var line = Describe(child);
                 if (line != null)
                     output.WriteLine(new string(' ', depth * 2) + line);
+                if (child is Button { Text: not null } button)
+                    shown[button.Text.Trim()] = button;
                 if (child is ItemsView items)
                 {
                     foreach (var (_, row) in Rows(items).Take(20))
