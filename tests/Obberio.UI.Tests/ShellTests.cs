@@ -14,6 +14,8 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Obberio.Infrastructure;
 using Obberio.Infrastructure.IOC;
+using Obberio.UI.Core.Views.Trade;
+using Obberio.UI.Core.Views.Trade.List;
 using Obberio.UI.Views.Account;
 using ObberioApi;
 using Unity;
@@ -39,7 +41,7 @@ public class ShellTests
     }
 
     /// <summary>
-    /// A strategy on the MT5 broker stand-in: its shell shows the activity and positions tabs, the discover feed
+    /// A strategy on the MT5 broker stand-in: its shell shows the activity, trade and positions tabs, the discover feed
     /// once the tab has appeared, the broker's open trades with their close screen; relaunched, the app opens the
     /// shell again.
     /// </summary>
@@ -59,10 +61,10 @@ public class ShellTests
         try
         {
             await SignIn(input, screen, http, server, mobile);
-            await Until(screen, () => Tabs().Count == 4);
+            await Until(screen, () => Tabs().Count == 5);
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Gold traders") == true));
 
-            input.Type($"tab {Tabs()[2].Title}");
+            input.Type($"tab {Tabs()[3].Title}");
             await Until(screen, () => OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Core.Views.Positions.OpenViewModel)?.Positions.Count > 0));
             input.Type("tap TradeActionButton_CloseText");
             await Until(screen, () => CurrentPage is Views.Trade.TradeCloseView);
@@ -70,7 +72,7 @@ public class ShellTests
             input.Type("quit");
             Assert.True(phone.Join(TimeSpan.FromSeconds(10)));
             (input, screen, phone) = Launch();
-            await Until(screen, () => Tabs().Count == 4);
+            await Until(screen, () => Tabs().Count == 5);
         }
         finally
         {
@@ -172,11 +174,53 @@ public class ShellTests
             input.Type("tap OK");
             await Until(screen, () => CurrentPage is Views.Discover.DiscoverView);
 
-            input.Type($"tab {Tabs()[3].Title}");
+            input.Type($"tab {Tabs()[4].Title}");
             input.Type("tap AccountProfileView_SettingsButton");
             await Until(screen, () => screen.ToString().Contains("page: SettingsView"));
             input.Type("tap SettingsView_AccountInformationButton");
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is AccountInformationView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "60002")));
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    /// <summary>
+    /// A linked strategy's trade tab (its MT5 execution part enabled by the app's settings): the category list's search
+    /// lists markets; a category, its subcategory's markets and a market with its moving prices.
+    /// </summary>
+    [Fact]
+    public async Task ALinkedUsersTradeTabOpensACategorysMarketsAndAMarketWithItsPrices()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700900302";
+        var (token, profileId) = await Register(http, server, mobile, "Tia", "Trader");
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/strategies", new AuthenticationHeaderValue("Bearer", token), new { Name = "Tia's", RiskProfile = 2, Connection = new { ServerCode = "OBBERIO-MT5", Username = "60002", Password = "demo456", CurrencyCode = "USD" } });
+
+        SignOut();
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            await Until(screen, () => Tabs().Count == 5);
+            input.Type("tab CategoryListView_Title");
+            input.Type("type CategoryListView_SearchInstruction USD");
+            await Until(screen, () => (CurrentPage?.BindingContext as CategoryListViewModel)?.SearchResultsHasItems == true);
+            input.Type("show");
+            await Until(screen, () => screen.ToString().Contains("- XAUUSD"));
+            input.Type("type CategoryListView_SearchInstruction");
+            await Until(screen, () => CurrentPage?.BindingContext is CategoryListViewModel { SearchResultsHasItems: false } list && list.TradeListItems.Any());
+
+            input.Type("tap Forex");
+            await Until(screen, () => (CurrentPage?.BindingContext as CategoryListViewModel)?.TradeListItems.Any(i => i.Name == "Majors") == true);
+            input.Type("tap Majors");
+            await Until(screen, () => CurrentPage is Views.Trade.List.MarketsListView { BindingContext: MarketsListViewModel markets } && markets.Markets.Any(m => m.Name == "EURUSD"));
+            input.Type("tap EURUSD");
+            await Until(screen, () => CurrentPage is Views.Trade.MarketView { BindingContext: MarketViewModel { BuyPrice: > 0 } });
         }
         finally
         {
