@@ -25,6 +25,9 @@ namespace Obberio.UI.Core.Views.Trade
             }
         }
 
+        /// <summary>The sell and buy buttons' command (006's panel): the ticket places its trade in that direction.</summary>
+        public ICommand ExecuteCommand { get; set; }
+
         private TradeDirection _direction;
         public TradeDirection Direction
         {

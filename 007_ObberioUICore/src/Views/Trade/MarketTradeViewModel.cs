@@ -147,6 +147,12 @@ namespace Obberio.UI.Core.Views.Trade
 
         public IEnumerable<OrderType> OrderTypes { get; } = new List<OrderType> { OrderType.Market, OrderType.Limit };
 
+        /// <summary>The mid price from the price stream, where 006's ticket starts its price, stop and limit.</summary>
+        public decimal? MidPrice { get; private set; }
+
+        /// <summary>The prices for 006's price panel, whose sell and buy buttons place the trade in that direction.</summary>
+        public MarketPricePanelViewModel Prices { get; } = new MarketPricePanelViewModel();
+
         private readonly ISettingsService settingsService;
         private readonly IMarketDetailQuery marketDetailQuery;
         private readonly IPriceStream priceStream;
@@ -198,6 +204,11 @@ namespace Obberio.UI.Core.Views.Trade
 
             DirectionCommand = new Command<EnuTradeDirection>(OnDirectionCommand, _ => !IsBusy);
             ConfirmCommand = new Command(async () => await OnConfirmCommand(), () => !IsBusy);
+            Prices.ExecuteCommand = new Command<TradeDirection>(async d =>
+            {
+                OnDirectionCommand((EnuTradeDirection)d);
+                await OnConfirmCommand();
+            }, _ => !IsBusy);
         }
 
         public void Init(MarketTradeNavParameter navigationParameter)
@@ -319,6 +330,10 @@ namespace Obberio.UI.Core.Views.Trade
 
                                                SellPrice = priceUpdateMessage.Sell;
                                                BuyPrice = priceUpdateMessage.Buy;
+                                               MidPrice = priceUpdateMessage.MidPrice;
+                                               Prices.SellPrice = priceUpdateMessage.Sell;
+                                               Prices.BuyPrice = priceUpdateMessage.Buy;
+                                               Prices.DecimalPlaces = priceUpdateMessage.DecimalPlaces;
                                                // SellPrice and BuyPrice feed the bindings on this
                                                // screen, while UpdatePrice passes the same message
                                                // to the shared trade model.
