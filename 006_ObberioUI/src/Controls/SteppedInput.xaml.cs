@@ -68,7 +68,7 @@ public partial class SteppedInput
     public static readonly BindableProperty ValueProperty =
         BindableProperty.Create(
             nameof(Value),
-            typeof(decimal),
+            typeof(decimal?),
             typeof(SteppedInput),
             defaultBindingMode: BindingMode.TwoWay,
             propertyChanged: OnValuePropertyChanged);
@@ -172,7 +172,13 @@ public partial class SteppedInput
 
     private void ValueEntry_TextChanged(object sender, TextChangedEventArgs e)
     {
-        // Empty or unparsable text is ignored, and Value keeps its last number.
+        // Empty text clears Value; unparsable text is ignored, and Value keeps its last number.
+        if (string.IsNullOrEmpty(e.NewTextValue))
+        {
+            Value = null;
+            return;
+        }
+
         if (!decimal.TryParse(e.NewTextValue, out decimal newValue))
             return;
 
