@@ -85,7 +85,9 @@ namespace Microsoft.Maui
                     break;
                 case "type":
                     var words = argument.Split(' ', 2);
-                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => i.Placeholder == words[0]);
+                    // An entry with no placeholder goes by the label before it (a form row's label, as the user sees it).
+                    var field = Descendants(CurrentPage).OfType<InputView>().FirstOrDefault(i => i.Placeholder == words[0])
+                        ?? Descendants(CurrentPage).SkipWhile(e => e is not Label { Text: var text } || text != words[0]).OfType<InputView>().FirstOrDefault(i => string.IsNullOrEmpty(i.Placeholder));
                     if (field == null)
                     {
                         output.WriteLine($"no field '{words[0]}'");
