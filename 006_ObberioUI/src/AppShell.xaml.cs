@@ -92,6 +92,7 @@ public partial class AppShellView : Shell
    private void SetUpPositionsTab()
    {
       SetupOpenTab();
+      SetupPendingTab();
       SetupClosingTab();
       SetupMissedTab();
 
@@ -104,6 +105,12 @@ public partial class AppShellView : Shell
    {
       OpenTab.BindingContext = containerService.Resolve<OpenViewModel>();
       OpenTab.IsVisible = true;
+   }
+
+   private void SetupPendingTab()
+   {
+      PendingTab.BindingContext = containerService.Resolve<PendingViewModel>();
+      PendingTab.IsVisible = true;
    }
 
    private void SetupClosingTab()
