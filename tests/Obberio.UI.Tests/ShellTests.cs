@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
@@ -185,6 +186,87 @@ public class ShellTests
             SignOut();
         }
     }
+
+    /// <summary>
+    /// A copier's trade tab: a category's market opens the ticket, which refuses an emptied size and places a limit order
+    /// and, while the market is open (003's IsOpen: weekdays), a market trade of another size; positions list both.
+    /// </summary>
+    [Fact]
+    public async Task TheTradeTabsTicketPlacesATradeAndAnOrderThatShowUnderPositions()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700900403";
+        var (token, profileId) = await Register(http, server, mobile, "Tia", "Ticket");
+        var auth = new AuthenticationHeaderValue("Bearer", token);
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", auth, new { });
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/copiers", auth, new { Name = "Tia's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60001", Password = "demo123", CurrencyCode = "USD" } });
+
+        SignOut();
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            await Until(screen, () => Tabs().Count == 5);
+            input.Type($"tab {Tabs()[2].Title}");
+            async Task<Core.Views.Trade.MarketTradeViewModel> OpenTicket()
+            {
+                foreach (var row in new[] { "Forex", "Majors", "EURUSD" })
+                {
+                    await Until(screen, () => Printed().Contains($"- {row}"));
+                    input.Type($"tap {row}");
+                }
+                Match buy = null;
+                await Until(screen, () => (buy = Regex.Match(Printed(), @"BuyPriceType\s+\[ ([\d.]+) \]")).Success);
+                input.Type($"tap {buy.Groups[1].Value}");
+                await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.BindingContext is Core.Views.Trade.MarketTradeViewModel t && t.Model.Quantity != null && t.Model.BuyPrice != null));
+                return OnMain(() => (Core.Views.Trade.MarketTradeViewModel)Microsoft.Maui.Screen.CurrentPage.BindingContext);
+            }
+
+            var ticket = await OpenTicket();
+            input.Type("type TradeTicketView_Quantity");
+            input.Type("tap UniversalTrade_Buy_Description");
+            await Until(screen, () => screen.ToString().Contains("*** Information_Title: EnterStakeSize"));
+            input.Type("tap OK");
+            // A buy limit under the price (on a weekend the ticket opens as an order).
+            if (!OnMain(() => ticket.Model.IsOrder))
+                input.Type("tap checkbox");
+            input.Type("pick picker Limit");
+            input.Type($"type TradeTicketView_Price {OnMain(() => ticket.Model.BuyPrice!.Value - 0.01m)}");
+            input.Type("type TradeTicketView_Quantity 0.03");
+            input.Type("tap UniversalTrade_Buy_Description");
+            await Until(screen, () => screen.ToString().Contains("*** SharedTradeViewModel_OrderCreatedTitle"));
+            input.Type("tap OK");
+            var open = DateTime.UtcNow.DayOfWeek is not (DayOfWeek.Saturday or DayOfWeek.Sunday);
+            if (open)
+            {
+                await OpenTicket();
+                input.Type("type TradeTicketView_Quantity 0.05");
+                input.Type("tap UniversalTrade_Buy_Description");
+                await Until(screen, () => screen.ToString().Contains("*** SharedTradeViewModel_PositionOpenedTitle"));
+                input.Type("tap OK");
+            }
+
+            input.Type($"tab {Tabs()[3].Title}");
+            await Until(screen, () => !open || OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Core.Views.Positions.OpenViewModel)?.Positions.Any(p => p.Quantity == 0.05m) == true));
+            input.Type("tab Pending");
+            await Until(screen, () => OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Core.Views.Positions.PendingViewModel)?.Orders.Any(o => o.Quantity == 0.03m) == true));
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
+    /// <summary>The screen as it prints now (a tap then acts on what it showed).</summary>
+    private static string Printed() => OnMain(() =>
+    {
+        var printed = new StringWriter();
+        Microsoft.Maui.Screen.Print(printed);
+        return printed.ToString();
+    });
 
     private static async Task<HttpResponseMessage> Send(HttpClient http, HttpMethod method, string uri, AuthenticationHeaderValue auth, object body = null)
     {
