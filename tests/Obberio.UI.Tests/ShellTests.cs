@@ -40,7 +40,7 @@ public class ShellTests
     }
 
     /// <summary>
-    /// A strategy on the MT5 broker stand-in: its shell shows the activity and positions tabs, the discover feed
+    /// A strategy on the MT5 broker stand-in: its shell shows the activity, trade and positions tabs, the discover feed
     /// once the tab has appeared, the broker's open trades with their close screen; relaunched, the app opens the
     /// shell again.
     /// </summary>
@@ -60,10 +60,10 @@ public class ShellTests
         try
         {
             await SignIn(input, screen, http, server, mobile);
-            await Until(screen, () => Tabs().Count == 4);
+            await Until(screen, () => Tabs().Count == 5);
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "Gold traders") == true));
 
-            input.Type($"tab {Tabs()[2].Title}");
+            input.Type($"tab {Tabs()[3].Title}");
             await Until(screen, () => OnMain(() => (Microsoft.Maui.Screen.CurrentPage?.BindingContext as Core.Views.Positions.OpenViewModel)?.Positions.Count > 0));
             input.Type("tap TradeActionButton_CloseText");
             await Until(screen, () => CurrentPage is Views.Trade.TradeCloseView);
@@ -71,7 +71,7 @@ public class ShellTests
             input.Type("quit");
             Assert.True(phone.Join(TimeSpan.FromSeconds(10)));
             (input, screen, phone) = Launch();
-            await Until(screen, () => Tabs().Count == 4);
+            await Until(screen, () => Tabs().Count == 5);
         }
         finally
         {
@@ -173,7 +173,7 @@ public class ShellTests
             input.Type("tap OK");
             await Until(screen, () => CurrentPage is Views.Discover.DiscoverView);
 
-            input.Type($"tab {Tabs()[3].Title}");
+            input.Type($"tab {Tabs()[4].Title}");
             input.Type("tap AccountProfileView_SettingsButton");
             await Until(screen, () => screen.ToString().Contains("page: SettingsView"));
             input.Type("tap SettingsView_AccountInformationButton");
