@@ -323,6 +323,9 @@ public class ShellTests
             }
 
             var ticket = await OpenTicket();
+            // A zero size is clamped to the market's minimum, which the box then shows (as the size it opened with).
+            input.Type("type TradeTicketView_Quantity 0");
+            await Until(screen, () => Printed().Contains("<TradeTicketView_Quantity: 0.01>"));
             input.Type("type TradeTicketView_Quantity");
             input.Type("tap UniversalTrade_Buy_Description");
             await Until(screen, () => screen.ToString().Contains("*** Information_Title: EnterStakeSize"));

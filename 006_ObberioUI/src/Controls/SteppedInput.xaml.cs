@@ -191,6 +191,9 @@ public partial class SteppedInput
             newValue = Minimum.Value;
 
         Value = newValue;
+        // A clamped number is written back (also where Value already held it), so the box shows the value used.
+        if (newValue != decimal.Parse(e.NewTextValue))
+            ValueEntry.Text = newValue.ToString();
     }
     #endregion
 }
