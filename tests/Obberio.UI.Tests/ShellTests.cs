@@ -226,8 +226,9 @@ public class ShellTests
 
     /// <summary>
     /// An unlinked user taps a trader's copy button: the broker-required sheet's link opens the broker login, where a
-    /// wrong MT4 password gets the broker's error and the right one links 50001 to copy trades; the shell then shows
-    /// the linked tabs, also after a relaunch.
+    /// wrong MT4 password gets the broker's error and the right one links 50001 to copy trades once the copier's risk
+    /// form (asked first, and not sent while a question is unanswered) is stored; the shell then shows the linked
+    /// tabs, also after a relaunch.
     /// </summary>
     [Fact]
     public async Task TheBrokerRequiredSheetLinksAnMt4AccountAndTheShellShowsTheLinkedTabs()
@@ -239,7 +240,6 @@ public class ShellTests
         await Send(http, HttpMethod.Post, $"api/users/{traderId}/executionaccounts/assign", new AuthenticationHeaderValue("Bearer", traderToken), new { });
         const string mobile = "+447700900511";
         var (token, profileId) = await Register(http, server, mobile, "Una", "Linked");
-        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", new AuthenticationHeaderValue("Bearer", token), new { });
 
         SignOut();
         var (input, screen, phone) = Launch();
@@ -261,6 +261,19 @@ public class ShellTests
             await Until(screen, () => screen.ToString().Contains("*** Login Failed"));
             input.Type("tap AlertMessage_OK");
             input.Type("type UserDetailsView_Password demo123");
+            input.Type("tap Message received, linking in progress");
+            await Until(screen, () => CurrentPage is RiskProfilingView);
+            var questions = OnMain(() => ((Core.Views.Account.RiskProfilingViewModel)Microsoft.Maui.Screen.CurrentPage.BindingContext).Questions.ToList());
+            var answers = questions.Select(q => $"pick RiskProfilingViewModel_SelectOption {q.Options.MaxBy(o => o.Weight)!.Description}").ToList();
+            answers.SkipLast(1).ToList().ForEach(input.Type);
+            // With the last question unanswered the form is not sent.
+            input.Type("tap RiskProfilingViewModel_Button_Label");
+            input.Type(answers[^1]);
+            await Until(screen, () => OnMain(() => questions[^1].SelectedOption != null));
+            var profile = await (await Send(http, HttpMethod.Get, $"api/profiles/{profileId}", new AuthenticationHeaderValue("Bearer", token))).Content.ReadFromJsonAsync<JsonObject>();
+            Assert.Null(profile!["RiskProfile"]);
+            input.Type("tap RiskProfilingViewModel_Button_Label");
+            await Until(screen, () => CurrentPage is Views.Onboarding.Broker.BrokerLoginView);
             input.Type("tap Message received, linking in progress");
             await Until(screen, () => Tabs().Count == 5);
             Assert.Equal("50001", await UnityIOC.Container.Resolve<IExecutionSettings>().GetExecutionAccountUsername());

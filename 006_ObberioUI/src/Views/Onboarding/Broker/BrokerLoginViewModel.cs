@@ -136,7 +136,8 @@ public class BrokerLoginViewModel : BaseViewModel, IDataErrorInfo, INotifyDataEr
 
     /// <summary>
     /// The broker checks the login first (a refused one is the broker's error, and nothing is stored); the account
-    /// is then linked as a copier or a strategy.
+    /// is then linked as a copier or a strategy. A copier whose risk form the backend lacks answers it first
+    /// (007's RiskProfilingViewModel), then links again.
     /// </summary>
     private async Task OnLoginCommand()
     {
@@ -152,6 +153,10 @@ public class BrokerLoginViewModel : BaseViewModel, IDataErrorInfo, INotifyDataEr
         catch (LoginFailedException)
         {
             await this.DisplayAlert(AppResources.LoginFailedException_Title, AppResources.LoginFailedException_Description, AppResources.AlertMessage_OK);
+        }
+        catch (SuitabilityRequiredException)
+        {
+            await this.Show<Core.Views.Account.RiskProfilingViewModel>();
         }
         catch (DuplicateExecutionAccountException)
         {

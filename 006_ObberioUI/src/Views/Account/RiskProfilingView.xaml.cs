@@ -1,0 +1,10 @@
+namespace Obberio.UI.Views.Account;
+
+/// <summary>The copier's risk form (007's RiskProfilingViewModel), shown by the broker login before a copier links.</summary>
+public partial class RiskProfilingView : BaseView
+{
+    public RiskProfilingView()
+    {
+        InitializeComponent();
+    }
+}
