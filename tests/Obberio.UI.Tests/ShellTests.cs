@@ -432,9 +432,9 @@ public class ShellTests
     private static (Keyboard Input, StringWriter Screen, Thread Phone) Launch()
     {
         var input = new Keyboard();
-        var screen = new StringWriter();
+        var screen = new PrintedScreen();
         Console.SetIn(input);
-        Console.SetOut(TextWriter.Synchronized(screen));
+        Console.SetOut(screen.Out);
         var phone = new Thread(() => typeof(App).Assembly.EntryPoint!.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true };
         phone.Start();
         return (input, screen, phone);

@@ -43,10 +43,10 @@ public class StartTests
         (await http.PostAsJsonAsync("api/account/register", new { FirstName = "Sam", LastName = "Start", Mobile = mobile })).EnsureSuccessStatusCode();
 
         var input = new Keyboard();
-        var screen = new StringWriter();
+        var screen = new PrintedScreen();
         var console = (Console.In, Console.Out, Console.Error);
         Console.SetIn(input);
-        Console.SetOut(TextWriter.Synchronized(screen));
+        Console.SetOut(screen.Out);
         Console.SetError(Console.Out);
         var phone = new Thread(() => typeof(App).Assembly.EntryPoint!.Invoke(null, new object[] { Array.Empty<string>() })) { IsBackground = true };
         try
@@ -105,5 +105,19 @@ public class StartTests
         public void Type(string line) => lines.Add(line);
 
         public override string ReadLine() => lines.Take();
+    }
+
+    /// <summary>The phone's screen: printed through <see cref="Out"/> by the phone's threads and read whole by the test under the same lock.</summary>
+    internal sealed class PrintedScreen : StringWriter
+    {
+        private TextWriter synchronized;
+
+        public TextWriter Out => synchronized ??= TextWriter.Synchronized(this);
+
+        public override string ToString()
+        {
+            lock (Out)
+                return base.ToString();
+        }
     }
 }
