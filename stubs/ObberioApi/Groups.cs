@@ -303,7 +303,7 @@ public static partial class Server
                 ["Pnl"] = pnls.Sum(), ["LowestPnl"] = pnls.Min(), ["HighestPnl"] = pnls.Max(),
                 ["Points"] = points.Sum(), ["LowestPoints"] = points.Min(), ["HighestPoints"] = points.Max(),
                 ["TopTradedMarkets"] = new JsonArray(trades.GroupBy(t => Str(t, "MarketId")).OrderByDescending(x => x.Count()).Take(3)
-                    .Select(x => (JsonNode)new JsonObject { ["MarketId"] = x.Key, ["Name"] = Str(x.First(), "MarketName"), ["Count"] = x.Count() }).ToArray()),
+                    .Select(x => (JsonNode)new JsonObject { ["MarketId"] = x.Key, ["MarketName"] = Str(x.First(), "MarketName"), ["Count"] = x.Count() }).ToArray()),
                 ["MostRecentClosedTrades"] = Items(trades.Where(t => t["ClosePrice"] != null).Reverse().Take(3))
             });
         }));

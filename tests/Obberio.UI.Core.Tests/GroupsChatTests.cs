@@ -196,14 +196,19 @@ namespace Obberio.UI.Core.Tests
         public async Task GroupInfo_TheChatsInfoButtonOpensTheGroupsPageWithItsAdminsAndStats()
         {
             await using var host = new ScreenHost();
-            var (page, _) = await OpenGroupPage(host, groupId =>
-                host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" }));
+            var (page, _) = await OpenGroupPage(host, async groupId =>
+            {
+                await host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" });
+                // The server knows the trade's market (from the broker); the app publishes the ids only.
+                host.Store.Locked(() => host.Store.Groups[groupId].Messages.Last()["Trade"]["MarketName"] = "Gold");
+            });
 
             Assert.Equal("Signals", page.Description);
             Assert.Equal("2", page.NumMembers);
             Assert.Equal(new[] { "Ann Test" }, page.TopMembers.Select(m => m.Name));
             Assert.True(page.ShowAllMembers);
             await host.Until(() => page.GroupStats.TotalTrades == 1);
+            await host.Until(() => page.GroupStats.MostTradedMarkets?.SequenceEqual(new[] { "Gold" }) == true);
         }
 
         [Fact]
