@@ -22,6 +22,7 @@ public static partial class Server
             if (id != viewer) view.Remove(hidden);
         view["UserId"] = id;
         view["Username"] = id == viewer ? Str(u, "Mobile") : null;
+        view["DisplayName"] ??= Str(Author(u), "Name");
         view["IsCurrentUserFollowing"] = s.Follows.Contains((viewer, id));
         view["FollowerCount"] = s.Follows.Count(f => f.Followed == id);
         view["FollowingCount"] = s.Follows.Count(f => f.Follower == id);

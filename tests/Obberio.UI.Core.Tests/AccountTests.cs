@@ -64,12 +64,14 @@ namespace Obberio.UI.Core.Tests
             {
                 profile.FirstName = "Faye";
                 profile.Bio = "Swing trader";
+                profile.DisplayName = "Fay T";
                 profile.BottomButtonCommand.Execute(null);
             });
             await host.UntilShown<Views.MainView>();
 
             profile = await ShowEditProfile();
             await host.Until(() => profile.FirstName == "Faye");
+            await host.Until(() => profile.DisplayName == "Fay T");
             Assert.Equal("Swing trader", profile.Bio);
             Assert.Equal("Faye Test", profile.FullName);
         }

@@ -34,7 +34,7 @@ namespace Obberio.UI.Core.Queries.ProfileQuery
         public bool HasExecutionAccount { get; set; }
         public string FactsheetUrl { get; set; }
         public string SuitabilityUrl { get; set; }
-        public string DisplayName => Extensions.StringExtensions.ConcatFirstNameLastName(FirstName, LastName);
+        public string DisplayName { get; set; }
         public bool IsFeeEnabled { get; set; }
         public bool IsCopyEnabled { get; set; }
         public bool IsSuitable { get; set; }
