@@ -48,7 +48,7 @@ namespace TradingAPI.MT4Server
 
         private readonly object sync = new object();
         private readonly Timer ticker;
-        private int nextTicket = 100001;
+        private int nextTicket;
         private Task events = Task.CompletedTask;
 
         public Dictionary<int, Account> Accounts { get; } = new Dictionary<int, Account>();
@@ -84,6 +84,13 @@ namespace TradingAPI.MT4Server
 
         public static Broker Find(string host, int port) =>
             Brokers.TryGetValue($"{host}:{port}", out var broker) ? broker : null;
+
+        /// <summary>
+        /// One past the last ticket, or the clock's Unix seconds where later: each process of the app holds
+        /// its own server, and the tickets of another's, or of this one before a relaunch, are still known to
+        /// the app's backend (short of two processes placing a trade in the same second).
+        /// </summary>
+        private int NextTicket() => nextTicket = Math.Max(nextTicket + 1, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 
         public Account AddAccount(int login, string password, double balance, int leverage)
         {
@@ -204,7 +211,7 @@ namespace TradingAPI.MT4Server
                 CheckStops(type, openPrice, stopLoss, takeProfit);
                 order = new Order
                 {
-                    Ticket = nextTicket++,
+                    Ticket = NextTicket(),
                     Symbol = symbol,
                     Type = type,
                     Lots = Math.Round(lots, 2),
@@ -250,7 +257,7 @@ namespace TradingAPI.MT4Server
                 account.Open.Remove(order);
                 if (order.Lots - lots > 1e-9)
                 {
-                    order.Ticket = nextTicket++;
+                    order.Ticket = NextTicket();
                     order.Lots = Math.Round(order.Lots - lots, 2);
                     Value(account, instrument, order);
                     account.Open.Add(order);

@@ -160,6 +160,10 @@ namespace mtapi.mt5
                 }
 
                 var isMarket = type == OrderType.Buy || type == OrderType.Sell;
+                // The seeded trades keep their tickets; a new one is at least the clock's Unix seconds, as each
+                // process of the app holds its own server and the app's backend still knows the tickets of
+                // another's, or of this one before a relaunch (short of two processes trading in the same second).
+                nextTicket = Math.Max(nextTicket, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
                 order = Add(account, symbol, type, lots, isMarket ? (type == OrderType.Buy ? Ask(symbol) : Bid(symbol)) : price, Now);
                 try
                 {
