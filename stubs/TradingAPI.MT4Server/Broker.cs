@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -48,7 +49,6 @@ namespace TradingAPI.MT4Server
 
         private readonly object sync = new object();
         private readonly Timer ticker;
-        private int nextTicket;
         private Task events = Task.CompletedTask;
 
         public Dictionary<int, Account> Accounts { get; } = new Dictionary<int, Account>();
@@ -86,11 +86,28 @@ namespace TradingAPI.MT4Server
             Brokers.TryGetValue($"{host}:{port}", out var broker) ? broker : null;
 
         /// <summary>
-        /// One past the last ticket, or the clock's Unix seconds where later: each process of the app holds
-        /// its own server, and the tickets of another's, or of this one before a relaunch, are still known to
-        /// the app's backend (short of two processes placing a trade in the same second).
+        /// The server's next ticket. Each process of the app holds its own server, so the tickets are counted in
+        /// one file on the machine, as a real server counts them for all its clients (the app's backend keys a
+        /// published trade by its ticket).
         /// </summary>
-        private int NextTicket() => nextTicket = Math.Max(nextTicket + 1, (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        private static int NextTicket()
+        {
+            while (true)
+                try
+                {
+                    using var file = new FileStream(Path.Combine(Path.GetTempPath(), "mt4-tickets"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    var last = new byte[4];
+                    file.ReadAtLeast(last, 4, false);
+                    var ticket = Math.Max(BitConverter.ToInt32(last) + 1, 100001);
+                    file.Position = 0;
+                    file.Write(BitConverter.GetBytes(ticket));
+                    return ticket;
+                }
+                catch (IOException)
+                {
+                    Thread.Sleep(1);
+                }
+        }
 
         public Account AddAccount(int login, string password, double balance, int leverage)
         {

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -160,10 +161,7 @@ namespace mtapi.mt5
                 }
 
                 var isMarket = type == OrderType.Buy || type == OrderType.Sell;
-                // The seeded trades keep their tickets; a new one is at least the clock's Unix seconds, as each
-                // process of the app holds its own server and the app's backend still knows the tickets of
-                // another's, or of this one before a relaunch (short of two processes trading in the same second).
-                nextTicket = Math.Max(nextTicket, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+                nextTicket = NextTicket();
                 order = Add(account, symbol, type, lots, isMarket ? (type == OrderType.Buy ? Ask(symbol) : Bid(symbol)) : price, Now);
                 try
                 {
@@ -348,6 +346,30 @@ namespace mtapi.mt5
         private double Bid(string symbol) => bids[symbol];
 
         private double Ask(string symbol) => Math.Round(bids[symbol] + Symbols.Infos[symbol].Spread * Symbols.Infos[symbol].Points, Symbols.Infos[symbol].Digits);
+
+        /// <summary>
+        /// The server's next ticket for a new trade or order (the seeded ones keep theirs). Each process of the app
+        /// holds its own server, so the tickets are counted in one file on the machine, as a real server counts them
+        /// for all its clients (the app's backend keys a published trade by its ticket).
+        /// </summary>
+        private static long NextTicket()
+        {
+            while (true)
+                try
+                {
+                    using var file = new FileStream(Path.Combine(Path.GetTempPath(), "mt5-tickets"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    var last = new byte[8];
+                    file.ReadAtLeast(last, 8, false);
+                    var ticket = Math.Max(BitConverter.ToInt64(last) + 1, 200009);
+                    file.Position = 0;
+                    file.Write(BitConverter.GetBytes(ticket));
+                    return ticket;
+                }
+                catch (IOException)
+                {
+                    Thread.Sleep(1);
+                }
+        }
 
         private Order Add(Account account, string symbol, OrderType type, double lots, double price, DateTime time)
         {
