@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -48,7 +49,6 @@ namespace TradingAPI.MT4Server
 
         private readonly object sync = new object();
         private readonly Timer ticker;
-        private int nextTicket = 100001;
         private Task events = Task.CompletedTask;
 
         public Dictionary<int, Account> Accounts { get; } = new Dictionary<int, Account>();
@@ -84,6 +84,30 @@ namespace TradingAPI.MT4Server
 
         public static Broker Find(string host, int port) =>
             Brokers.TryGetValue($"{host}:{port}", out var broker) ? broker : null;
+
+        /// <summary>
+        /// The server's next ticket. Each process of the app holds its own server, so the tickets are counted in
+        /// one file on the machine, as a real server counts them for all its clients (the app's backend keys a
+        /// published trade by its ticket).
+        /// </summary>
+        private static int NextTicket()
+        {
+            while (true)
+                try
+                {
+                    using var file = new FileStream(Path.Combine(Path.GetTempPath(), "mt4-tickets"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    var last = new byte[4];
+                    file.ReadAtLeast(last, 4, false);
+                    var ticket = Math.Max(BitConverter.ToInt32(last) + 1, 100001);
+                    file.Position = 0;
+                    file.Write(BitConverter.GetBytes(ticket));
+                    return ticket;
+                }
+                catch (IOException)
+                {
+                    Thread.Sleep(1);
+                }
+        }
 
         public Account AddAccount(int login, string password, double balance, int leverage)
         {
@@ -204,7 +228,7 @@ namespace TradingAPI.MT4Server
                 CheckStops(type, openPrice, stopLoss, takeProfit);
                 order = new Order
                 {
-                    Ticket = nextTicket++,
+                    Ticket = NextTicket(),
                     Symbol = symbol,
                     Type = type,
                     Lots = Math.Round(lots, 2),
@@ -250,7 +274,7 @@ namespace TradingAPI.MT4Server
                 account.Open.Remove(order);
                 if (order.Lots - lots > 1e-9)
                 {
-                    order.Ticket = nextTicket++;
+                    order.Ticket = NextTicket();
                     order.Lots = Math.Round(order.Lots - lots, 2);
                     Value(account, instrument, order);
                     account.Open.Add(order);
