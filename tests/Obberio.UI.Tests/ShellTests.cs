@@ -277,6 +277,7 @@ public class ShellTests
             input.Type("tap Message received, linking in progress");
             await Until(screen, () => Tabs().Count == 5);
             Assert.Equal("50001", await UnityIOC.Container.Resolve<IExecutionSettings>().GetExecutionAccountUsername());
+            Assert.NotNull(UnityIOC.Container.Resolve<IUserSettings>().GetRiskProfile());
 
             input.Type("quit");
             Assert.True(phone.Join(TimeSpan.FromSeconds(10)));

@@ -56,7 +56,7 @@ public class CreateCopierCommand
     {
         // A missing profile id becomes 0 here, while the POST URL below uses the nullable id
         // directly and would render it empty.
-        var profile = await _profileQuery.Get(_userSettings.GetProfileId().GetValueOrDefault()).FirstAsync().ToTask().ConfigureAwait(false);
+        var profile = await _profileQuery.Get(_userSettings.GetProfileId().GetValueOrDefault()).LastAsync().ToTask().ConfigureAwait(false);
         // profile may be null, which makes GetName fall back to the default name.
         var name = GetName(profile?.Name);
 
@@ -131,7 +131,7 @@ public class CreateCopierCommand
         _executionSettings.SetExecutionVendor(model.Vendor);
         _executionSettings.SetExecutionLinkType(AccountLinkedType.Copier);
 
-        // Copies the profile's risk profile; null when the profile could not be loaded.
+        // Copies the fetched profile's risk profile; null when the profile could not be loaded.
         _userSettings.SetRiskProfile(profile?.RiskProfile);
 
         await _eventLogger.TrackEvent("CopierCreated").ConfigureAwait(false);
