@@ -31,7 +31,7 @@ public static partial class Server
         view["CopiersCount"] = s.AutoCopies.Keys.Count(k => k.ProviderId == id);
         view["HasExecutionAccount"] = s.ExecutionAccounts.ContainsKey(id);
         // A trader's trades can be copied once they trade through a linked broker account.
-        view["IsCopyEnabled"] = s.ExecutionAccounts.ContainsKey(id);
+        view["IsCopyEnabled"] = s.ExecutionAccounts.ContainsKey(id) || s.Strategies.Values.Any(x => Str(x, "ProfileId") == Str(u, "ProfileId"));
         return view;
     }
 
