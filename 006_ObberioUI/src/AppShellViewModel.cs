@@ -45,8 +45,8 @@ public class AppShellViewModel : BaseViewModel
     this.logoutCommand = logoutCommand;
 
     this.Discover = discoverViewModel;
-    // The discover tab asks for the risk assessment, which is this app's screen.
-    this.Discover.RiskProfileCommand = new MvvmHelpers.Commands.AsyncCommand(() => this.Show<SignalRiskProfilingViewModel>());
+    // The discover tab asks for the risk assessment: the signal provider's with a strategy account, else the copier's.
+    this.Discover.RiskProfileCommand = new MvvmHelpers.Commands.AsyncCommand(() => executionSettings.GetStrategyId().HasValue ? this.Show<SignalRiskProfilingViewModel>() : this.Show<Core.Views.Account.RiskProfilingViewModel>());
     this.Account = accountProfileViewModel;
   }
 

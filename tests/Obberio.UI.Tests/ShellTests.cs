@@ -102,7 +102,7 @@ public class ShellTests
             await SignIn(input, screen, http, server, mobile);
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage?.GetVisualTreeDescendants().OfType<Button>().Any(b => b.Text == "DiscoverView_RiskProfilingCompleteAssessment" && b.IsVisible) == true));
             input.Type("tap DiscoverView_RiskProfilingCompleteAssessment");
-            await Until(screen, () => CurrentPage is SignalRiskProfilingView);
+            await Until(screen, () => CurrentPage is RiskProfilingView);
             input.Type("back");
 
             input.Type($"tab {Tabs()[1].Title}");
