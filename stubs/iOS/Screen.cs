@@ -1,6 +1,6 @@
 // Stand-in for the iPhone display: prints the window's current page as text (title, tabs, toolbar items,
-// labels, entries, buttons, switches, check boxes, pickers and combo boxes, list items, alerts) and runs the commands read by UIApplication.Main: show,
-// tab <title>, tap <text>, type <field> <text> (an entry's placeholder, else its row's label), pick <title> <item>, back.
+// labels, entries and search bars, buttons, switches, check boxes, pickers and combo boxes, list items, alerts) and runs the commands read by UIApplication.Main: show,
+// tab <title>, tap <text>, type <field> <text> (an entry's placeholder, else its row's label, else search for a search bar), pick <title> <item>, back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -289,6 +289,7 @@ namespace Microsoft.Maui
             Button button => $"[ {button.Text} ]",
             Entry entry => $"<{Name(entry)}: {entry.Text}>",
             Editor editor => $"<{Name(editor)}: {editor.Text}>",
+            SearchBar search => $"<{Name(search)}: {search.Text}>",
             Switch toggle => $"({(toggle.IsToggled ? "on" : "off")})",
             CheckBox check => $"({(check.IsChecked ? "x" : " ")}) {check.AutomationId ?? "checkbox"}",
             Picker picker => $"<{picker.Title ?? "picker"}: {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} v>",
@@ -298,7 +299,7 @@ namespace Microsoft.Maui
 
         /// <summary>
         /// An entry's name on the screen and for type: its placeholder, else its row's label (the last label before it
-        /// in the nearest layout around it that holds one), as a form row shows a label and an entry with no placeholder.
+        /// in the nearest layout around it that holds one), as a form row shows a label and an entry with no placeholder; a search bar with neither is "search".
         /// </summary>
         private static string Name(InputView input)
         {
@@ -310,7 +311,7 @@ namespace Microsoft.Maui
                 if (label != null)
                     return label.Text;
             }
-            return input.Placeholder;
+            return input is SearchBar ? "search" : input.Placeholder;
         }
 
         private static System.Collections.Generic.IEnumerable<Element> Children(Element element)

@@ -443,9 +443,10 @@ namespace Obberio.UI.Core.Views.Discover
             if (string.IsNullOrEmpty(SearchQuery))
             {
 
-                switch (Device.RuntimePlatform)
+                switch (Application.Current != null ? Device.RuntimePlatform : null)
                 {
-                    // On iOS the keyboard helper runs before the search UI is reset.
+                    // On iOS the keyboard helper runs before the search UI is reset. Device throws where
+                    // Xamarin.Forms never started (the MAUI head).
                     case Device.iOS:
                         DependencyService.Get<IKeyboardHelper>().Execute();
                         break;
