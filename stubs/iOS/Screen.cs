@@ -276,9 +276,11 @@ namespace Microsoft.Maui
             send.Invoke(tap, send.GetParameters().Select((p, i) => i == 0 ? view : p.HasDefaultValue ? p.DefaultValue : null).ToArray());
         }
 
-        /// <summary>A toolbar item's text, or its icon's file name when it shows only an icon.</summary>
+        /// <summary>A toolbar item's text, or when it shows only an icon its file name or its font glyph (a private-use or unprintable character as U+F235).</summary>
         private static string ItemName(ToolbarItem item)
-            => !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File;
+            => !string.IsNullOrEmpty(item.Text) ? item.Text : item.IconImageSource is FontImageSource font ? string.Concat((font.Glyph ?? "").EnumerateRunes().Select(r => System.Text.Rune.GetUnicodeCategory(r)
+                   is System.Globalization.UnicodeCategory.PrivateUse or System.Globalization.UnicodeCategory.Control or System.Globalization.UnicodeCategory.Format or System.Globalization.UnicodeCategory.OtherNotAssigned ? $"U+{r.Value:X4}" : r.ToString()))
+               : (item.IconImageSource as FileImageSource)?.File;
 
         private static bool Same(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
 
