@@ -165,12 +165,11 @@ public static partial class Server
 
         app.MapPost("/api/profiles/{pid}/strategies/{id:int}/forms/riskprofile", async (string pid, int id, HttpContext c) =>
         {
-            var b = await Body(c.Request);
+            var b = await BodyNode(c.Request);
             return s.Locked(() =>
             {
                 if (!s.Strategies.TryGetValue(id, out var x) || Str(x, "ProfileId") != pid) return Results.NotFound();
                 x["RiskProfileForm"] = b;
-                if (b["RiskProfile"] != null) x["RiskProfile"] = b["RiskProfile"]!.DeepClone();
                 return Results.Ok();
             });
         });
