@@ -207,7 +207,7 @@ internal static class QuoteClientExtensions
         try
         {
             var reply = await ping.SendPingAsync(server.host, 5000).ConfigureAwait(false);
-            return (server, reply.RoundtripTime);
+            return (server, reply.Status == IPStatus.Success ? reply.RoundtripTime : long.MaxValue);
         }
         catch (Exception)
         {
