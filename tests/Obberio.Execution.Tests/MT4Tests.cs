@@ -74,6 +74,7 @@ namespace Obberio.Execution.Tests
             Assert.Equal(("MT4", "USD", 200), (account.Vendor, account.CurrencyCode, account.Leverage));
             Assert.True(account.CashBalance > 0);
             Assert.Equal(account.CashBalance + account.OpenPnl, account.NetEquity);
+            Assert.Equal(account.NetEquity - account.AvailableMargin, account.UsedMargin);
 
             await manager.Stop();
             Assert.False(manager.IsConnected);

@@ -63,7 +63,7 @@ namespace Obberio.Execution.MT4.Queries
                 CashBalance = Convert.ToDecimal(quoteClient.AccountBalance),
                 NetEquity = Convert.ToDecimal(quoteClient.AccountEquity),
                 OpenPnl = Convert.ToDecimal(quoteClient.AccountProfit),
-                UsedMargin = Convert.ToDecimal(quoteClient.AccountMargin - quoteClient.AccountFreeMargin),
+                UsedMargin = Convert.ToDecimal(quoteClient.AccountMargin),
 
                 CurrencyCode = quoteClient.Account.currency
             };
