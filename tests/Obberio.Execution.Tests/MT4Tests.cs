@@ -210,6 +210,8 @@ namespace Obberio.Execution.Tests
             var cancelled = await container.Resolve<ICancelOrderCommand>().Execute(new CancelOrderRequest { OrderId = id, MarketId = "GBPUSD" });
             Assert.Null(cancelled.RejectionReason);
             Assert.DoesNotContain(await container.Resolve<IOrderPositionQuery>().Get(), o => o.OrderId == id);
+            var history = await container.Resolve<IClosedPositionQuery>().Get();
+            Assert.Contains(history, t => t.Id == id && t.TradeDirection == EnuTradeDirection.Buy && t.TradeStatus == EnuTradeStatus.CanceledPendingOrder);
         }
 
         [Fact]

@@ -86,7 +86,7 @@ namespace Obberio.Execution.MT4.Queries
 
                         CurrencyCode = quoteClient.Account.currency,
 
-                        TradeDirection = x.Type == Op.Buy ? TradeDirection.Buy : TradeDirection.Sell,
+                        TradeDirection = (x.Type == Op.Buy || x.Type == Op.BuyLimit || x.Type == Op.BuyStop) ? TradeDirection.Buy : TradeDirection.Sell,
                         // The history also holds the pending orders that were cancelled, under their pending type.
                         TradeStatus = x.Type == Op.Buy || x.Type == Op.Sell ? TradeStatus.Closed : TradeStatus.CanceledPendingOrder,
 
