@@ -42,11 +42,12 @@ namespace Obberio.Execution.MT4.Queries
                 };
             }
 
-            // This client is never disconnected here, so the connection stays open after the
-            // check.
+            // This client is disconnected once the check is done.
             var client = new QuoteClient();
             client.Init(login, password, null);
 
+            try
+            {
             var account = await Task.Run(async () =>
             {
                 client.CalculateTradeProps = false;
@@ -78,6 +79,11 @@ namespace Obberio.Execution.MT4.Queries
             }).ConfigureAwait(false);
 
             return account;
+            }
+            finally
+            {
+                client.Disconnect();
+            }
         }
     }
 }
