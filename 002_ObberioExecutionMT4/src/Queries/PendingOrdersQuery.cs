@@ -96,8 +96,8 @@ namespace Obberio.Execution.MT4.Queries
             var currencyCode = executionSettings.GetExecutionAccountCurrencyCode();
             var quoteClient = quoteConnectionManager.GetClient();
             var order = quoteClient.GetOpenedOrder(ticket);
-            // Unlike the list path, the timestamp is taken as the raw server time and the currency
-            // code comes from account settings rather than the symbol.
+            // Unlike the list path, the currency code comes from account settings rather than
+            // the symbol.
             var symbolInfo = quoteClient.GetSymbolInfo(order.Symbol);
             return new OrderModel
             {
@@ -108,7 +108,7 @@ namespace Obberio.Execution.MT4.Queries
                 OrderType = GetOrderType(order),
                 ExecutionAccountId = executionUsername,
                 TradeDirection = GetDirection(order),
-                OrderTimestamp = order.OpenTime,
+                OrderTimestamp = order.OpenTime.FromServerTime(quoteClient),
                 ExecutionProvider = executionProvider,
                 StopPrice = order.StopLoss > 0 ? Convert.ToDecimal(order.StopLoss) : null,
                 LimitPrice = order.TakeProfit > 0 ? Convert.ToDecimal(order.TakeProfit) : null,
