@@ -31,10 +31,12 @@ namespace Obberio.Domain.DomainEntities.GroupChat
                 return this.numberOfFiltersApplied;
             }
 
-            // The value assigned is ignored. Each assignment adds one for every filter that is
-            // currently on, on top of the stored count.
+            // The value assigned is ignored. Each assignment recounts the filters that are
+            // currently on.
             set
             {
+                this.numberOfFiltersApplied = 0;
+
                 if (this.TradesOnly)
                 {
                     this.numberOfFiltersApplied++;
