@@ -40,7 +40,7 @@ namespace Obberio.Domain.DomainEntities
     }
 
     /// <summary>
-    /// Equals compares markets by Name, and GetHashCode hashes MarketId.
+    /// Equals compares markets by Name, and GetHashCode hashes Name.
     /// </summary>
     public class MarketEqualityComparer : IEqualityComparer<MarketModel>
     {
@@ -51,13 +51,13 @@ namespace Obberio.Domain.DomainEntities
 
         public int GetHashCode(MarketModel obj)
         {
-            // A market with a null MarketId, or a null market, gets the fixed hash -1 instead of
+            // A market with a null Name, or a null market, gets the fixed hash -1 instead of
             // throwing.
-            if (obj?.MarketId == null)
+            if (obj?.Name == null)
             {
                 return -1;
             }
-            return obj.MarketId.GetHashCode();
+            return obj.Name.GetHashCode();
         }
     }
 }
