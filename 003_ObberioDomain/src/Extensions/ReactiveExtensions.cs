@@ -32,7 +32,7 @@ namespace Obberio.Domain.Extensions
             return source
                 .Select(e => Observable.Defer(() => onNext(e).ToObservable()))
                 .Concat()
-                .Subscribe(_ => { }, _ => { }, () => { });
+                .Subscribe(_ => { });
         }
 
         /// <summary>
