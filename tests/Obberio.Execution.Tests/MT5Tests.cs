@@ -62,6 +62,7 @@ namespace Obberio.Execution.Tests
 
             Assert.Equal(("MT5", 100), (account.Vendor, account.Leverage));
             Assert.Equal(account.CashBalance, resources.CashBalance);
+            Assert.InRange(account.AvailableMargin.Value, resources.AvailableMargin.Value - 10m, resources.AvailableMargin.Value + 10m);
             Assert.Equal("60001", resources.Id);
             Assert.NotEqual(0m, resources.OpenPnl);
             Assert.Equal(1m, await container.Resolve<ICurrencyProvider>().GetRate("EUR"));

@@ -54,7 +54,7 @@ internal class AccountQuery : IAccountQuery
             Vendor = "MT5",
             Leverage = client?.Account?.Leverage > 0 ? client?.Account?.Leverage : null,
             CashBalance = client?.Account?.Balance is null ? null : Convert.ToDecimal(client.Account.Balance),
-            AvailableMargin = client?.MarginLevel is null ? null : Convert.ToDecimal(client.Account.Balance)
+            AvailableMargin = client?.MarginLevel is null ? null : Convert.ToDecimal(client.AccountFreeMargin)
         };
     }
 }
