@@ -47,9 +47,10 @@ namespace Obberio.Execution.MT5.Queries
             // Connect blocks, so it runs on the thread pool to keep the caller's thread free.
             var results = await Task.Run(() =>
             {
+                MT5API mt5API = null;
                 try
                 {
-                    MT5API mt5API = new (loginId, password, uri.Host, uri.Port);
+                    mt5API = new (loginId, password, uri.Host, uri.Port);
                     mt5API.Connect();
                     // Connect can return without throwing and still leave the client disconnected,
                     // so this is treated as a failed login.
@@ -118,6 +119,10 @@ namespace Obberio.Execution.MT5.Queries
                         Username = username,
                         ServerCode = uri?.ToString()
                     };
+                }
+                finally
+                {
+                    mt5API?.Disconnect();
                 }
             }).ConfigureAwait(false);
 
