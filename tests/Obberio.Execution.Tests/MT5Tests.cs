@@ -99,6 +99,7 @@ namespace Obberio.Execution.Tests
 
             Assert.Equal((ProductType.CFD, "USD", "2", 0.01m), (detail.MarketType, detail.CurrencyCode, detail.Properties[MarketProperty.Decimals], detail.MinQuantity));
             Assert.Equal(new TimeOnly(0, 0), detail.MarketHours[DayOfWeek.Friday].Single().Start);
+            Assert.Equal(true.ToString(), detail.Properties[MarketProperty.AllowGoodTillCancelled]);
             Assert.Equal("NAS100", found.Single().Id);
             Assert.Equal(("UK100", null, false), matches[0]);
             Assert.Equal(("NAS100.cash", "NAS100", true), matches[1]);

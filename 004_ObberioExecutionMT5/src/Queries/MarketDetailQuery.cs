@@ -63,7 +63,7 @@ namespace Obberio.Execution.MT5.Queries
                     { MarketProperty.CalculationMode, info.CalcMode.ToString() },
                     { MarketProperty.TickValue, info.TickValue == 0 ? null : info.TickValue.ToString() },
                     { MarketProperty.TickSize, info.TickSize == 0 ? null : info.TickSize.ToString() },
-                    { MarketProperty.AllowGoodTillCancelled, info.GTCMode == GTCMode.GTC_Disabled ? true.ToString() : false.ToString() }
+                    { MarketProperty.AllowGoodTillCancelled, info.GTCMode == GTCMode.GTC_Disabled ? false.ToString() : true.ToString() }
                 }
             });
         }
