@@ -77,7 +77,7 @@ namespace Obberio.Execution.MT5.Queries
                                 }
                                 else
                                 {
-                                    var synonym = GetSynonym(keyToMatch);
+                                    var synonym = GetSynonym(keyToMatch) ?? GetSynonym(keyToMatch[..Math.Min(keyToMatch.Length, 5)]);
                                     if (!string.IsNullOrWhiteSpace(synonym))
                                     {
                                         // The alias is also matched as a prefix.
