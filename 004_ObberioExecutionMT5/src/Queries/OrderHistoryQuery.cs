@@ -66,7 +66,7 @@ namespace Obberio.Execution.MT5.Queries
             }
 
             // If the order ID exists in the list of cached trades, return from cache
-            if (cache.Values.Any(x => x.Comment.Contains(orderId.ToString())))
+            if (cache.Values.Any(x => CommentHasOrderId(x.Comment, orderId)))
             {
                 // A cache hit skips both the lock and the network, returning everything cached,
                 // newest close first.
@@ -78,7 +78,7 @@ namespace Obberio.Execution.MT5.Queries
             try
             {
                 // If the order exists in the cached trades, return from cache
-                if (cache.Values.Any(x => x.Comment.Contains(orderId.ToString())))
+                if (cache.Values.Any(x => CommentHasOrderId(x.Comment, orderId)))
                 {
                     return cache.Values.AsEnumerable().OrderByDescending(x => x.CloseTime);
                 }
@@ -97,6 +97,22 @@ namespace Obberio.Execution.MT5.Queries
                 // Released in finally, so a failed download cannot leave the lock held forever.
                 subscriptionLock.Release();
             }
+        }
+
+        private static bool CommentHasOrderId(string comment, long orderId)
+        {
+            var id = orderId.ToString();
+            var index = comment.IndexOf(id, StringComparison.Ordinal);
+            while (index >= 0)
+            {
+                var end = index + id.Length;
+                var digitBefore = index > 0 && char.IsDigit(comment[index - 1]);
+                var digitAfter = end < comment.Length && char.IsDigit(comment[end]);
+                if (!digitBefore && !digitAfter)
+                    return true;
+                index = comment.IndexOf(id, index + 1, StringComparison.Ordinal);
+            }
+            return false;
         }
 
         public Task<IEnumerable<Order>> Get()
