@@ -72,6 +72,22 @@ namespace Obberio.Execution.Tests
         }
 
         [Fact]
+        public async Task AConnectionTheServerDropsIsMadeAgain()
+        {
+            var container = await Start();
+            var manager = container.Resolve<IExecutionServiceManager>();
+
+            container.Resolve<Obberio.Execution.MT5.Services.ApiClientFactory>().Create().Disconnect();
+            for (var i = 0; i < 50 && !manager.IsConnected; i++)
+            {
+                await Task.Delay(100);
+            }
+
+            Assert.True(manager.IsConnected);
+            await manager.Stop();
+        }
+
+        [Fact]
         public async Task CategoriesFollowTheGroupPathsDownToTheirMarkets()
         {
             var container = await Start();

@@ -381,6 +381,8 @@ namespace Obberio.Execution.MT5.Services
             }
 
             debugLogger.WriteLine("Reconnecting()");
+            // Cleared so Connect passes its guard.
+            isConnectRequested = false;
             await Connect().ConfigureAwait(false);
         }
     }
