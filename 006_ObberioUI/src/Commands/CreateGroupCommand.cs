@@ -59,7 +59,7 @@ public class CreateGroupCommand : ICreateGroupCommand
             GroupType = "privateGroup",
             GroupRestrictionType = selectedGroupType,
             IsReadReceiptsEnabled = true,
-            IsPublicGroup = true,
+            IsPublicGroup = false,
             IsMuted = false,
             Contacts = membersList
         });
