@@ -8,14 +8,14 @@ namespace Obberio.UI.Commands;
 public class InviteCommand : IInviteCommand
 {
     /// <summary>
-    /// The invite text is passed as the share file's path value.
+    /// The invite text is shared as the share request's text value.
     /// </summary>
     public async Task Execute(string inviteText)
     {
-        var request = new ShareFileRequest
+        var request = new ShareTextRequest
         {
             Title = AppResources.WhiteLabel_Name,
-            File = new ShareFile(inviteText)
+            Text = inviteText
         };
 
         await Share.RequestAsync(request);
