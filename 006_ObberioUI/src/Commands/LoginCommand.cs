@@ -214,6 +214,13 @@ public class LoginCommand : ILoginCommand
 			{
 			// user does not belong to profile
 			}
+		catch
+			{
+			_authSettings.Clear();
+			_executionSettings.Clear();
+			_userSettings.Clear();
+			throw;
+			}
 
 		}
 	private async Task SetProfileSettings()
