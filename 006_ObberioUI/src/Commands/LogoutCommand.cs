@@ -56,7 +56,14 @@ public class LogoutCommand : ILogoutCommand
 			// Execution services are stopped before settings are cleared, while the linked
 			// provider value is still readable.
 			await StopExecutionServices();
-			await LogoutFromServer();
+			try
+				{
+				await LogoutFromServer();
+				}
+			catch (Exception ex)
+				{
+				ex.Log();
+				}
 			ClearSettings();
 			await Task.Delay(TimeSpan.FromSeconds(1.5)).ConfigureAwait(false);
 			await _blobCache.InvalidateAll().ToTask().ConfigureAwait(false);
