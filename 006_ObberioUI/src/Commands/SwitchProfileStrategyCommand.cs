@@ -42,9 +42,11 @@ namespace Obberio.UI.Commands
             // switched to.
             if (_executionSettings.GetStrategyId().GetValueOrDefault() == strategy.Id) return;
 
-            // Unlike the copier switch, a null server result is not checked and would only fail
-            // later at server.Uri, after the old setup is cleared.
+            // As in the copier switch, a null server result is checked before the old setup is
+            // cleared.
             var server = await _copyTradeHttpClientFactory.Create().GetFromJsonAsync<ServerModel>($"api/servers/{strategy.Connection.ServerCode}");
+
+            if (server == null) throw new Exception("Unable to get strategy server");
 
             var password = await _copyTradeHttpClientFactory.Create()
                 .GetStringAsync($"api/profiles/{_userSettings.GetProfileId()}/strategies/{strategy.Id}/password")
