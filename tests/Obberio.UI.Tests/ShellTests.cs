@@ -376,6 +376,41 @@ public class ShellTests
         }
     }
 
+    /// <summary>Updating a copier (as its edit screen and a password change do) stores the copier's own hidden flag, not its enabled one.</summary>
+    [Fact]
+    public async Task UpdatingACopierKeepsItsHiddenFlag()
+    {
+        await using var server = await StartServer();
+        var http = new HttpClient { BaseAddress = new Uri(AppConfig.Settings.ApiUrl) };
+        const string mobile = "+447700942001";
+        var (token, profileId) = await Register(http, server, mobile, "Vera", "Copier");
+        var auth = new AuthenticationHeaderValue("Bearer", token);
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", auth, new { });
+        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/copiers", auth, new { Name = "Vera's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60002", Password = "demo456", CurrencyCode = "USD" }, Drawdown = new { HardStopLevel = 10 } });
+
+        SignOut();
+        var (input, screen, phone) = Launch();
+        try
+        {
+            await SignIn(input, screen, http, server, mobile);
+            var copiers = await (await Send(http, HttpMethod.Get, $"api/profiles/{profileId}/copiers", auth)).Content.ReadFromJsonAsync<Obberio.Domain.DomainEntities.ProfileCopierModel[]>();
+            foreach (var hidden in new[] { false, true })
+            {
+                copiers![0].IsEnabled = true;
+                copiers[0].IsHidden = hidden;
+                await UnityIOC.Container.Resolve<Commands.UpdateCopierCommand>().Execute(copiers[0]);
+                var stored = await (await Send(http, HttpMethod.Get, $"api/profiles/{profileId}/copiers/{copiers[0].Id}", auth)).Content.ReadFromJsonAsync<JsonObject>();
+                Assert.Equal(hidden, stored!["IsHidden"]!.GetValue<bool>());
+            }
+        }
+        finally
+        {
+            input.Type("quit");
+            phone.Join(TimeSpan.FromSeconds(10));
+            SignOut();
+        }
+    }
+
     /// <summary>The screen as it prints now (a tap then acts on what it showed).</summary>
     private static string Printed() => OnMain(() =>
     {

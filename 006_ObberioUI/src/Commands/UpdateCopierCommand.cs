@@ -40,7 +40,7 @@ public class UpdateCopierCommand
         var request = new RequestDto
         {
             Name = model.Name,
-            IsHidden = model.IsEnabled,
+            IsHidden = model.IsHidden,
             Connection = new ConnectionDto
             {
                 BrokerCode = server?.BrokerCode,
