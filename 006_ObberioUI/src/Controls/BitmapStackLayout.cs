@@ -63,10 +63,12 @@ namespace Obberio.UI.Controls
 
         /// <summary>
         /// async void is needed because this overrides a void method; the capture runs only when
-        /// IsBitmap changed to true. Base handling is not called here.
+        /// IsBitmap changed to true. Base handling runs first for every property.
         /// </summary>
         protected override async void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
+            base.OnPropertyChanged(propertyName);
+
             if (propertyName != nameof(IsBitmap) || !IsBitmap)
             {
                 return;
@@ -78,7 +80,7 @@ namespace Obberio.UI.Controls
 
             IScreenshotResult bitmap = await this.CaptureAsync();
 
-            command.Execute(bitmap);
+            command?.Execute(bitmap);
         }
     }
 }
