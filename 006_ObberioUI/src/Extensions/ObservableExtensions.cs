@@ -60,7 +60,9 @@ public static class ObservableExtensions
 
                         nextItemTime = currentTime + delay;
                         scheduler.Schedule(() => obs.OnNext(item));
-                    }));
+                    },
+                    ex => scheduler.Schedule(() => obs.OnError(ex)),
+                    () => scheduler.Schedule(() => obs.OnCompleted())));
             });
         }
 }
