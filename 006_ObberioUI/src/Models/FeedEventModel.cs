@@ -51,7 +51,14 @@ public class FeedEventConverter : JsonConverter<FeedEventModel>
                 return activityObj.Deserialize<ActivityFeedEventModel>();
             default:
                 var emptyObj = jsonObject;
-                return emptyObj?.Deserialize<FeedEventModel>();
+                return emptyObj is null ? null : new FeedEventModel
+                {
+                    Id = emptyObj["Id"]?.GetValue<string>(),
+                    EventTimeUtc = emptyObj["EventTimeUtc"]?.GetValue<DateTime>() ?? default,
+                    UserId = emptyObj["UserId"]?.GetValue<string>(),
+                    Name = emptyObj["Name"]?.GetValue<string>(),
+                    LastPhotoUpload = emptyObj["LastPhotoUpload"]?.GetValue<DateTime?>()
+                };
         }
     }
 
