@@ -30,14 +30,17 @@ public class CopierActivityQuery
     {
         // The token is the end of the closed-signal window, so paging passes earlier timestamps to
         // go back in time.
+        var isFirstPage = continuationToken == null;
         continuationToken ??= DateTime.UtcNow;
         
         var profileId = _userSettings.GetProfileId();
             
         var uri = $"api/profiles/{profileId}/copiers/{copierId}/activity";
+        if (!isFirstPage)
+            uri += $"?before={continuationToken.Value.Ticks}";
 
-        // GetAndFetchLatest can emit twice, first the cached value and then the fresh one. All
-        // pages share this one cache key, so a later page overwrites the earlier one.
+        // GetAndFetchLatest can emit twice, first the cached value and then the fresh one. Each
+        // later page has its own cache key, based on its token.
         return _cache.GetAndFetchLatest(uri,
             () => _openCopierSignalsQuery.Get(copierId)
                 .Concat(_closedCopierSignalsQuery.Get(copierId, 
