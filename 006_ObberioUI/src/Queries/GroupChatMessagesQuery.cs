@@ -29,9 +29,10 @@ public class GroupChatMessagesQuery: IGroupChatMessagesQuery
         // Scrolling up pages toward older messages with "lt", and scrolling down uses "gt", both
         // relative to fromTimestamp.
         string dir = direction == ScrollDirection.Up ? "lt" : "gt";
+        string order = direction == ScrollDirection.Up ? "desc" : "asc";
         // The "o" round-trip format keeps full precision and any UTC marker. Each distinct
         // timestamp, direction and page size makes a new cache key.
-        var url = $"api/groups/{groupId}/messages?$filter=EventTimeUtc {dir} {fromTimestamp:o}&$top={pageSize}&$orderby=EventTimeUtc desc";
+        var url = $"api/groups/{groupId}/messages?$filter=EventTimeUtc {dir} {fromTimestamp:o}&$top={pageSize}&$orderby=EventTimeUtc {order}";
         // GetOrFetchObject returns any cached page without refetching, so a page cached once is
         // never refreshed under the same url.
         return cache.GetOrFetchObject(url, ()=>
