@@ -59,9 +59,9 @@ namespace Obberio.UI.Queries
             // Sorting oldest first makes the first element the earliest comment.
             CommentModel[] array = (await response.ToArrayObject<CommentModel[]>()).OrderBy(c => c.Timestamp).ToArray();
             CommentModel first = array.FirstOrDefault();
-            // With one comment, mostRecent is null; with several it is the second-oldest comment
-            // after ordering, not the last one.
-            CommentModel mostRecent = array.Except(new List<CommentModel> { first }).FirstOrDefault();
+            // With one comment, mostRecent is null; with several it is the newest comment
+            // after ordering.
+            CommentModel mostRecent = array.Except(new List<CommentModel> { first }).LastOrDefault();
             
             return new CommentSummaryModel
             {
