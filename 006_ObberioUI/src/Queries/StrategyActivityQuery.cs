@@ -23,18 +23,21 @@ public class StrategyActivityQuery(
     /// </summary>
     public IObservable<IEnumerable<SignalModel>> Get(int strategyId, DateTime? continuationToken = null)
     {
-        continuationToken ??= DateTime.UtcNow;
+        var cacheKey = continuationToken is null
+            ? $"api/profiles/{userSettings.GetProfileId()}/strategies/{strategyId}/activity"
+            : $"api/profiles/{userSettings.GetProfileId()}/strategies/{strategyId}/activity/{continuationToken.Value:O}";
 
-        var cacheKey = $"api/profiles/{userSettings.GetProfileId()}/strategies/{strategyId}/activity";
+        continuationToken ??= DateTime.UtcNow;
 
         // Open signals come before closed ones. With no token, the closed window is the 28 days up
         // to now; a token of 1 March gives 1 Feb to 1 Mar.
         return cache.GetAndFetchLatest(
             cacheKey,
             () =>
-                openStrategySignalsQuery.Get(strategyId).Concat(
+                openStrategySignalsQuery.Get(strategyId).CombineLatest(
                     closedStrategySignalsQuery.Get(strategyId, continuationToken.Value.AddDays(-28),
-                        continuationToken.Value)),
+                        continuationToken.Value),
+                    (open, closed) => open.Concat(closed)),
             absoluteExpiration: new DateTimeOffset(DateTime.UtcNow.AddDays(CacheExpiryDays)));
     }
 }
