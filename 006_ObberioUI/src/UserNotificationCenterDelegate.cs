@@ -81,8 +81,8 @@ namespace Obberio.UI
 
             await MainThread.InvokeOnMainThreadAsync(async () =>
             {
-                // Only tradeId is passed, and IsOrder marks that an orderId was present.
-                await UnityIOC.Container.Resolve<INavigationService>().Show<CommentListViewModel>(new CommentListViewModel.NavigationParameter() { TradeId = tradeId, ExecutionProvider = executionProvider, IsOrder = !String.IsNullOrWhiteSpace(orderId) }, true, true);
+                // orderId, else tradeId, is passed as TradeId, and IsOrder marks that an orderId was present.
+                await UnityIOC.Container.Resolve<INavigationService>().Show<CommentListViewModel>(new CommentListViewModel.NavigationParameter() { TradeId = (string)(orderId ?? tradeId), ExecutionProvider = executionProvider, IsOrder = !String.IsNullOrWhiteSpace(orderId) }, true, true);
             });
         }
 
