@@ -94,10 +94,10 @@ public class StrategiesCopierFollowsViewModel : BaseViewModel, IErrorAware
                 copiers =>
                 {
                     // GetAndFetchLatest can emit twice, first the cached list and then the fetched
-                    // one. An empty emission only shows the placeholder and leaves Items as they
-                    // are.
+                    // one. An empty emission clears the rows and shows the placeholder.
                     if (!copiers.Any())
                     {
+                        Items.Clear();
                         ShowEmptyPlaceholder = true;
                         return;
                     }
@@ -147,6 +147,7 @@ public class StrategiesCopierFollowsViewModel : BaseViewModel, IErrorAware
     private void OnRetry()
     {
         ShowGeneralError = false;
+        HasError = false;
         LoadItems();
     }
 
