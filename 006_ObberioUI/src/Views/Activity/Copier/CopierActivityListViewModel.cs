@@ -396,6 +396,7 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
         HasError = false;
         // The list is cleared before reloading, so a refresh rebuilds it from the first page.
         Items?.Clear();
+        lastItemTimestamp = null;
         LoadActivity();
     }
 
@@ -513,6 +514,7 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
         IsRefreshing = false;
         IsLoading = false;
         HasError = true;
+        lastItemTimestamp = null;
         HasAtLeastOneItem = Items?.Any() == true;
     }
 
