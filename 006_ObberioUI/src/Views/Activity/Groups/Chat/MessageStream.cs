@@ -93,7 +93,8 @@ public class MessageStream(IAuthSettings authSettings, IApiClientConfig apiClien
         }
         catch
         {
-            // ignored
+            // Cleared so a later Subscribe call can try again.
+            isConnectionRequested = false;
         }
     }
 
@@ -109,12 +110,10 @@ public class MessageStream(IAuthSettings authSettings, IApiClientConfig apiClien
                 return;
             }
 
-            // The token is read once here; every later start and reconnect sends this same value.
-            var sessionToken = await authSettings.GetAccessToken().ConfigureAwait(false);
-
+            // The token is read on every start and reconnect, so a refreshed value is sent.
             connection = new HubConnectionBuilder().WithUrl(hubUri, options =>
                 {
-                    options.AccessTokenProvider = () => Task.FromResult(sessionToken);
+                    options.AccessTokenProvider = async () => await authSettings.GetAccessToken().ConfigureAwait(false);
                 })
                 .Build();
 
@@ -127,17 +126,28 @@ public class MessageStream(IAuthSettings authSettings, IApiClientConfig apiClien
             });
 
             // Fires on every close; restarts only while a subscription is still requested, after a
-            // one-second pause.
+            // one-second pause, and keeps trying until it succeeds or the subscription is dropped.
             connection.Closed += async error =>
             {
-                if (!isConnectionRequested)
+                while (isConnectionRequested)
                 {
-                    return;
-                }
+                    await Task.Delay(TimeSpan.FromSeconds(1)).ConfigureAwait(false);
 
-                await Task.Delay(TimeSpan.FromSeconds(1)).ConfigureAwait(false);
-                await connection.StartAsync().ConfigureAwait(false);
-                await pendingSubscription(connection).ConfigureAwait(false);
+                    try
+                    {
+                        if (connection.State == HubConnectionState.Disconnected)
+                        {
+                            await connection.StartAsync().ConfigureAwait(false);
+                        }
+
+                        await pendingSubscription(connection).ConfigureAwait(false);
+                        return;
+                    }
+                    catch
+                    {
+                        // retried after the next pause
+                    }
+                }
             };
         }
         finally
