@@ -94,6 +94,7 @@ namespace Obberio.UI.Views.Profile
 
         private IDisposable signalsSubscription;
         private int copierId;
+        private DateTime? pagedFrom;
 
         public ClosedCopierSignalsViewModel(ClosedCopierSignalsQuery closedSignalsQuery)
         {
@@ -170,7 +171,7 @@ namespace Obberio.UI.Views.Profile
                             }).ToList()
                             .ForEach(update =>
                             {
-                                // Skips any trade whose Id is already listed. Load-more ranges end
+                                // Skips any trade whose Id is already listed. Load-more ranges can end
                                 // exactly at the oldest loaded close time, so the boundary trade
                                 // comes back again and must not be added twice.
                                 if (Items.FirstOrDefault(pi => pi.Trade?.Id == update.Trade?.Id) != null) return;
@@ -191,6 +192,7 @@ namespace Obberio.UI.Views.Profile
                         IsRefreshing = false;
                         IsLoading = false;
                         HasError = false;
+                        pagedFrom = from;
                         // HasItems is set here only, after the whole range has been merged.
                         HasItems = Items.Any();
                     });
@@ -227,10 +229,14 @@ namespace Obberio.UI.Views.Profile
                 .LastOrDefault();
             if (last == null || last.Trade?.CloseTimestamp == null) return;
 
-            // Pages back one more 28-day window that ends at the oldest loaded close time. For
-            // example, an oldest close at 29 March 10:00 requests 1 March 10:00 to 29 March 10:00.
-            var from = last.Trade.CloseTimestamp.Value.AddDays(-28);
-            GetSignalsInRange(from, last.Trade.CloseTimestamp.Value);
+            // Pages back one more 28-day window that ends at the oldest loaded close time, or at the
+            // start of the last loaded window if that is earlier. For example, an oldest close at
+            // 29 March 10:00 requests 1 March 10:00 to 29 March 10:00.
+            var end = pagedFrom.HasValue && pagedFrom.Value < last.Trade.CloseTimestamp.Value
+                ? pagedFrom.Value
+                : last.Trade.CloseTimestamp.Value;
+            var from = end.AddDays(-28);
+            GetSignalsInRange(from, end);
         }
     }
 }
