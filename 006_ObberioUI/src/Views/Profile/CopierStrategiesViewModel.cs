@@ -139,10 +139,11 @@ public class CopierStrategiesViewModel : BaseViewModel, IErrorAware
             .Subscribe(
                 items =>
                 {
-                    // An empty batch only raises the placeholder and leaves Items untouched.
+                    // An empty batch empties Items and raises the placeholder.
                     // Completion recomputes the placeholder from Items anyway.
                     if (!items.Any())
                     {
+                        Items = new ObservableMergeCollection<StrategyItemViewModel>();
                         ShowEmptyPlaceholder = true;
                         return;
                     }
@@ -181,6 +182,7 @@ public class CopierStrategiesViewModel : BaseViewModel, IErrorAware
                 {
                     IsBusy = false;
                     IsRefreshing = false;
+                    HasError = false;
                     // Covers the case where every batch was empty, or the list was already empty
                     // before the reload.
                     ShowEmptyPlaceholder = !Items.Any();
