@@ -168,6 +168,7 @@ public class OpenCopierSignalsViewModel : BaseViewModel
         // The query is subscribed on the default scheduler so it starts off the UI thread. Results
         // are observed on the context captured here, which is the one active when the view appears
         // or refresh runs, so the bound collection and flags are only changed there.
+        signalsSubscription?.Dispose();
         signalsSubscription = openSignalsQuery.Get(copierId)
                                               .SubscribeOn(Scheduler.Default)
                                               .ObserveOn(SynchronizationContext.Current)
@@ -213,9 +214,11 @@ public class OpenCopierSignalsViewModel : BaseViewModel
                                                   HasItems = Items.Any();
                                               }, (_) =>
                                               {
-                                                  // A failing query only raises the error flag. The
-                                                  // loading and refreshing flags keep whatever value
-                                                  // they had.
+                                                  // A failing query raises the error flag and ends
+                                                  // both the first-load spinner and a
+                                                  // pull-to-refresh.
+                                                  IsLoading = false;
+                                                  IsRefreshing = false;
                                                   HasError = true;
                                               });
     }
