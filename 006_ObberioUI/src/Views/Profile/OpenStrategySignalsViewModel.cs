@@ -143,6 +143,7 @@ OpenStrategySignalsViewModel : BaseViewModel
         // The query runs on a pool thread, but results come back on the SynchronizationContext
         // captured here. This is the UI context when called from OnViewAppearing or the refresh
         // command, so Items and the flags are only changed on the UI thread.
+        signalsSubscription?.Dispose();
         signalsSubscription = openSignalsQuery.Get(strategyId)
                                                 .SubscribeOn(Scheduler.Default)
                                                 .ObserveOn(SynchronizationContext.Current)
@@ -180,7 +181,12 @@ OpenStrategySignalsViewModel : BaseViewModel
                                                 // new list, which may be empty.
                                                 HasItems = Items.Any();
                                                 },
-                                                _ => HasError = true
+                                                _ =>
+                                                {
+                                                IsLoading = false;
+                                                IsRefreshing = false;
+                                                HasError = true;
+                                                }
                                                 );
         }
 
