@@ -115,6 +115,7 @@ namespace Obberio.UI.Views.Profile
         private void LoadItems()
         {
             IsBusy = true;
+            HasError = false;
             // Drop any earlier load so that a retry or a second appearance never has two
             // subscriptions writing into Items.
             signalsCopiersSubscription?.Dispose();
