@@ -10,6 +10,8 @@ namespace Obberio.UI.Core.Behaviors
     {
         public string PropertyName { get; set; }
 
+        private bool _refocusing;
+
         protected override void OnAttachedTo(Entry bindable)
         {
             ((Entry)bindable).Focused += OnEntryFocused;
@@ -27,6 +29,7 @@ namespace Obberio.UI.Core.Behaviors
         private void OnEntryFocused(object sender, FocusEventArgs e)
         {
             // Failed validation on focus drops focus again, cancelling the edit.
+            if (_refocusing) { _refocusing = false; return; }
             bool stop = Execute() == false;
             if (stop == true) { ((Entry)sender).Unfocus(); }//cancel
         }
@@ -38,7 +41,10 @@ namespace Obberio.UI.Core.Behaviors
             if (this.ViewModel?.GetHasChanges(PropertyName) == true)
             {
                 if (!Execute())
+                {
+                    _refocusing = true;
                     ((Entry)sender).Focus();//focus again
+                }
             }
         }
     }
