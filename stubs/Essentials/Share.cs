@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Essentials' Share on Android: a file goes in an ACTION_SEND intent through the
+// Stand-in for Xamarin.Essentials' Share on Android: a text or a file goes in an ACTION_SEND intent through the
 // system's chooser (the stand-in device's share sheet shows the title, the file and its content type).
 using System.Threading.Tasks;
 using Android.App;
@@ -8,6 +8,14 @@ namespace Xamarin.Essentials
 {
     public static class Share
     {
+        public static Task RequestAsync(ShareTextRequest request)
+        {
+            var send = new Intent(Intent.ActionSend) { Type = "text/plain" };
+            send.PutExtra(Intent.ExtraText, request.Text);
+            Application.Context.StartActivity(Intent.CreateChooser(send, request.Title).AddFlags(ActivityFlags.NewTask));
+            return Task.CompletedTask;
+        }
+
         public static Task RequestAsync(ShareFileRequest request)
         {
             var send = new Intent(Intent.ActionSend) { Type = request.File.ContentType };
@@ -20,6 +28,11 @@ namespace Xamarin.Essentials
     public class ShareRequestBase
     {
         public string Title { get; set; }
+    }
+
+    public class ShareTextRequest : ShareRequestBase
+    {
+        public string Text { get; set; }
     }
 
     public class ShareFileRequest : ShareRequestBase

@@ -8,11 +8,11 @@ namespace Obberio.UI.Core.Commands
     {
         public async Task Execute(string inviteText)
         {
-            // The text is handed to the share sheet as a file path; the title is the app name.
-            var shareFileRequest = new ShareFileRequest
+            // The text is handed to the share sheet as plain text; the title is the app name.
+            var shareFileRequest = new ShareTextRequest
             {
                 Title = Resources.WhiteLabel_Name,
-                File = new ShareFile(inviteText)
+                Text = inviteText
             };
 
             await Share.RequestAsync(shareFileRequest);
