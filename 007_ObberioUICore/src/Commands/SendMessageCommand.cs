@@ -209,6 +209,7 @@ namespace Obberio.UI.Core.Commands
                 ChatId = groupId,
                 Token = message.MediaToken,
                 MediaType = ((int)message.MediaType).ToString(),
+                Timestamp = message.ClientMsgSendingDateTimeUtc.Value,
             };
 
             // this is only appropriate when the post to the media adapter was successful
