@@ -45,6 +45,7 @@ namespace Obberio.UI.Core.Commands
 			// One mapping row per group id, so a message posted to three groups gives three rows
 			// sharing one ChatMsgId.
 			var chatGroupMappings = entriesList
+				.Where(msg => msg.ChatItem != null)
 				.SelectMany(msg => msg.GroupIds.Select(id => new TbGroupChatMsg(msg.ChatItem.ChatMsgId, id)).ToList()).ToList();
 			
 			// All writes share one transaction, so a failing update rolls back the inserted trades
