@@ -43,7 +43,7 @@ namespace Obberio.UI.Core.Commands
             var group = await _groupQuery.GetByGroupId(groupId).FirstAsync().ToTask();
             var currentUserId = _settingsService.GetCurrentUserId();
             var member = group.Contacts.FirstOrDefault(c => c.UserId == currentUserId);
-            if (member.Role == GroupRole.Admin)
+            if (member?.Role == GroupRole.Admin)
             {
                 await SendGroupToServer(groupId, groupName, description, groupType, hasLeaderboard, hasNewPicture, selectedGroupRestrictionType).ConfigureAwait(false);
             }
