@@ -71,7 +71,14 @@ namespace Obberio.UI.Core.Controls
                         return;
                     // Downloads run one after another; the next item is not taken until this one
                     // finishes.
-                    await this.onDownload.Invoke(viewmodel);
+                    try
+                    {
+                        await this.onDownload.Invoke(viewmodel);
+                    }
+                    catch (Exception ex)
+                    {
+                        ex.Log();
+                    }
                 }
             }
             catch (OperationCanceledException)
