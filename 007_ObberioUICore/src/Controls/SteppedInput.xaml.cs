@@ -92,14 +92,14 @@ namespace Obberio.UI.Core.Controls
         }
 
         /// <summary>
-        /// Value defaults to OneWay, so stepped and typed numbers reach a bound source only when
-        /// the binding asks for TwoWay.
+        /// Value defaults to TwoWay, so stepped and typed numbers reach a bound source unless
+        /// the binding asks for another mode.
         /// </summary>
         public static readonly BindableProperty ValueProperty = BindableProperty.Create(propertyName: "Value",
                                                                      returnType: typeof(decimal),
                                                                      declaringType: typeof(SteppedInput),
                                                                      defaultValue: null,
-                                                                     defaultBindingMode: BindingMode.OneWay,
+                                                                     defaultBindingMode: BindingMode.TwoWay,
                                                                      validateValue: null,
                                                                      propertyChanged: OnValuePropertyChanged);
 
