@@ -19,6 +19,7 @@ using Obberio.Repository.SqliteDb;
 using Obberio.Tables;
 using Obberio.UI.Core.Bootstrapper;
 using Obberio.UI.Core.Commands;
+using Obberio.UI.Core.Enums;
 using Obberio.UI.Core.Models;
 using Obberio.UI.Core.PageViewsAndPageViewModels.GroupsSubPageViews;
 using Obberio.UI.Core.Queries;
@@ -71,6 +72,19 @@ namespace Obberio.UI.Core.Tests
             Assert.Equal("Traders", group.Name);
             Assert.Equal(new[] { ann.Id, bob.Id }.OrderBy(x => x), group.Contacts.Select(c => c.UserId).OrderBy(x => x));
             Assert.Equal(GroupRole.Admin, group.Contacts.Single(c => c.UserId == ann.Id).Role);
+        }
+
+        [Fact]
+        public async Task CreateGroup_APickedViewOnlyTypeMakesAViewOnlyGroup()
+        {
+            var ann = await SignUp("Ann", "+447700900001");
+
+            // As the create screen sends the group type picked from its labels.
+            var groupId = await ann.Resolve<ICreateGroupCommand>().Execute("Traders", "Signals", new List<DeUserCompact> { new DeUserCompact { UserId = ann.Id } },
+                GroupType.Private, false, Resources.GroupRestrictionType_ViewOnly.ToGroupTypeEnum().ToString());
+
+            var group = await ann.Resolve<IGroupQuery>().GetByGroupId(groupId).LastAsync();
+            Assert.Equal(GroupRestrictionType.ViewOnly, group.GroupRestrictionType);
         }
 
         [Fact]

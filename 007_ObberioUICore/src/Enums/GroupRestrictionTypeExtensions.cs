@@ -16,8 +16,12 @@ namespace Obberio.UI.Core.Enums
         /// </summary>
         public static GroupRestrictionType ToGroupTypeEnum(this string grt)
         {
-            // Case-insensitive match on fixed lowercase labels. Any other text, including empty,
+            // Case-insensitive match on the localized labels, then on fixed lowercase labels. Any other text, including empty,
             // gives FullEngagement. A null string throws.
+            if (string.Equals(grt, Resources.GroupRestrictionType_ViewOnly, StringComparison.CurrentCultureIgnoreCase))
+                return GroupRestrictionType.ViewOnly;
+            if (string.Equals(grt, Resources.GroupRestrictionType_AdminEngagement, StringComparison.CurrentCultureIgnoreCase))
+                return GroupRestrictionType.AdminEngagement;
             switch (grt.ToLower())
             {
                 case "full engagement":
