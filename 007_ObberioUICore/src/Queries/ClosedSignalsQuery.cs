@@ -39,8 +39,12 @@ namespace Obberio.UI.Core.Queries
                 var groupEnd = g.Item2 < endTimestamp ? g.Item2 : endTimestamp.AddDays(1);
                 var uri = $"/api/users/{userSettings.GetUserId()}/executionaccounts/{executionSettings.GetExecutionAccountId()}/signals/closed?startDate={g.Item1:yyyy-MM-dd}&endDate={groupEnd:yyyy-MM-dd}";
                 // The URI, including user and account ids, is the cache key, so each chunk is
-                // cached on its own. ToTask subscribes at once, so fetching starts when Get is
-                // called.
+                // cached on its own, except a chunk reaching today or later, which is always
+                // fetched. ToTask subscribes at once, so fetching starts when Get is called.
+                if (groupEnd.Date >= DateTime.Today)
+                {
+                    return GetRemote(uri);
+                }
                 return cache.GetOrFetchObject(uri,()=> GetRemote(uri)).ToTask();
             }).ToArray();
 
