@@ -32,9 +32,9 @@ namespace Obberio.UI.Core.Queries
 
         public async Task<IEnumerable<DiscoverItemModel>> Get(string searchTerm)
         {
-            // The search term is inserted without URL encoding, and brokerCode is always appended,
+            // The search term is URL encoded, and brokerCode is always appended,
             // even when not white-label.
-            var searchUri = $"api/discover/search?keywords={searchTerm}&brokerCode={AppConfig.Settings.WhiteLabelBroker}";
+            var searchUri = $"api/discover/search?keywords={Uri.EscapeDataString(searchTerm ?? string.Empty)}&brokerCode={AppConfig.Settings.WhiteLabelBroker}";
 
             return await GetRemoteDiscoverFeedItems(searchUri);
         }
