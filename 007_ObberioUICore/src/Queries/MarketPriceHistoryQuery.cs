@@ -26,7 +26,7 @@ namespace Obberio.UI.Core.Queries
             var scale = scaleInMins.ToString("D", CultureInfo.InvariantCulture);
             using (var response = await _httpClientFactory
                 .Create()
-                .GetAsync($"/api/chart/?marketName={marketName}&scale={scale}&numPoints=1000")
+                .GetAsync($"/api/chart/?marketName={Uri.EscapeDataString(marketName)}&scale={scale}&numPoints=1000")
                 .ConfigureAwait(false))
             {
                 response.EnsureSuccessStatusCode();
