@@ -169,6 +169,7 @@ namespace Obberio.UI.Core.Views.Account
                     // A null broker clears the link but still counts as loaded.
                     this.SupportUrl = broker?.SupportUrl;
                     this.IsBrokerLoaded = true;
+                    this.IsError = false;
 
                 }, ex =>
                 {
