@@ -248,7 +248,7 @@ namespace Obberio.UI.Core.Views.Account
                 {
                     Drawdown = new CopierDrawdownModel
                     {
-                        CurrentLevel = CurrentLevel,
+                        CurrentLevel = CurrentLevel / 100,
                         WarningLevel = WarningLevel / 100,
                         SoftStopLevel = SoftStopLevel / 100,
                         HardStopLevel = HardStopLevel / 100
