@@ -369,7 +369,10 @@ namespace Obberio.UI.Core.Views.Activity.Feed
                     // "You" is capitalised because the most recent user always starts the
                     // sentence. The previous user always follows " and " or ", ", so it gets a
                     // lowercase "you".
-                    MostRecentAssociatedUser.Name = CurrentUserId == MostRecentAssociatedUser.UserId ? "You" : MostRecentAssociatedUser.Name;
+                    if (MostRecentAssociatedUser != null)
+                    {
+                        MostRecentAssociatedUser.Name = CurrentUserId == MostRecentAssociatedUser.UserId ? "You" : MostRecentAssociatedUser.Name;
+                    }
 
                     if (PreviousMostRecentAssociatedUser != null)
                     {
@@ -377,7 +380,7 @@ namespace Obberio.UI.Core.Views.Activity.Feed
                     }
 
                     var previousUserName = PreviousMostRecentAssociatedUser != null ? PreviousMostRecentAssociatedUser.Name : string.Empty;
-                    var associatedUsersString = BuildAssociatedUsersString(MostRecentAssociatedUser.Name, previousUserName, AdditionalAssociatedUsersCount);
+                    var associatedUsersString = BuildAssociatedUsersString(MostRecentAssociatedUser?.Name, previousUserName, AdditionalAssociatedUsersCount);
 
                     var notificationType = GetDisplayNotificationType();
                     associatedUsersString.Spans.Add(CreateSpan(notificationType));
