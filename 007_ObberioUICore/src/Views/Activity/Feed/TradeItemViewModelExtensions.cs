@@ -463,7 +463,7 @@ namespace Obberio.UI.Core.Views.Activity.Feed
                 await OnMarketCommand(viewmodel);
             else if (action == Resources.UniversalTrade_TradeTapped_PublishToGroup)
                 await OnPublishCommand(viewmodel);
-            else if (action == Resources.UniversalTrade_TradeTapped_CommentOnOrder || action == Resources.UniversalTrade_TradeTapped_CommentOnTrade)
+            else if (action == Resources.UniversalTrade_TradeTapped_CommentOnOrder || action == Resources.UniversalTrade_TradeTapped_CommentOnTrade || action == Resources.UniversalTrade_CommentText)
                 await OnCommentCommand(viewmodel);
             else if (action == Resources.UniversalTrade_MoreTapped_Like)
                 await OnLikeCommand(viewmodel, likeCommand);
@@ -484,7 +484,7 @@ namespace Obberio.UI.Core.Views.Activity.Feed
                             :
                             new List<String> {
                                     Resources.UniversalTrade_TradeTapped_Edit,
-                                    viewmodel.IsOrder ? Resources.UniversalTrade_TradeTapped_CancelOrder : Resources.TradeCloseView_CloseTradeBtn,
+                                    viewmodel.IsOrder ? Resources.UniversalTrade_TradeTapped_CancelOrder : Resources.UniversalTrade_TradeTapped_Close,
                                     Resources.UniversalTrade_TradeTapped_PublishToGroup,
                                     Resources.UniversalTrade_MoreTapped_Like,
                                     Resources.Share_PrimaryAction
