@@ -620,7 +620,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
         private void GroupLoadSuccess()
         {
             ShowPage = true;
-            (GroupInfoCommand as Command)?.ChangeCanExecute();
+            (GroupInfoCommand as AsyncCommand)?.RaiseCanExecuteChanged();
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
             }
 
             ShowPage = false;
-            (GroupInfoCommand as Command)?.ChangeCanExecute();
+            (GroupInfoCommand as AsyncCommand)?.RaiseCanExecuteChanged();
         }
 
         /// <summary>
@@ -712,8 +712,8 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
                             Messages.AddRange(
                                 filteredItems
                                     .Select(CreateMessage)
-                                    .OrderBy(x => x.Timestamp)
                                     .Where(m => m != null)
+                                    .OrderBy(x => x.Timestamp)
                                     .ToArray());
 
                             ScrollToMessageInteraction?.Raise(Messages.LastOrDefault());
@@ -724,9 +724,9 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
                         {
                             IsLoadingMessages = true;
 
-                            // Later pages are sorted newest first with MessageSortComparer and
-                            // then appended.
-                            filteredItems.Sort(MessageSortComparer);
+                            // Later pages are sorted oldest first, the reverse of
+                            // MessageSortComparer, and then appended.
+                            filteredItems.Sort((m1, m2) => MessageSortComparer(m2, m1));
 
                             Messages.AddRange(filteredItems
                                 .Select(CreateMessage)
@@ -787,7 +787,14 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
                         return;
                     }
 
-                    Messages.Add(CreateMessage(groupMessage.FeedEventModel));
+                    var message = CreateMessage(groupMessage.FeedEventModel);
+
+                    if (message == null)
+                    {
+                        return;
+                    }
+
+                    Messages.Add(message);
 
                     // A new photo needs its thumbnail fetched. This starts a fresh download pass
                     // over all media messages.
@@ -885,6 +892,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
         private void SetMediaMessageProperties(MediaMessageViewModel message, MediaFeedEventModel item)
         {
             SetBaseMessageProperties(message, item);
+            message.MediaType = item.MediaType.ToImageType();
             message.MediaToken = item.MediaToken;
         }
 
@@ -1172,43 +1180,53 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
 
             if (result == Resources.GroupChatView_ResendAction_TryAgain)
             {
-                switch (viewmodel)
+                try
                 {
-                    case TextMessageViewModel textMessage:
-                        // The resend keeps the original message Id so the server side sees the
-                        // same message. The time is refreshed to now.
-                        await sendMessageCommand.Send(GroupId, new CommentFeedEventModel
-                        {
-                            Id = textMessage.Id,
-                            EventTimeUtc = DateTime.UtcNow,
-                            FirstName = userSettings.GetFirstName(),
-                            LastName = userSettings.GetLastName(),
-                            UserId = userSettings.GetUserId(),
-                            Text = textMessage.TextMsg
-                        });
-                        break;
+                    switch (viewmodel)
+                    {
+                        case TextMessageViewModel textMessage:
+                            // The resend keeps the original message Id so the server side sees the
+                            // same message. The time is refreshed to now.
+                            await sendMessageCommand.Send(GroupId, new CommentFeedEventModel
+                            {
+                                Id = textMessage.Id,
+                                EventTimeUtc = DateTime.UtcNow,
+                                FirstName = userSettings.GetFirstName(),
+                                LastName = userSettings.GetLastName(),
+                                UserId = userSettings.GetUserId(),
+                                Text = textMessage.TextMsg
+                            });
+                            break;
 
-                    case MediaMessageViewModel mediaMessage:
-                        var data = await photoService.GetCachedMediaMessage(GroupId, mediaMessage.MediaToken, mediaMessage.MediaType);
+                        case MediaMessageViewModel mediaMessage:
+                            var data = await photoService.GetCachedMediaMessage(GroupId, mediaMessage.MediaToken, mediaMessage.MediaType);
 
-                        // When the cached bytes are gone, nothing is sent and the message keeps
-                        // its error state.
-                        if (data == null)
-                        {
-                            return;
-                        }
+                            // When the cached bytes are gone, nothing is sent and the message keeps
+                            // its error state.
+                            if (data == null)
+                            {
+                                return;
+                            }
 
-                        await sendMessageCommand.Send(GroupId, new MediaFeedEventModel
-                        {
-                            Id = mediaMessage.Id,
-                            MediaType = mediaMessage.MediaType == ImageType.Png ? "image/png" : "image/jpg" ,
-                            MediaToken = mediaMessage.MediaToken,
-                            Data = data,
-                            UserId = userSettings.GetUserId(),
-                            FirstName = userSettings.GetFirstName(),
-                            LastName = userSettings.GetLastName(),
-                        });
-                        break;
+                            await sendMessageCommand.Send(GroupId, new MediaFeedEventModel
+                            {
+                                Id = mediaMessage.Id,
+                                EventTimeUtc = DateTime.UtcNow,
+                                MediaType = mediaMessage.MediaType == ImageType.Png ? "image/png" : "image/jpg" ,
+                                MediaToken = mediaMessage.MediaToken,
+                                Data = data,
+                                UserId = userSettings.GetUserId(),
+                                FirstName = userSettings.GetFirstName(),
+                                LastName = userSettings.GetLastName(),
+                            });
+                            break;
+                    }
+
+                    viewmodel.IsError = false;
+                }
+                catch (Exception ex)
+                {
+                    ex.Log();
                 }
             }
         }
@@ -1410,6 +1428,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
 
             imageLoadSubscription = Messages.OfType<MediaMessageViewModel>()
                 .Where(m => !m.HasAttemptedDownload && !string.IsNullOrEmpty(m.MediaToken))
+                .ToList()
                 .Select(m => Observable.FromAsync(async () =>
                 {
                     var path = await photoService.DownloadMediaThumbnail(GroupId, m.MediaToken, m.MediaType);
@@ -1435,7 +1454,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
                     // off by a new pass is tried again by that pass.
                     message.HasAttemptedDownload = true;
                     message.ImageSource = ImageSource.FromFile(item.File);
-                }); 
+                }, ex => ex.Log()); 
         }
 
         private bool IsCurrentUser(string userId)
@@ -1471,12 +1490,12 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Chat
                                 null,
                                 actions.ToArray());
 
-                if (action == "Post a trade")
+                if (action == Resources.GroupChatActionSheet_Trade)
                 {
                     await OnTradeCommand();
                 }
 
-                if (action == "Post an image")
+                if (action == Resources.GroupChatActionSheet_Image)
                 {
                     await OnCamera();
                 }
