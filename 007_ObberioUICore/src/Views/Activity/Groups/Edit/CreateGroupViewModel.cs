@@ -516,10 +516,19 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
                 );
 
                 // The photo is uploaded only after the group exists, because the upload needs the
-                // id returned by create. If the upload throws, the group has already been created
-                // and the user still sees the create-failed alert.
+                // id returned by create. If the upload throws, the group has already been created,
+                // so the failure is logged and the screen still closes.
                 if (_photoToUpload != null)
-                    await setGroupPhotoCommand.Execute(uuid, await _photoToUpload.ToBytes());
+                {
+                    try
+                    {
+                        await setGroupPhotoCommand.Execute(uuid, await _photoToUpload.ToBytes());
+                    }
+                    catch (Exception photoEx)
+                    {
+                        photoEx.Log();
+                    }
+                }
 
                 await this.Close(true);
             }
@@ -555,11 +564,13 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
             {
                 IsBusy = true;
                 // Assigning the picker result overwrites any earlier pick. If the user cancels,
-                // the result is null, so the previously chosen photo is discarded even though
-                // GroupPhoto still shows it.
-                _photoToUpload = await MediaPicker.PickPhotoAsync();
-                if (_photoToUpload == null)
+                // the result is null and the previously chosen photo is kept, matching what
+                // GroupPhoto shows.
+                var pickedPhoto = await MediaPicker.PickPhotoAsync();
+                if (pickedPhoto == null)
                     return;
+
+                _photoToUpload = pickedPhoto;
                 
                 GroupPhoto = ImageSource.FromFile(_photoToUpload.FullPath);
             }
