@@ -284,6 +284,7 @@ namespace Obberio.UI.Core.Views.Activity.Groups.List
                     ex =>
                     {
                         IsLoadingGroups = false;
+                        IsRefreshing = false;
                         // A failure after the page has loaded once keeps the existing list
                         // visible. Only a failure before the first success shows the general error
                         // view.
