@@ -147,16 +147,18 @@ namespace Obberio.UI.Core.Views.Discover
 
                     // Each emission is treated as a full snapshot and replaces the whole list.
                     Items.ReplaceRange(items);
+                    ShowGeneralError = false;
                 },
                 ex =>
                 {
                     // An error is shown only when nothing has loaded; with items already listed,
                     // they stay and no error appears.
                     ShowGeneralError |= Items.Count == 0;
+                    IsRefreshing = false;
                 },
                 () =>
                 {
-                    // The refresh indicator is cleared only when the feed completes.
+                    // The refresh indicator is cleared when the feed completes or fails.
                     IsRefreshing = false;
                 });
         }
