@@ -452,6 +452,7 @@ namespace Obberio.UI.Core.Views.Discover
                         break;
                 }
                 CancelSearch();
+                IsBusy = false;
                 return;
             }
 
@@ -542,6 +543,7 @@ namespace Obberio.UI.Core.Views.Discover
                         // showing.
                         IsError = IsError || !Items.Any();
                         IsLoading = false;
+                        IsRefreshing = false;
 
                     },
                     () =>
