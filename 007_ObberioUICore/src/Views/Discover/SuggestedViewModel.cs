@@ -244,7 +244,7 @@ namespace Obberio.UI.Core.Views.Discover
         {
             // Child view models are built here and then merged again by UpdateDiscoverItems
             // against the same list, keyed by item Id.
-            var results = discoverItem.DiscoverItem.Select(CreateItemViewModel).ToList();
+            var results = new ObservableRangeCollection<ItemViewModel>(discoverItem.DiscoverItem.Select(CreateItemViewModel));
 
             var item = new GroupedDiscoverItemViewModel(results)
             {
