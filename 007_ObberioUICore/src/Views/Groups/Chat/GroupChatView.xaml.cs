@@ -198,6 +198,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
 			if (newMessageItem == null)
 			{
 				ScrollToBottom();
+				return;
 			}
 
 			MessagesListView.ScrollTo(newMessageItem, ScrollToPosition.Start, animated: false);
