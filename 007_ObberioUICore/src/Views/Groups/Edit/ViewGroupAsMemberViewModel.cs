@@ -685,17 +685,24 @@ namespace Obberio.UI.Core.Views.Groups.Edit
             // re-evaluated.
             MergeNewMembers();
 
-            // This awaits in an async void handler. A failure here is not routed to OnGroupError.
-            var filters = await groupFiltersQuery.GetByGroupId(currentGroup.Id);
-            
-            if (filters != null)
+            // This awaits in an async void handler, so a failure here is routed to OnGroupError.
+            try
             {
-                // Each flag that differs from the current value goes through its setter. That
-                // setter calls UpdateFilters, so loading saved filters can send a filter update
-                // for each changed flag.
-                TradesOnly = filters.TradesOnly;
-                CommentsOnly = filters.CommentsOnly;
-                AdminsOnly = filters.AdminsOnly;
+                var filters = await groupFiltersQuery.GetByGroupId(currentGroup.Id);
+            
+                if (filters != null)
+                {
+                    // Each flag that differs from the current value goes through its setter. That
+                    // setter calls UpdateFilters, so loading saved filters can send a filter update
+                    // for each changed flag.
+                    TradesOnly = filters.TradesOnly;
+                    CommentsOnly = filters.CommentsOnly;
+                    AdminsOnly = filters.AdminsOnly;
+                }
+            }
+            catch (Exception ex)
+            {
+                OnGroupError(ex);
             }
         }
 
