@@ -235,8 +235,8 @@ namespace Obberio.UI.Core.Views.Onboarding.Broker
         private void SetDefaults()
         {
             // Replaces the first-provider default from Init with the stored provider; if no code
-            // matches, ExecutionProvider becomes null.
-            ExecutionProvider = ExecutionProviders?.FirstOrDefault(ep => ep.ExecutionProviderCode == executionSettings.GetExecutionProvider());
+            // matches, the default from Init is kept.
+            ExecutionProvider = ExecutionProviders?.FirstOrDefault(ep => ep.ExecutionProviderCode == executionSettings.GetExecutionProvider()) ?? ExecutionProvider;
             // The stored username is read off the UI thread and delivered on the context current
             // when Init runs, so Username is set there. The subscription is disposed in
             // OnViewDisappearing.
