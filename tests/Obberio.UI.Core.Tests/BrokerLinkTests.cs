@@ -35,5 +35,17 @@ namespace Obberio.UI.Core.Tests
             var broker = host.Screen<BrokerViewModel>();
             await host.Until(() => broker.Brokers?.Any() == true && !broker.IsBusy);
         }
+
+        [Fact]
+        public async Task BrokerLogin_SelectsTheStoredExecutionProvider()
+        {
+            await host.LogIn("Vic", "7700944011");
+            var stored = host.Resolve<Obberio.Domain.ISettingsService>().GetExecutionProvider();
+            var broker = await host.Resolve<Obberio.UI.Core.Queries.IBrokerQuery>().Get("OBBERIO");
+            var login = host.Resolve<BrokerLoginViewModel>();
+            await host.OnMain(() => login.Init(broker));
+
+            Assert.Equal(stored, login.ExecutionProvider?.ExecutionProviderCode);
+        }
     }
 }

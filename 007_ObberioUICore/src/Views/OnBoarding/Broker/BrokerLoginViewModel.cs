@@ -225,7 +225,7 @@ namespace Obberio.UI.Core.Views.OnBoarding.Broker
         {
             LinkedType = this.settingsService.GetExecutionLinkType();
 
-            ExecutionProvider = ExecutionProviders?.FirstOrDefault(ep => ep.ExecutionProviderCode != settingsService.GetExecutionProvider());
+            ExecutionProvider = ExecutionProviders?.FirstOrDefault(ep => ep.ExecutionProviderCode == settingsService.GetExecutionProvider()) ?? ExecutionProvider;
 
             // Loads the saved username off the UI thread and applies it on the context captured
             // here, so Username changes where the bindings observe them. Errors are ignored, which
