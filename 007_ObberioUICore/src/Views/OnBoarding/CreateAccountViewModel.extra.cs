@@ -119,9 +119,9 @@ namespace Obberio.UI.Core.Views.OnBoarding
 				}
 				dateOfBirth = value;
 				OnPropertyChanged();
-				// Compares against the sentinel, so the flag is true once a real date differs from
-				// the default, and false when the default is set again.
-				IsDatePlaceholderVisible = value != defaultDateOfBirth;
+				// Compares against the sentinel, so the flag is false once a real date differs from
+				// the default, and true when the default is set again.
+				IsDatePlaceholderVisible = value == defaultDateOfBirth;
 			}
 		}
 
