@@ -439,7 +439,14 @@ namespace Obberio.UI.Core.Views.Order
         {
             // The stream is told to stop sending this market before the local subscription is
             // disposed. Both use MarketId as it stands at this moment.
-            await priceStream.Unsubscribe(new[] { MarketId });
+            try
+            {
+                await priceStream.Unsubscribe(new[] { MarketId });
+            }
+            catch (Exception)
+            {
+                // The local subscription is still disposed below.
+            }
 
             priceUpdateSubscription?.Dispose();
             priceUpdateSubscription = null;
