@@ -70,20 +70,28 @@ namespace Obberio.UI.Core.Views.Payments
 
         protected async Task<string> GetLink(string resource)
         {
-            using (var response = await apiClientFactory.Create().GetAsync(resource))
+            try
             {
-                // A non-success status skips parsing and reports no link.
-                if (!response.IsSuccessStatusCode) return null;
-                try
+                using (var response = await apiClientFactory.Create().GetAsync(resource))
                 {
-                    // A body that is not JSON object text throws and yields null. A missing "link"
-                    // key also yields null, so both cases reach the load-error alert.
-                    return JObject.Parse(await response.Content.ReadAsStringAsync()).Value<string>("link");
+                    // A non-success status skips parsing and reports no link.
+                    if (!response.IsSuccessStatusCode) return null;
+                    try
+                    {
+                        // A body that is not JSON object text throws and yields null. A missing "link"
+                        // key also yields null, so both cases reach the load-error alert.
+                        return JObject.Parse(await response.Content.ReadAsStringAsync()).Value<string>("link");
+                    }
+                    catch (Exception)
+                    {
+                        return null;
+                    }
                 }
-                catch (Exception)
-                {
-                    return null;
-                }
+            }
+            catch (Exception)
+            {
+                // A failed request reports no link, so it also reaches the load-error alert.
+                return null;
             }
         }
     }
