@@ -137,6 +137,10 @@ namespace Obberio.UI.Core.Views.Positions
             .Subscribe(_ =>
             {
                 this.debugLogger.WriteLine("TradeStream unsubscribed");
+            },
+            (ex) =>
+            {
+                ex.Log();
             });
         }
 
