@@ -60,6 +60,7 @@ namespace Obberio.UI.Core.Views.Positions
             IsLoading = true;
             // Work runs on the default scheduler, and results come back on the context captured
             // here, so calling this from the UI thread keeps the list updates on it.
+            signalsSubscription?.Dispose();
             signalsSubscription = missedSignalsQuery.Get()
                         .SubscribeOn(Scheduler.Default)
                         .ObserveOn(SynchronizationContext.Current)
@@ -76,6 +77,7 @@ namespace Obberio.UI.Core.Views.Positions
         void OnRefreshCommand()
         {
             GetMissedSignals();
+            IsRefreshing = false;
         }
 
         async Task OnReasonCommand(MissedSignalModel item)
