@@ -141,7 +141,7 @@ namespace Obberio.UI.Core.Views.Positions
             tradesSubscription?.Dispose();
             // The unsubscribe task runs on a background scheduler and is not awaited, so leaving
             // the page is not held up by it.
-            tradeStream.Unsubscribe().ToObservable().SubscribeOn(Scheduler.Default).Subscribe(_ => debugLogger.WriteLine("TradeStream unsubscribed"));
+            tradeStream.Unsubscribe().ToObservable().SubscribeOn(Scheduler.Default).Subscribe(_ => debugLogger.WriteLine("TradeStream unsubscribed"), ex => debugLogger.WriteLine("TradeStream unsubscribe error: " + ex.Message));
         }
 
         void SubscribeTrades()
