@@ -148,6 +148,7 @@ namespace Obberio.UI.Core.Views.Positions
         {
             // SynchronizationContext.Current is read when this line runs. It must run on the UI
             // thread so that changes to Orders are posted back there.
+            tradesSubscription?.Dispose();
             tradesSubscription = tradeStream.Subscribe().SubscribeOn(Scheduler.Default).ObserveOn(SynchronizationContext.Current).Subscribe(updates =>
             {
                 // A null batch leaves the loading and refresh flags unchanged.
