@@ -192,6 +192,8 @@ namespace Obberio.UI.Core.Views.Positions
 						string.Format(Resources.PublishToGroupView_Error_NotAllowedToPublish, group.Name),
 						Resources.AlertMessage_OK);
 					// Stop at the first failure. Groups not yet published stay ticked.
+					this.IsBusy = false;
+					this.PublishIsBusy = false;
 					return;
 				}
 				catch (Exception)
@@ -200,14 +202,14 @@ namespace Obberio.UI.Core.Views.Positions
 						Resources.PublishToGroupView_Error_Title,
 						string.Format(Resources.PublishToGroupView_Error_Body, group.Name),
 						Resources.AlertMessage_OK);
-					return;
-				}
-				finally
-				{
 					this.IsBusy = false;
 					this.PublishIsBusy = false;
+					return;
 				}
 			}
+
+			this.IsBusy = false;
+			this.PublishIsBusy = false;
 
 			// Reached only when every selected group was published.
 			await this.CloseToRoot(true);
