@@ -265,7 +265,7 @@ namespace Obberio.UI.Core.Views.Profile.Position {
                 LastPhotoUpload = tradeModel.LastPhotoUpload,
                 IsCurrentUser = tradeModel.UserId == currentUserId,
                 Trade = new TradeItemViewModel {
-                    CurrentUserId = this.userId,
+                    CurrentUserId = currentUserId,
                     UserId = tradeModel.UserId,
                     IsCurrentUser = tradeModel.UserId == currentUserId,
                     FirstName = tradeModel.FirstName,
@@ -369,6 +369,7 @@ namespace Obberio.UI.Core.Views.Profile.Position {
 
         public void OnError(Exception ex) {
             this.HasAtLeastOneItem = this.Items.Any();
+            this.IsBusy = false;
             // If the message contains "403", the error state is not shown and nothing is logged.
             // The empty state is still updated above.
             if (ex.Message.Contains("403")) {
