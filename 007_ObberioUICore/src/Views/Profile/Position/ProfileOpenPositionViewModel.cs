@@ -401,7 +401,9 @@ namespace Obberio.UI.Core.Views.Profile.Position
             LoadList();
             // Re-subscribes prices for the rows still tracked as visible when returning to the
             // screen, without waiting for the throttle.
-            VisibilityMonitor_OnNext(visibleItems);
+            List<BaseFeedItemViewModel> visibleSnapshot;
+            lock (visibleItems) { visibleSnapshot = new List<BaseFeedItemViewModel>(visibleItems); }
+            VisibilityMonitor_OnNext(visibleSnapshot);
         }
         public override void OnViewDisappearing()
         {
@@ -411,6 +413,8 @@ namespace Obberio.UI.Core.Views.Profile.Position
             refreshListCts?.Cancel();
             StopMonitoring();
             ClearFeedSubscription();
+            pricesSubscription?.Dispose();
+            pricesSubscription = null;
         }
 
         #region Public
@@ -431,8 +435,8 @@ namespace Obberio.UI.Core.Views.Profile.Position
             if (!newVisibleItems.Any()) { return; }
 
             var monitorPriceModels = new List<PriceRequestModel>();
-            // visibleItems is changed on the queue thread and the subject emits that same list
-            // instance, so iterate over a copy.
+            // visibleItems is changed on the queue thread, so callers pass a snapshot of it and
+            // iteration runs over a copy.
             foreach (var item in new List<BaseFeedItemViewModel>(newVisibleItems))
             {
                 if (item == null) { continue; }
@@ -572,7 +576,7 @@ namespace Obberio.UI.Core.Views.Profile.Position
                 IsCurrentUser = x.UserId == currentUserId,
                 Trade = new TradeItemViewModel
                 {
-                    CurrentUserId = userId,
+                    CurrentUserId = currentUserId,
                     UserId = x.UserId,
                     IsCurrentUser = x.UserId == currentUserId,
                     FirstName = x.FirstName,
@@ -736,17 +740,17 @@ namespace Obberio.UI.Core.Views.Profile.Position
             if (update.IsVisible)
             {
                 if (visibleItems.Contains(feedItemViewModel)) { return; }
-                visibleItems.Add(feedItemViewModel);
+                lock (visibleItems) { visibleItems.Add(feedItemViewModel); }
             }
             else
             {
                 if (!visibleItems.Contains(feedItemViewModel)) { return; }
-                visibleItems.Remove(feedItemViewModel);
+                lock (visibleItems) { visibleItems.Remove(feedItemViewModel); }
             }
 
-            // The live list instance is emitted, not a snapshot. Subscribers copy it before
+            // A snapshot is emitted, not the live list instance. Subscribers copy it before
             // iterating.
-            visibleItemsSubject.OnNext(visibleItems);
+            visibleItemsSubject.OnNext(new List<BaseFeedItemViewModel>(visibleItems));
         }
         #endregion
     }
