@@ -1458,7 +1458,6 @@ namespace Obberio.UI.Core.Views.Profile
             finally
             {
                 IsBusy = false;
-                CanViewTrades = false;
             }
         }
 
@@ -1854,12 +1853,15 @@ namespace Obberio.UI.Core.Views.Profile
             }
 
             // fix url for launcher
-            if (!url.Contains("http://") && !url.Contains("https://"))
+            if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 url = "https://" + url;
             }
 
-            await Launcher.TryOpenAsync(new Uri(url));
+            if (Uri.TryCreate(url, UriKind.Absolute, out var uri))
+            {
+                await Launcher.TryOpenAsync(uri);
+            }
         }
 
         /// <summary>
@@ -1874,12 +1876,15 @@ namespace Obberio.UI.Core.Views.Profile
             }
 
             // fix url for launcher
-            if (!url.Contains("http://") && !url.Contains("https://"))
+            if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 url = "https://" + url;
             }
 
-            await Launcher.TryOpenAsync(new Uri(url));
+            if (Uri.TryCreate(url, UriKind.Absolute, out var uri))
+            {
+                await Launcher.TryOpenAsync(uri);
+            }
         }
 
         /// <summary>
