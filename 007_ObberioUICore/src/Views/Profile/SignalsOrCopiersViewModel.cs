@@ -227,6 +227,7 @@ namespace Obberio.UI.Core.Views.Profile
         {
             IsBusy = false;
             IsRefreshing = false;
+            ShowGeneralError = false;
             ShowEmptyPlaceholder = !Items.Any();
         }
 
