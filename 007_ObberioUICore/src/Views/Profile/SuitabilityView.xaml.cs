@@ -36,7 +36,15 @@ namespace Obberio.UI.Core.Views.Profile
             LoadingIndicator.IsVisible = true;
 
             // BindingContext must be a SuitabilityViewModel here.
-            await (BindingContext as SuitabilityViewModel).OnApplicationCompleted();
+            try
+            {
+                await (BindingContext as SuitabilityViewModel).OnApplicationCompleted();
+            }
+            catch (Exception ex)
+            {
+                LoadingIndicator.IsVisible = false;
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "OK");
+            }
         }
     }
 }
