@@ -211,7 +211,9 @@ namespace Obberio.UI.Core.Views.Profile
                         Details.Proportional = m.TradeSizeType != AutoCopyTradeSizeType.Fixed ? m.TradeSizeValue ?? 1 : 1;
                         Details.FixedSize = m.TradeSizeType == AutoCopyTradeSizeType.Fixed ? m.TradeSizeValue ?? 0.01m : 0.01m;
                     },
-                    _ => { });
+                    async _ => {
+                        await this.DisplayAlert(Resources.AutoCopyView_Error_Title, Resources.Uncopy_Error_Description, Resources.AlertMessage_OK);
+                    });
         }
 
         private async Task OnUpdateAutoCopy()
