@@ -272,6 +272,8 @@ namespace Obberio.UI.Core.Views.Trade
         public override void OnViewDisappearing()
         {
             base.OnViewDisappearing();
+            marketSubscription?.Dispose();
+            marketSubscription = null;
             UnsubscribeMessages();
         }
 
@@ -376,6 +378,10 @@ namespace Obberio.UI.Core.Views.Trade
                     _ =>
                     {
                         debugLogger.WriteLine($"Unsubscribed prices");
+                    },
+                    ex =>
+                    {
+                        debugLogger.WriteLine("Unsubscribe prices error " + ex.Message);
                     });
         }
 
