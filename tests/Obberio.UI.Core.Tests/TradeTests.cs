@@ -277,6 +277,32 @@ namespace Obberio.UI.Core.Tests
             Assert.Contains(pending, o => o.MarketId == "EURUSD" && o.OrderPrice == ticket.Model.OrderPrice);
         });
 
+        [Fact]
+        public Task Ticket_OrderWhoseCopyFailsOnceBooked_IsPlacedOnce() => UiThread.Run(async () =>
+        {
+            // The order copies another trade, and recording the copy fails after the order is placed.
+            UnityIOC.Container.RegisterInstance<Obberio.UI.Core.Commands.IProcessCopiedOrderCommand>(new FailingCopiedOrderCommand());
+            await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
+            var ticket = await Show<MarketTradeViewModel>(new MarketTradeNavParameter("EURUSD", MarketTradePageType.Trade, null, null, null, "EURUSD", true, EnuTradeDirection.Buy, "7")
+            {
+                CopiedExecutionProvider = "OBBERIO-MT4"
+            });
+            await Until(() => ticket.Model.Quantity != null && ticket.Model.BuyPrice != null, () => $"qty {ticket.Model.Quantity} buy {ticket.Model.BuyPrice}");
+            ticket.Model.OrderType = OrderType.Limit;
+            ticket.Model.OrderPrice = Math.Round(ticket.Model.BuyPrice.Value - 0.0123m, 5);
+            ticket.ConfirmCommand.Execute(null);
+
+            await Until(() => !ticket.IsBusy);
+            var pending = await UnityIOC.Container.Resolve<IOrderPositionQuery>().Get().LastAsync().ToTask();
+            Assert.Single(pending, o => o.MarketId == "EURUSD" && o.OrderPrice == ticket.Model.OrderPrice);
+        });
+
+        private sealed class FailingCopiedOrderCommand : Obberio.UI.Core.Commands.IProcessCopiedOrderCommand
+        {
+            public Task Execute(string copiedOrderId, string copiedExecutionProvider, string externalId, string sourceUserId) =>
+                throw new InvalidOperationException("copy not recorded");
+        }
+
         private async Task<string> OpenTrade()
         {
             await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();

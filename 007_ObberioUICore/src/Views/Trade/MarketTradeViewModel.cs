@@ -172,6 +172,7 @@ namespace Obberio.UI.Core.Views.Trade
         private MarketTradeNavParameter navParameter;
         private string marketId;
         private MarketDetailModel marketDetail;
+        private bool tradeBooked;
 
         public MarketTradeViewModel(IMarketDetailQuery marketDetailQuery,
             IPriceStream priceStream,
@@ -238,11 +239,10 @@ namespace Obberio.UI.Core.Views.Trade
             priceSubscription?.Dispose();
             priceSubscription = null;
 
-            // The fire-and-forget unsubscribe only logs on success. Any error from it is not
-            // observed.
+            // The fire-and-forget unsubscribe logs on success. Any error from it is only logged.
             priceStream.Unsubscribe(new[] { marketId })
                        .ToObservable()
-                       .Subscribe(_ => debugLogger.WriteLine("Unsubscribed prices"));
+                       .Subscribe(_ => debugLogger.WriteLine("Unsubscribed prices"), ex => ex.Log());
         }
 
         private void SubscribeToMarket()
@@ -458,6 +458,7 @@ namespace Obberio.UI.Core.Views.Trade
 
             // Logging is awaited before the copy and group calls, but LogOpenedTradeEvent swallows
             // its own errors, so it cannot stop them from running.
+            tradeBooked = true;
             await LogOpenedTradeEvent(instruction);
 
             // Copy and inverse processing each need both an id from the model and an execution
@@ -542,6 +543,8 @@ namespace Obberio.UI.Core.Views.Trade
                 return;
             }
 
+            tradeBooked = true;
+
             if (!string.IsNullOrEmpty(Model.CopyTradeId) && navParameter.CopiedExecutionProvider != null)
                 await processCopiedOrderCommand.Execute(Model.CopyTradeId,
                     navParameter.CopiedExecutionProvider,
@@ -615,6 +618,7 @@ namespace Obberio.UI.Core.Views.Trade
             {
                 IsBusy = true;
                 ConfirmIsBusy = true;
+                tradeBooked = false;
 
                 // Passing true presumably lets the stake check show its own alert. When it fails,
                 // the finally block still clears both busy flags.
@@ -628,18 +632,24 @@ namespace Obberio.UI.Core.Views.Trade
             catch (Exception ex)
             {
                 debugLogger.WriteLine($"Unable to place booking {ex}");
-                // One manual retry is offered. A failure in that retry shows a final alert and is
-                // not offered again. The original exception is logged only after the retry flow
-                // ends.
-                if (await this.DisplayAlert(Resources.SharedTradeViewModel_BookingErrorTitle,
+                // One manual retry is offered when nothing was booked. A failure in that retry
+                // shows a final alert and is not offered again. The original exception is logged
+                // only after the retry flow ends.
+                if (tradeBooked)
+                {
+                    await this.DisplayAlert(Resources.SharedTradeViewModel_IndeterminateBookingTitle,
+                                            Resources.SharedTradeViewModel_IndeterminateBookingDescription,
+                                            Resources.SharedTradeViewModel_ViewPositions);
+                    await this.CloseToRoot(true);
+                }
+                else if (await this.DisplayAlert(Resources.SharedTradeViewModel_BookingErrorTitle,
                                             Resources.SharedTradeViewModel_BookingErrorDescription,
                                             Resources.AlertMessage_TryAgain,
                                             Resources.AlertMessage_OK))
                 {
                     try
                     {
-                        // The retry runs the full validation again before booking, so if the first
-                        // attempt actually booked the trade, a second booking can result.
+                        // The retry runs the full validation again before booking.
                         await SubmitTrade();
                     }
                     catch (Exception ex1)
