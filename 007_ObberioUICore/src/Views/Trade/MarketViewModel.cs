@@ -572,7 +572,8 @@ namespace Obberio.UI.Core.Views.Trade
             priceSubscription = null;
             priceStream.Unsubscribe(new[] {MarketId})
                 .ToObservable()
-                .Subscribe(_ => { debugLogger.WriteLine($"Unsubscribed prices"); });
+                .Subscribe(_ => { debugLogger.WriteLine($"Unsubscribed prices"); },
+                    ex => { debugLogger.WriteLine("Unsubscribe error " + ex.Message); });
         }
 
         /// <summary>
