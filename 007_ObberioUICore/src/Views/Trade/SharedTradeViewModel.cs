@@ -379,7 +379,7 @@ namespace Obberio.UI.Core.Views.Trade
                 
                 // A step that would pass MaxQuantity is dropped, and the quantity stays as it was.
                 // It is not clamped to the maximum.
-                if (stakeSize > Model.MaxQuantity)
+                if (Model.MaxQuantity != 0 && stakeSize > Model.MaxQuantity)
                     return;
 
                 Model.Quantity = stakeSize;
