@@ -1196,7 +1196,7 @@ namespace Obberio.UI.Core.Views.Trade
             // The task is turned into an observable only so completion can be logged.
             priceStream.Unsubscribe(new[] {ids})
                 .ToObservable()
-                .Subscribe(_ => debugLogger.WriteLine("Unsubscribed price steam"));
+                .Subscribe(_ => debugLogger.WriteLine("Unsubscribed price steam"), _ => { });
         }
 
         /// <summary>
