@@ -77,7 +77,7 @@ namespace Obberio.UI.Core.Views.Trade
             var directionLabel = CreateLabel(18);
             directionLabel.Text = "";
             directionLabel.LineBreakMode = LineBreakMode.NoWrap;
-            directionLabel.SetBinding(IsVisibleProperty, new Binding("IsBuy"));
+            directionLabel.IsVisible = true;
             directionLabel.Triggers.Add(CreateTrigger(typeof(Label), TradeDirectionPath, EnuTradeDirection.Buy, Label.TextProperty, AppResources.UniversalTrade_Buy_Description));
             directionLabel.Triggers.Add(CreateTrigger(typeof(Label), TradeDirectionPath, EnuTradeDirection.Sell, Label.TextProperty, AppResources.UniversalTrade_Sell_Description));
             directionPanel.Children.Add(directionLabel);
