@@ -1227,8 +1227,8 @@ namespace Obberio.UI.Core.Views.Trade
                 }
 
                 // The OrderPrice setter calculates the trigger distance here, using BuyPrice and
-                // SellPrice from before this parameter, since those are assigned further down. If
-                // they were never set, the calculation returns early.
+                // SellPrice from before this parameter, since those are assigned further down. It
+                // is calculated again once the prices and direction below are in place.
                 this.OrderPrice = this.navParameter.MarketTradeNav.OrderPrice;
                 this.StopValue = this.navParameter.MarketTradeNav.StopPrice;
                 this.LimitValue = this.navParameter.MarketTradeNav.LimitPrice;
@@ -1249,6 +1249,7 @@ namespace Obberio.UI.Core.Views.Trade
                 // away, profit and validity with all the new prices and levels in place. Setting
                 // it directly ignores IsDirectionLocked; the lock only stops the two commands.
                 this.TradeDirection = this.navParameter.MarketTradeNav.RequestedTradeDirection;
+                this.CalculateTriggerPriceDifference();
 
                 this.CopyTradeId = this.navParameter.MarketTradeNav.CopyTradeId;
                 this.InverseTradeId = this.navParameter.MarketTradeNav.InverseTradeId;
