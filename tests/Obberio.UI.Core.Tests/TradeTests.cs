@@ -297,6 +297,33 @@ namespace Obberio.UI.Core.Tests
             Assert.Single(pending, o => o.MarketId == "EURUSD" && o.OrderPrice == ticket.Model.OrderPrice);
         });
 
+        [Fact]
+        public Task ShareCard_ValuesAnOpenSellTradeAtTheBuyQuote() => UiThread.Run(async () =>
+        {
+            await UnityIOC.Container.Resolve<IPriceStream>().Subscribe(new[] { "EURUSD" }).FirstAsync().ToTask();
+            var share = new Obberio.UI.Core.Views.UniversalTrade.ShareViewModel(new OpenSellTradeHistory(), UnityIOC.Container.Resolve<IPriceStream>());
+            share.Init(new Obberio.UI.Core.Views.UniversalTrade.ShareViewModel.NavParameter { ExecutionProvider = "OBBERIO-MT4", TradeId = "7" });
+            share.OnViewAppearing();
+
+            await Until(() => share.TradeCard?.Trade?.CurrentPrice != null, () => $"card {share.TradeCard?.Trade?.MarketId}");
+            Assert.Equal(share.TradeCard.Trade.BuyPrice, share.TradeCard.Trade.CurrentPrice);
+            share.OnViewDisappearing();
+        });
+
+        private sealed class OpenSellTradeHistory : Obberio.UI.Core.Queries.IInstructionHistoryQuery
+        {
+            public IObservable<IEnumerable<Obberio.UI.Core.Models.FeedEventModel>> Get(string id, bool isOrder, string executionProvider) =>
+                Observable.Return<IEnumerable<Obberio.UI.Core.Models.FeedEventModel>>(new[]
+                {
+                    new Obberio.UI.Core.Models.TradeFeedEventModel
+                    {
+                        Id = id, TradeId = id, UserId = "u1", FirstName = "Ann", LastName = "Lee", EventTimeUtc = DateTime.UtcNow,
+                        MarketId = "EURUSD", MarketName = "EURUSD", OpenPrice = 1.08m, Quantity = 0.1m, BetPer = 0.0001m,
+                        QuantityConversionFactor = 1, TradeDirection = EnuTradeDirection.Sell, CurrencyCode = "USD", ExecutionProvider = executionProvider
+                    }
+                });
+        }
+
         private sealed class FailingCopiedOrderCommand : Obberio.UI.Core.Commands.IProcessCopiedOrderCommand
         {
             public Task Execute(string copiedOrderId, string copiedExecutionProvider, string externalId, string sourceUserId) =>

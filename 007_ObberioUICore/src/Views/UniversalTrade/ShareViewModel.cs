@@ -207,11 +207,11 @@ namespace Obberio.UI.Core.Views.UniversalTrade
                             return;
                         }
 
-                        // A sell position is shown at the sell quote and anything else at the buy
+                        // A sell position is shown at the buy quote and anything else at the sell
                         // quote, while both quotes are still stored on the trade.
                         decimal? displayPrice = TradeCard.Trade.TradeDirection == EnuTradeDirection.Sell
-                            ? update.Sell
-                            : update.Buy;
+                            ? update.Buy
+                            : update.Sell;
                         TradeCard.Trade.CurrentPrice = displayPrice;
                         TradeCard.Trade.SellPrice = update.Sell;
                         TradeCard.Trade.BuyPrice = update.Buy;
