@@ -19,7 +19,15 @@ namespace Obberio.UI.Droid.Analytics
         /// </summary>
         public void TrackEvent(string eventName, Dictionary<string, string> properties)
         {
-            AppsFlyerLib.Instance.LogEvent(MainActivity.Activity.ApplicationContext, eventName, new Dictionary<string, Object>());
+            var eventValues = new Dictionary<string, Object>();
+            if (properties != null)
+            {
+                foreach (var pair in properties)
+                {
+                    eventValues[pair.Key] = pair.Value;
+                }
+            }
+            AppsFlyerLib.Instance.LogEvent(MainActivity.Activity.ApplicationContext, eventName, eventValues);
         }
     }
 }
