@@ -111,6 +111,9 @@ namespace Obberio.UI.Droid.Effects
                 case MotionEventActions.Move:
                     viewToEffect.SetBackgroundColor(pressedColor);
                     break;
+                case MotionEventActions.Cancel:
+                    viewToEffect.SetBackgroundColor(backgroundColor);
+                    break;
                 case MotionEventActions.Up:
                     viewToEffect.SetBackgroundColor(backgroundColor);
 
