@@ -6,12 +6,12 @@ namespace Obberio.UI.Droid.Extensions
     public static class ColorExtensions
     {
         /// <summary>
-        /// Reads Color's non-public IsDefault through reflection. If that member cannot be found,
+        /// Reads Color's IsDefault through reflection. If that member cannot be found,
         /// this returns false, so the colour is treated as a real one.
         /// </summary>
         public static bool IsDefault(this Color color)
         {
-            var isDefaultProperty = typeof(Color).GetProperty("IsDefault", BindingFlags.NonPublic | BindingFlags.Instance);
+            var isDefaultProperty = typeof(Color).GetProperty("IsDefault", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 
             if (isDefaultProperty == null)
                 return false;
