@@ -260,7 +260,7 @@ namespace Obberio.UI.Droid.Renderers
             editText.SetPadding(0, 0, 0, 0);
             var dropDownDrawable = GetDropDownDrawable();
 
-            if (!string.IsNullOrEmpty(BindablePickerElement.Image))
+            if (dropDownDrawable != null)
                 Control.SetCompoundDrawablesWithIntrinsicBounds(null, null, dropDownDrawable, null);
 
             // 5 dp, e.g. 15 px at density 3.
