@@ -46,12 +46,17 @@ namespace Obberio.UI.Droid.Renderers
             }
 
             base.OnElementChanged(e);
+
+            if (e.NewElement != null)
+            {
+                SetTopPadding();
+            }
         }
 
         void HandlePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only changes to TopInset are handled. The inset is not read until it changes after
-            // attach.
+            // Only changes to TopInset are handled. The initial inset is applied when the element
+            // is attached.
             if (e.PropertyName == CustomScrollView.TopInsetProperty.PropertyName)
             {
                 SetTopPadding();
