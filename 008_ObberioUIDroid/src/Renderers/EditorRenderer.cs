@@ -50,7 +50,10 @@ namespace Obberio.UI.Droid.Renderers
                         // "a\nb" becomes "a b". Setting Text raises this watcher again, but the
                         // new text has no newline, so the second pass does nothing.
                         string text = s.ToString().Replace('\n', ' ');
+                        int selectionStart = control.SelectionStart;
+                        int selectionEnd = control.SelectionEnd;
                         control.Text = text;
+                        control.SetSelection(selectionStart, selectionEnd);
                     }
                 }
             }

@@ -158,6 +158,7 @@ namespace Android.Widget
                 foreach (var watcher in watchers.ToList())
                     watcher.BeforeTextChanged(new Editable(old), 0, old.Length, newText.Length);
                 text = newText;
+                SelectionStart = SelectionEnd = 0;
                 foreach (var watcher in watchers.ToList())
                     watcher.OnTextChanged(new Editable(newText), 0, old.Length, newText.Length);
                 TextChanged?.Invoke(this, new TextChangedEventArgs(new Editable(newText), 0, old.Length, newText.Length));
@@ -172,6 +173,9 @@ namespace Android.Widget
             set => Text = value?.ToString();
         }
 
+        /// <summary>The cursor; new text puts it at the start, as an edit text's movement method does.</summary>
+        public int SelectionStart { get; internal set; }
+        public int SelectionEnd { get; internal set; }
         public string Hint { get; set; }
         public GravityFlags Gravity { get; set; }
         public ImeAction ImeOptions { get; set; }
@@ -209,6 +213,12 @@ namespace Android.Widget
     {
         public EditText(Context context) : base(context) { }
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public void SetSelection(int start, int stop)
+        {
+            SelectionStart = start;
+            SelectionEnd = stop;
+        }
     }
 
     public class Button : TextView
