@@ -87,7 +87,7 @@ namespace Obberio.UI.Droid.Renderers
             var top = Convert.ToInt32(listView.GetTopInset());
             var bottom = Convert.ToInt32(listView.GetBottomInset());
 
-            if (top == PaddingTop && bottom == PaddingBottom)
+            if (top == Control.PaddingTop && bottom == Control.PaddingBottom)
                 return;
 
             // Lets rows scroll through the inset area instead of being clipped at the padding.
