@@ -151,6 +151,8 @@ namespace Obberio.UI.Droid.Renderers
                 if(e.PropertyName == "CurrentPage")
                 {
                     SetupTitleView((Page)sender);
+                    SetupPrimaryButton((Page)sender);
+                    SetupCustomCancelButton((Page)sender);
                 }
             }
         }
@@ -290,9 +292,10 @@ namespace Obberio.UI.Droid.Renderers
         /// <param name="e">The event argument.</param>
         private void PrimaryButton_Click(object sender, EventArgs e)
         {
-            // The command is read from the tracked page, not the child used in setup, and its
-            // value is read at tap time, so command changes after setup still apply.
-            var command = currentPage.GetPrimaryButtonCommand();
+            // The command is read from the same page used in setup, and its value is read at tap
+            // time, so command changes after setup still apply.
+            var page = currentPage is MultiPage<Page> ? ((MultiPage<Page>)currentPage).CurrentPage : currentPage;
+            var command = page.GetPrimaryButtonCommand();
             command.Execute(currentPage);
         }
 
@@ -355,7 +358,8 @@ namespace Obberio.UI.Droid.Renderers
         private void CustomCancelButton_Click(object sender, EventArgs e)
         {
             // The page is passed as the command parameter.
-            var command = currentPage.GetCustomCancelButtonCommand();
+            var page = currentPage is MultiPage<Page> ? ((MultiPage<Page>)currentPage).CurrentPage : currentPage;
+            var command = page.GetCustomCancelButtonCommand();
             command.Execute(currentPage);
         }
         #endregion
