@@ -150,7 +150,7 @@ namespace Obberio.UI.Droid.Renderers
 
         /// <summary>
         /// Reads a non-public static dictionary on FontExtensions by reflection. It throws if the
-        /// field is gone or the family has no cached entry. The key always uses
+        /// field is gone; a family with no cached entry is loaded by the platform. The key always uses
         /// FontAttributes.None, so only the plain entry for a family is found.
         /// </summary>
         Typeface GetTypeface(string fontFamily)
@@ -163,11 +163,11 @@ namespace Obberio.UI.Droid.Renderers
                 throw new Exception("Unable to get typeface");
             }
 
-            var cache = (fieldInfo.GetValue(null) as System.Collections.Generic.Dictionary<Tuple<string, FontAttributes>, Typeface>);
+            var cache = (fieldInfo.GetValue(null) as System.Collections.Generic.IDictionary<Tuple<string, FontAttributes>, Typeface>);
 
             if (!cache.TryGetValue(font, out Typeface typeface))
             {
-                throw new Exception($"Unable to get typeface '{fontFamily}'");
+                typeface = Xamarin.Forms.Font.OfSize(fontFamily, 0d).ToTypeface();
             }
 
             return typeface;

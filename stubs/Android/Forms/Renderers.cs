@@ -99,6 +99,11 @@ namespace Xamarin.Forms.Platform.Android
     public static class FontExtensions
     {
         static readonly ConcurrentDictionary<Tuple<string, FontAttributes>, Typeface> Typefaces = new ConcurrentDictionary<Tuple<string, FontAttributes>, Typeface>();
+
+        /// <summary>The font family's typeface, loaded once into the cache ("file.ttf#Name" loads the asset file).</summary>
+        public static Typeface ToTypeface(this Font self) =>
+            Typefaces.GetOrAdd(Tuple.Create(self.FontFamily, self.FontAttributes),
+                key => Typeface.CreateFromAsset(global::Android.App.Application.Context.Assets, key.Item1.Split('#')[0]));
     }
 
     /// <summary>Drawables by name from the app's generated Resource.Drawable class.</summary>
