@@ -51,11 +51,14 @@ namespace Obberio.UI.Droid.Renderers
         }
 
         /// <summary>
-        /// Every touch event on the close button, not only a tap, raises the cancel. Returning true
+        /// Only the up event of a touch on the close button raises the cancel. Returning true
         /// consumes the event, so the button's own clear action does not run.
         /// </summary>
         public bool OnTouch(Android.Views.View v, MotionEvent e)
         {
+            if (e.Action != MotionEventActions.Up)
+                return true;
+
             (Element as SearchBarWithCancel)?.NotifyCancelled();
 
             var imm = (Android.Views.InputMethods.InputMethodManager)global::Android.App.Application.Context.GetSystemService(global::Android.Content.Context.InputMethodService);
