@@ -195,7 +195,7 @@ namespace Obberio.UI.Droid.Renderers
 
             if (e.PropertyName == "CurrentPage")
                 ScrollToCurrentPage();
-            else if (e.PropertyName == NavigationPage.BarTextColorProperty.PropertyName)
+            else if (e.PropertyName == nameof(SegmentedPage.SegmentTextColor))
                 UpdateTextColor();
             else if (e.PropertyName == SegmentedPage.SegmentBackgroundColorProperty.PropertyName)
                 UpdateTabBackgroundColor();
@@ -368,7 +368,7 @@ namespace Obberio.UI.Droid.Renderers
             {
                 // An InactiveColor app resource takes precedence. Otherwise unselected tabs use
                 // the selected colour at 40% alpha.
-                var color = Application.Current.Resources["InactiveColor"] as Color?;
+                var color = Application.Current.Resources.TryGetValue("InactiveColor", out var inactiveColor) ? inactiveColor as Color? : null;
                 var unselectedColorValue = color == null ? ApplyAlphaToColor(selectedColor, UnselectedTabAlpha) : color.Value.ToAndroid().ToArgb();
 
                 _tabLayout.SetTabTextColors(unselectedColorValue, selectedColorValue);
