@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Android.Content.PM;
 using Android.Provider;
 using AndroidStandIn;
 using Obberio.Infrastructure.IOC;
@@ -70,6 +71,20 @@ namespace Obberio.UI.Droid.Tests
 
             Assert.Null(pick.Result);
             Assert.Null(AndroidDevice.Screen);
+        }
+
+        [Fact]
+        public void AnswersNothingWhenThePermissionRequestIsInterrupted()
+        {
+            AndroidDevice.Revoke(Android.Manifest.Permission.ReadContacts);
+
+            var pick = Pick();
+            // An interrupted request answers with empty permission and result arrays.
+            AndroidDevice.TopActivity.OnRequestPermissionsResult(1, new string[0], new Permission[0]);
+            AppOnDevice.RunUntil(() => pick.IsCompleted);
+
+            Assert.Null(pick.Result);
+            AndroidDevice.Screen.Cancel();
         }
 
         [Fact]

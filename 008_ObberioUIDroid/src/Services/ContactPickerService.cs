@@ -334,7 +334,8 @@ namespace Obberio.UI.Droid.Services
             messageService.Unsubscribe<PermissionResponseMessage>(this);
 
             // Only the first entry is checked: it must be ReadContacts and Granted.
-            bool result = m.Permissions[0] == Android.Manifest.Permission.ReadContacts &&
+            bool result = m.Permissions?.Length > 0 && m.Results?.Length > 0 &&
+                m.Permissions[0] == Android.Manifest.Permission.ReadContacts &&
                 m.Results[0] == Permission.Granted;
 
             // Add some delay to avoid popup error, popup close to early
