@@ -16,9 +16,9 @@ namespace Obberio.UI.Droid.Services.Push
     [IntentFilter(new[] { "com.google.firebase.MESSAGING_EVENT" })]
     public class ObberioFirebaseMessagingService : FirebaseMessagingService, IRegisterForPushNotificationsCommand
     {
-        private string notificationToken;
+        private static string notificationToken;
 
-        // Sends the token held by this instance, which stays null until OnNewToken has run on it.
+        // Sends the latest token received by any instance, which stays null until OnNewToken has run.
         public void Execute()
         {
             UnityIOC.Container.Resolve<IMessageService>().Send(new PushNotificationTokenChangedMessage(notificationToken));
