@@ -43,9 +43,9 @@ public class CopierActivityQuery
         // later page has its own cache key, based on its token.
         return _cache.GetAndFetchLatest(uri,
             () => _openCopierSignalsQuery.Get(copierId)
-                .Concat(_closedCopierSignalsQuery.Get(copierId, 
+                .CombineLatest(_closedCopierSignalsQuery.Get(copierId, 
                     continuationToken.Value.AddDays(-28), 
-                    continuationToken.Value)), 
+                    continuationToken.Value), (open, closed) => open.Concat(closed)), 
             absoluteExpiration: new DateTimeOffset(DateTime.UtcNow.AddDays(CacheExpiryDays))
         );
     }
