@@ -52,7 +52,7 @@ namespace Obberio.UI.Core.Queries
         }
 
         /// <summary>
-        /// Summary holds the earliest comment and one other; with one comment MostRecentComment is
+        /// Summary holds the earliest comment and the newest; with one comment MostRecentComment is
         /// null, with none both are null.
         /// </summary>
         private async Task<CommentSummaryModel> GetSummaryRemote(string uri)
@@ -65,9 +65,9 @@ namespace Obberio.UI.Core.Queries
                     .OrderBy(c => c?.Timestamp ?? DateTime.MinValue).ToArray();
                 var first = orderedComments.FirstOrDefault();
                 // Except drops every comment equal to first and yields the rest, so last is the
-                // second-oldest remaining item.
+                // newest remaining item.
                 var lastlist = orderedComments.Except(new List<CommentModel> { first });
-                var last = lastlist.FirstOrDefault();
+                var last = lastlist.LastOrDefault();
                 return new CommentSummaryModel
                 {
                     FirstComment = first,
