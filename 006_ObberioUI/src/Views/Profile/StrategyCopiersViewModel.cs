@@ -128,10 +128,11 @@ namespace Obberio.UI.Views.Profile
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(items =>
                 {
-                        // An empty batch leaves the current rows alone. Completion later sets the
+                        // An empty batch clears the current rows. Completion later sets the
                         // placeholder from what Items actually holds.
                         if (!items.Any())
                         {
+                            Items.Clear();
                             ShowEmptyPlaceholder = true;
                             return;
                         }
