@@ -148,10 +148,11 @@ namespace Obberio.UI.Views.Account
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(copiers =>
                 {
-                    // An empty batch only raises the placeholder and leaves Items as they were;
+                    // An empty batch clears Items and raises the placeholder;
                     // the completion handler then recomputes it from the list contents.
                     if (!copiers.Any())
                     {
+                        Items.Clear();
                         ShowEmptyPlaceholder = true;
                         return;
                     }
@@ -209,6 +210,7 @@ namespace Obberio.UI.Views.Account
             // The general error flag is cleared before reloading, so it does not stay visible
             // while the new load runs.
             ShowGeneralError = false;
+            HasError = false;
             LoadItems();
         }
 
