@@ -19,6 +19,7 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
     private IDisposable? signalsSubscription;
     private bool hasItems;
     private int strategyId;
+    private DateTime? pagedFrom;
     private bool isLoading;
     private bool isRefreshing;
     private bool hasError;
@@ -130,8 +131,8 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
 
     private void GetSignalsInRange(DateTime from, DateTime to)
     {
-        // Each call replaces the stored subscription, so only the latest request is disposed when
-        // the screen is left.
+        // Each call disposes and replaces the stored subscription, so only the latest request runs.
+        signalsSubscription?.Dispose();
         signalsSubscription = closedSignalsQuery.Get(strategyId, from, to)
             .SubscribeOn(Scheduler.Default)
             .ObserveOn(SynchronizationContext.Current!)
@@ -181,6 +182,7 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
                     IsRefreshing = false;
                     IsLoading = false;
                     HasError = false;
+                    pagedFrom = from;
                     // HasItems is set only on completion, so the empty state appears after the
                     // whole range has arrived.
                     HasItems = Items.Any();
@@ -218,8 +220,12 @@ public class ClosedStrategySignalsViewModel : BaseViewModel
         if(lastPosition?.CloseTimestamp == null)
             return;
         
-        // The next page is the four weeks ending at the oldest close shown, so if the oldest close
-        // is day D, signals from D minus 28 days to D are requested.
-        GetSignalsInRange(lastPosition.CloseTimestamp.Value.AddDays(-28), lastPosition.CloseTimestamp.Value);
+        // The next page is the four weeks ending at the oldest close shown, or at the start of the
+        // last loaded page if that is earlier, so if the oldest close is day D, signals from D minus
+        // 28 days to D are requested.
+        var end = pagedFrom.HasValue && pagedFrom.Value < lastPosition.CloseTimestamp.Value
+            ? pagedFrom.Value
+            : lastPosition.CloseTimestamp.Value;
+        GetSignalsInRange(end.AddDays(-28), end);
     }
 }
