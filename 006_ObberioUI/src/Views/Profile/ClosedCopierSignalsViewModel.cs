@@ -138,7 +138,8 @@ namespace Obberio.UI.Views.Profile
         private void GetSignalsInRange(DateTime from, DateTime to)
         {
             // ObserveOn captures the current context, so this must be called on the UI thread for
-            // Items to be changed there. Each call replaces the stored subscription.
+            // Items to be changed there. Each call disposes and replaces the stored subscription.
+            signalsSubscription?.Dispose();
             signalsSubscription = closedSignalsQuery.Get(copierId, from, to)
                 .SubscribeOn(Scheduler.Default)
                 .ObserveOn(SynchronizationContext.Current)
