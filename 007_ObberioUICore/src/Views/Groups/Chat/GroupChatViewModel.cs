@@ -1843,6 +1843,7 @@ namespace Obberio.UI.Core.Views.Groups.Chat
             imageLoadSubscription = Messages
                 .OfType<MediaMessageViewModel>()
                 .Where(m => !m.HasAttemptedDownload && m.MediaChatMessage != null)
+                .ToList()
                 .Select(m => Observable
                     .FromAsync(async () =>
                     {
@@ -1861,7 +1862,8 @@ namespace Obberio.UI.Core.Views.Groups.Chat
                     item =>
                     {
                         item.Message.ImageSource = ImageSource.FromFile(item.File);
-                    }
+                    },
+                    OnError
                 );
         }
 
