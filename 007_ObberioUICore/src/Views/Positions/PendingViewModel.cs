@@ -133,7 +133,7 @@ namespace Obberio.UI.Core.Views.Positions
             tradesSubscription?.Dispose();
             // The unsubscribe Task is not awaited. Completion is only logged, and the page can
             // disappear without waiting for it.
-            tradeStream.Unsubscribe().ToObservable().SubscribeOn(Scheduler.Default).Subscribe(_ => debugLogger.WriteLine("TradeStream unsubscribed"));
+            tradeStream.Unsubscribe().ToObservable().SubscribeOn(Scheduler.Default).Subscribe(_ => debugLogger.WriteLine("TradeStream unsubscribed"), ex => debugLogger.WriteLine("TradeStream unsubscribe error: " + ex.Message));
         }
 
         private void OnRefreshCommand()
