@@ -327,7 +327,7 @@ public class StrategyActivityListViewModel : BaseViewModel, ISocialTrade, INavig
     void UnsubscribeTradeStream()
     {
         tradeStreamSubscription?.Dispose();
-        tradeStream.Unsubscribe().ToObservable().Subscribe(_ => {});
+        tradeStream.Unsubscribe().ToObservable().Subscribe(_ => {}, ex => ex.Log());
     }
     #endregion
     
