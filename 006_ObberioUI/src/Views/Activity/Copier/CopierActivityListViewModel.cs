@@ -368,7 +368,7 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
 
     /// <summary>
     /// The local subscription is disposed before the stream is told to stop. The returned task is
-    /// turned into an observable and subscribed only so that it runs; its result is ignored.
+    /// turned into an observable and subscribed only so that it runs; its result is ignored and a failure logged.
     /// </summary>
     private void UnsubscribeTradeStream()
     {
@@ -377,7 +377,7 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
         tradeStream
             .Unsubscribe()
             .ToObservable()
-            .Subscribe(_ => { });
+            .Subscribe(_ => { }, ex => ex.Log());
     }
 
     /// <summary>
