@@ -287,9 +287,9 @@ public class StrategyActivityListViewModel : BaseViewModel, ISocialTrade, INavig
             .Where(id => !marketIds.Contains(id))
             .ToList();
 
-        // The unsubscribe task is started and its result ignored, so failures are not surfaced.
+        // The unsubscribe task is started and its result ignored; a failure is logged.
         priceStream.Unsubscribe(idsToUnsubscribe)
-            .ToObservable().Subscribe(_ => {});
+            .ToObservable().Subscribe(_ => {}, ex => ex.Log());
     }
 
     public class ItemVisibilityUpdate
