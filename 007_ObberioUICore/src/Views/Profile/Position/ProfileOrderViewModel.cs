@@ -135,7 +135,7 @@ namespace Obberio.UI.Core.Views.Profile.Position
                 IsCurrentUser = orderModel.UserId == currentUserId,
                 Trade = new TradeItemViewModel
                 {
-                    CurrentUserId = userId,
+                    CurrentUserId = currentUserId,
                     UserId = orderModel.UserId,
                     IsCurrentUser = orderModel.UserId == currentUserId,
                     FirstName = orderModel.FirstName,
