@@ -1099,7 +1099,7 @@ namespace Obberio.UI.Core.Views.Trade
 
                 this.quantity = value;
 
-                if (this.Quantity.HasValue && this.MaxQuantity.HasValue && this.Quantity.Value > this.MaxQuantity.Value)
+                if (this.Quantity.HasValue && this.MaxQuantity.HasValue && this.MaxQuantity != 0 && this.Quantity.Value > this.MaxQuantity.Value)
                 {
                     // Re-enters this setter with the cap. The inner call stores and notifies, then
                     // the outer call notifies again, so listeners see Quantity raised twice.
