@@ -483,10 +483,10 @@ namespace Obberio.UI.Core.Views.Profile.Position
                     foreach (var t in feedTradeItems)
                     {
                         if (t.Trade.IsOrderFilled) { continue; }
-                        // Down trades are priced at the sell side and every other direction at the
-                        // buy side. For example, Sell 1.10 and Buy 1.12 give a Down trade a
-                        // CurrentPrice of 1.10.
-                        var price = t.Trade.TradeDirection == EnuTradeDirection.Sell ? update.Sell : update.Buy;
+                        // Down trades are priced at the buy side and every other direction at the
+                        // sell side, the price they would close at. For example, Sell 1.10 and Buy
+                        // 1.12 give a Down trade a CurrentPrice of 1.12.
+                        var price = t.Trade.TradeDirection == EnuTradeDirection.Sell ? update.Buy : update.Sell;
                         t.Trade.CurrentPrice = price;
                         
                         // A side missing from the update keeps its last known value instead of
