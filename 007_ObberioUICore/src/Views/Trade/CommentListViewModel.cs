@@ -617,8 +617,8 @@ namespace Obberio.UI.Core.Views.Trade
                     if (TradeCard.Trade.IsClosed)
                         return;
 
-                    // A sell trade is valued at the Sell price and any other direction at Buy.
-                    var validPrice = TradeCard.Trade.TradeDirection == EnuTradeDirection.Sell ? update.Sell : update.Buy;
+                    // A sell trade is valued at the Buy price and any other direction at Sell.
+                    var validPrice = TradeCard.Trade.TradeDirection == EnuTradeDirection.Sell ? update.Buy : update.Sell;
                     TradeCard.Trade.CurrentPrice = validPrice;
 
                     TradeCard.Trade.SellPrice = update.Sell;
