@@ -1197,10 +1197,11 @@ namespace Obberio.UI.Core.Views.Groups.Chat
                 // Closed trades keep the close price set in SetTradeMessageProperties.
                 if(!message.Trade.IsClosed)
                 {
-                    // Sell trades show the sell price and all others show the buy price. Sell and
+                    // Sell trades show the buy price and all others the sell price, the price they
+                    // would close at; a pending order shows the side it would open at. Sell and
                     // buy are copied only when present, so a one-sided update keeps the other
                     // side.
-                    decimal? updatedPrice = (message.Trade.TradeDirection == EnuTradeDirection.Sell)
+                    decimal? updatedPrice = (message.Trade.TradeDirection == EnuTradeDirection.Sell) == (message.Trade.IsOrder && !message.Trade.IsOrderFilled)
                         ? update.Sell
                         : update.Buy;
                     message.Trade.CurrentPrice = updatedPrice;
