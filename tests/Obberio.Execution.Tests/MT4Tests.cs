@@ -74,6 +74,7 @@ namespace Obberio.Execution.Tests
             Assert.Equal(("MT4", "USD", 200), (account.Vendor, account.CurrencyCode, account.Leverage));
             Assert.True(account.CashBalance > 0);
             Assert.Equal(account.CashBalance + account.OpenPnl, account.NetEquity);
+            Assert.Equal(account.NetEquity - account.AvailableMargin, account.UsedMargin);
 
             await manager.Stop();
             Assert.False(manager.IsConnected);
@@ -209,6 +210,8 @@ namespace Obberio.Execution.Tests
             var cancelled = await container.Resolve<ICancelOrderCommand>().Execute(new CancelOrderRequest { OrderId = id, MarketId = "GBPUSD" });
             Assert.Null(cancelled.RejectionReason);
             Assert.DoesNotContain(await container.Resolve<IOrderPositionQuery>().Get(), o => o.OrderId == id);
+            var history = await container.Resolve<IClosedPositionQuery>().Get();
+            Assert.Contains(history, t => t.Id == id && t.TradeDirection == EnuTradeDirection.Buy && t.TradeStatus == EnuTradeStatus.CanceledPendingOrder);
         }
 
         [Fact]

@@ -62,12 +62,29 @@ namespace Obberio.Execution.Tests
 
             Assert.Equal(("MT5", 100), (account.Vendor, account.Leverage));
             Assert.Equal(account.CashBalance, resources.CashBalance);
+            Assert.InRange(account.AvailableMargin.Value, resources.AvailableMargin.Value - 10m, resources.AvailableMargin.Value + 10m);
             Assert.Equal("60001", resources.Id);
             Assert.NotEqual(0m, resources.OpenPnl);
             Assert.Equal(1m, await container.Resolve<ICurrencyProvider>().GetRate("EUR"));
 
             await manager.Stop();
             Assert.False(manager.IsConnected);
+        }
+
+        [Fact]
+        public async Task AConnectionTheServerDropsIsMadeAgain()
+        {
+            var container = await Start();
+            var manager = container.Resolve<IExecutionServiceManager>();
+
+            container.Resolve<Obberio.Execution.MT5.Services.ApiClientFactory>().Create().Disconnect();
+            for (var i = 0; i < 50 && !manager.IsConnected; i++)
+            {
+                await Task.Delay(100);
+            }
+
+            Assert.True(manager.IsConnected);
+            await manager.Stop();
         }
 
         [Fact]
@@ -98,6 +115,7 @@ namespace Obberio.Execution.Tests
 
             Assert.Equal((ProductType.CFD, "USD", "2", 0.01m), (detail.MarketType, detail.CurrencyCode, detail.Properties[MarketProperty.Decimals], detail.MinQuantity));
             Assert.Equal(new TimeOnly(0, 0), detail.MarketHours[DayOfWeek.Friday].Single().Start);
+            Assert.Equal(true.ToString(), detail.Properties[MarketProperty.AllowGoodTillCancelled]);
             Assert.Equal("NAS100", found.Single().Id);
             Assert.Equal(("UK100", null, false), matches[0]);
             Assert.Equal(("NAS100.cash", "NAS100", true), matches[1]);
