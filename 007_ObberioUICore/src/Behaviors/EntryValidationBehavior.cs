@@ -14,15 +14,15 @@ namespace Obberio.UI.Core.Behaviors
 
         protected override void OnAttachedTo(Entry bindable)
         {
-            ((Entry)bindable).Focused += OnEntryFocused;
-            ((Entry)bindable).Unfocused += OnEntryUnfocused;
+            bindable.Focused += OnEntryFocused;
+            bindable.Unfocused += OnEntryUnfocused;
             base.OnAttachedTo(bindable);
         }
 
         protected override void OnDetachingFrom(Entry bindable)
         {
-            ((Entry)bindable).Focused -= OnEntryFocused;
-            ((Entry)bindable).Unfocused -= OnEntryUnfocused;
+            bindable.Focused -= OnEntryFocused;
+            bindable.Unfocused -= OnEntryUnfocused;
             base.OnDetachingFrom(bindable);
         }
 
