@@ -24,17 +24,17 @@ namespace Obberio.UI
             builder.AddJsonStream(stream);
 
             // Add appsettings.<environment>.json
-            var stream2 = assembly.GetManifestResourceStream("Obberio.UI.appsettings.production.json");
+            var productionStream = assembly.GetManifestResourceStream("Obberio.UI.appsettings.production.json");
             // Added after the base file, so any key set here overrides the same key from
             // appsettings.json.
-            builder.AddJsonStream(stream2);
+            builder.AddJsonStream(productionStream);
 
             // Bind to settings
             Settings = builder.Build().Get<AppSettings>();
 
             // The streams are read when Build runs, so they can only be disposed after it.
             stream.Dispose();
-            stream2.Dispose();
+            productionStream.Dispose();
         }
 
         /// <summary>

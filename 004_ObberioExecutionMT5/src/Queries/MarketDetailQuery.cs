@@ -74,14 +74,14 @@ namespace Obberio.Execution.MT5.Queries
         /// </summary>
         private static Dictionary<DayOfWeek, IEnumerable<MarketHoursModel>> GetMarketHours(SymbolSessions sessions)
         {
-            var temp = new Dictionary<DayOfWeek, IEnumerable<MarketHoursModel>>();
-            var test2 = Enum.GetValues<DayOfWeek>().ToList();
+            var marketHours = new Dictionary<DayOfWeek, IEnumerable<MarketHoursModel>>();
+            var days = Enum.GetValues<DayOfWeek>().ToList();
 
             try
             {
                 // If any day is missing or holds an invalid hour, the whole result is empty, never
                 // a partial week.
-                test2.ForEach(day =>
+                days.ForEach(day =>
                 {
                     var result = sessions.Trades[(int)day].Select(y =>
                     {
@@ -98,9 +98,9 @@ namespace Obberio.Execution.MT5.Queries
                     });
                     // ToArray runs the lazy Select here, so a bad entry throws inside the try
                     // block.
-                    temp.Add(day, result.ToArray());
+                    marketHours.Add(day, result.ToArray());
                 });
-                return temp;
+                return marketHours;
             }
             catch
             {

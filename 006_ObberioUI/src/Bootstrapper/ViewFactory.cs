@@ -22,11 +22,11 @@ public class ViewFactory : IViewFactory
     /// </summary>
     public Page GetPage(Type viewModelType, object parameter = null)
     {
-        TypeInfo viewModelType2 = viewModelType.GetTypeInfo();
+        TypeInfo viewModelTypeInfo = viewModelType.GetTypeInfo();
         TypeInfo pageType = typeof(Page).GetTypeInfo();
         
-        if (!viewModelType2.ImplementedInterfaces.Contains(typeof(INavigationAware))
-            && !viewModelType2.ImplementedInterfaces.Contains(typeof(Core.Views.INavigationAware)))
+        if (!viewModelTypeInfo.ImplementedInterfaces.Contains(typeof(INavigationAware))
+            && !viewModelTypeInfo.ImplementedInterfaces.Contains(typeof(Core.Views.INavigationAware)))
         {
             throw new ArgumentException("Page Type must be based on Xamarin.Forms.Page");
         }
@@ -34,7 +34,7 @@ public class ViewFactory : IViewFactory
         Page view = GetViewInstanceForViewType(viewModelType);
         object viewModel = containerService.Resolve(viewModelType);
 
-        if (viewModelType2.IsAssignableFrom(pageType) || viewModelType2.IsSubclassOf(typeof(Page)))
+        if (viewModelTypeInfo.IsAssignableFrom(pageType) || viewModelTypeInfo.IsSubclassOf(typeof(Page)))
         {
             return (Page)Activator.CreateInstance(viewModelType);
         }

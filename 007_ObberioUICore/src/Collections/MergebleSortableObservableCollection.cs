@@ -44,13 +44,13 @@ namespace Obberio.UI.Core.Collections
 
             Items.RemoveAt(index);
 
-            int index1 = 0;
-            while (index1 < Items.Count && _comparer.Compare(Items[index1], item) < 0)
+            int insertIndex = 0;
+            while (insertIndex < Items.Count && _comparer.Compare(Items[insertIndex], item) < 0)
             {
-                index1++;
+                insertIndex++;
             }
 
-            Items.Insert(index1, item);
+            Items.Insert(insertIndex, item);
         }
         public void AddRange(T[] items)
         {

@@ -40,7 +40,7 @@ namespace Obberio.UI.Core.Commands
 
 			// Invitations and unknown types map to null and are dropped, so they get no chat row,
 			// though their group mappings below are still written.
-			var chatEntries1 = chatEntries.Select(ToTbChatMsg).Where(m => m != null).ToList();
+			var chatMsgRows = chatEntries.Select(ToTbChatMsg).Where(m => m != null).ToList();
 
 			// One mapping row per group id, so a message posted to three groups gives three rows
 			// sharing one ChatMsgId.
@@ -54,7 +54,7 @@ namespace Obberio.UI.Core.Commands
 			{
 				c.InsertOrReplaceAll(trades);
 				
-				c.InsertOrReplaceAll(chatEntries1);
+				c.InsertOrReplaceAll(chatMsgRows);
 				c.InsertOrReplaceAll(chatGroupMappings);
 
 				// These run after the inserts so the rows they update, including trades and

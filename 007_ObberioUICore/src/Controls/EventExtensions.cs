@@ -9,10 +9,9 @@ namespace Obberio.UI.Core.Controls
         /// </summary>
         public static void Invoke<T>(this EventHandler<XLabs.EventArgs<T>> handler, object sender, T value)
         {
-            EventHandler<XLabs.EventArgs<T>> handler2 = handler;
-            if (handler2 != null)
+            if (handler != null)
             {
-                handler2(sender, new XLabs.EventArgs<T>(value));
+                handler(sender, new XLabs.EventArgs<T>(value));
             }
         }
 
@@ -21,10 +20,9 @@ namespace Obberio.UI.Core.Controls
         /// </summary>
         public static bool TryInvoke<T>(this EventHandler<T> handler, object sender, T args) where T : EventArgs
         {
-            EventHandler<T> handler2 = handler;
-            if (handler2 != null)
+            if (handler != null)
             {
-                handler2(sender, args);
+                handler(sender, args);
                 return true;
             }
             return false;

@@ -48,7 +48,7 @@ namespace Obberio.UI.Views.Account
         /// Separate subscription for the copier query so both loads can run at once and each is
         /// disposed on its own.
         /// </summary>
-        private IDisposable getSubscription2;
+        private IDisposable getCopierSubscription;
         private FileResult imageToUpload;
         private ValidationTemplate validationTemplate;
 
@@ -177,7 +177,7 @@ namespace Obberio.UI.Views.Account
             // Subscriptions are disposed when the view disappears, so results arriving later no
             // longer touch this view model.
             getSubscription?.Dispose();
-            getSubscription2?.Dispose();
+            getCopierSubscription?.Dispose();
         }
 
         private void GetUserCopier()
@@ -212,10 +212,10 @@ namespace Obberio.UI.Views.Account
         private void GetCopier()
         {
             // Dispose subscription
-            getSubscription2?.Dispose();
+            getCopierSubscription?.Dispose();
 
             // Subscribe
-            getSubscription2 = copierQuery
+            getCopierSubscription = copierQuery
                 .Get(CopierId)
                 .SubscribeOn(System.Reactive.Concurrency.Scheduler.Default)
                 .ObserveOn(SynchronizationContext.Current)
