@@ -155,7 +155,7 @@ namespace Obberio.Execution.MT4.Services
 
             isConnectRequested = false;
 
-            ((ISubject<QuoteClient>)Disconnected).OnNext(quoteClient);
+            Disconnected.OnNext(quoteClient);
 
             if (quoteClient == null)
             {
@@ -305,7 +305,7 @@ namespace Obberio.Execution.MT4.Services
 
             debugLogger.WriteLine("Connected");
 
-            ((ISubject<QuoteClient>)Connected).OnNext(quoteClient);
+            Connected.OnNext(quoteClient);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace Obberio.Execution.MT4.Services
         {
             debugLogger.WriteLine("QuoteClient_OnDisconnect");
 
-            ((ISubject<QuoteClient>)Disconnected).OnNext(quoteClient);
+            Disconnected.OnNext(quoteClient);
 
             if (!isConnectRequested)
             {
@@ -366,7 +366,7 @@ namespace Obberio.Execution.MT4.Services
                 return;
             }
 
-            ((ISubject<QuoteClientUpdate<QuoteEventArgs>>)Quotes)?.OnNext(new QuoteClientUpdate<QuoteEventArgs> {Client = sender as QuoteClient, Update = args});
+            Quotes?.OnNext(new QuoteClientUpdate<QuoteEventArgs> {Client = sender as QuoteClient, Update = args});
         }
 
         private void QuoteClient_OnOrderUpdate(object sender, OrderUpdateEventArgs args)
@@ -376,7 +376,7 @@ namespace Obberio.Execution.MT4.Services
                 return;
             }
 
-            ((ISubject<QuoteClientUpdate<OrderUpdateEventArgs>>)OrderUpdated)?.OnNext(new QuoteClientUpdate<OrderUpdateEventArgs> {Client = sender as QuoteClient, Update = args});
+            OrderUpdated?.OnNext(new QuoteClientUpdate<OrderUpdateEventArgs> {Client = sender as QuoteClient, Update = args});
         }
 
         /// <summary>

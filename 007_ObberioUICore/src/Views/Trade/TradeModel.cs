@@ -1375,7 +1375,7 @@ namespace Obberio.UI.Core.Views.Trade
             }
 
             // A missing price on either side yields null before ToUnrealisedPnl is reached.
-            return ((IProfitable)this).ToUnrealisedPnl(executionPrice, exitPrice);
+            return this.ToUnrealisedPnl(executionPrice, exitPrice);
         }
         #endregion
     }

@@ -548,7 +548,7 @@ public class TradeItemViewModelComparer : IEqualityComparer<TradeItemViewModel>
 			hash = (hash * 7 + obj?.MarketId?.GetHashCode()) ?? 0;
 			hash = (hash * 7 + obj?.ExecutionProvider?.GetHashCode()) ?? 0;
 
-			return (int)hash;
+			return hash;
 		}
 	}
 }
