@@ -51,7 +51,7 @@ namespace Obberio.UI.Views.Account
 
         IDisposable getSubscription;
 
-        IDisposable getSubscription2;
+        IDisposable getStrategySubscription;
 
         FileResult imageToUpload;
 
@@ -184,7 +184,7 @@ namespace Obberio.UI.Views.Account
             // Disposing both subscriptions stops late query results from updating the view model
             // after the view has gone.
             this.getSubscription?.Dispose();
-            this.getSubscription2?.Dispose();
+            this.getStrategySubscription?.Dispose();
         }
 
         private void GetUserStrategy()
@@ -215,8 +215,8 @@ namespace Obberio.UI.Views.Account
 
         private void GetStrategy()
         {
-            this.getSubscription2?.Dispose();
-            this.getSubscription2 = this.strategyQuery.Get(this.StrategyId)
+            this.getStrategySubscription?.Dispose();
+            this.getStrategySubscription = this.strategyQuery.Get(this.StrategyId)
                 .SubscribeOn(Scheduler.Default)
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(OnSuccess, OnError);

@@ -54,7 +54,7 @@ namespace Obberio.UI.Views.Positions
         /// Wraps the trade in a copied-trade item that also carries the strategy id and name. The
         /// ProductType set here comes from the mapped model, which is always TradeFollow.
         /// </summary>
-        public static CopiedTradeItemViewModel CreateViewModel2(this SignalModel x)
+        public static CopiedTradeItemViewModel CreateCopiedViewModel(this SignalModel x)
         {
             CopiedTradeItemViewModel item = new()
             {

@@ -1,7 +1,7 @@
 namespace Obberio.UI.Views.UniversalTrade;
 
 /// <summary>
-/// A copier's row: the copied trade and the strategy it came from (PositionsExtensions.CreateViewModel2).
+/// A copier's row: the copied trade and the strategy it came from (PositionsExtensions.CreateCopiedViewModel).
 /// </summary>
 public class CopiedTradeItemViewModel
 {

@@ -479,7 +479,7 @@ public class CopierActivityListViewModel : BaseViewModel, ISocialTrade, INavigat
             {
                 // AddSorted keeps Items in display order as pages arrive, so the last item stays
                 // the oldest and remains a valid load-more cursor.
-                Items.AddSorted(update.CreateViewModel2(), displayOrder);
+                Items.AddSorted(update.CreateCopiedViewModel(), displayOrder);
             }
             else
             {
