@@ -115,14 +115,11 @@ public static partial class Server
                 });
             });
 
+            // The first comment and the most recent, as an array: the app picks them out by time.
             app.MapGet($"/api/{kind}/{{id}}/comments/summary", (string id) => s.Locked(() =>
             {
                 var comments = s.Comments.GetValueOrDefault(InstructionKey(kind, id)) ?? new List<JsonObject>();
-                return Doc(new JsonObject
-                {
-                    ["Count"] = comments.Count, ["FirstComment"] = comments.FirstOrDefault()?.DeepClone(),
-                    ["MostRecentComment"] = comments.LastOrDefault()?.DeepClone()
-                });
+                return Doc(Items(comments.Take(1).Concat(comments.Skip(1).TakeLast(1))));
             }));
 
             // A like, or taking it back when it is there.

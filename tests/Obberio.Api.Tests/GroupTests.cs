@@ -67,6 +67,7 @@ namespace Obberio.Api.Tests
             var comment = (await new NotificationListQuery(ann.Http, ann.Cache).Get().LastAsync()).First();
             Assert.Equal(NotificationListQuery.NotificationType.Comment, comment.NotificationType);
             Assert.Equal(bob.Id, comment.MostRecentAssociatedUser.UserId);
+            Assert.Equal("Nice entry", (await new TradeCommentQuery(ann.Http, ann.Cache).GetSummaryByTradeId("T1").LastAsync()).FirstComment.Text);
         }
 
         [Fact]
