@@ -110,13 +110,21 @@ namespace Obberio.UI.Core.Tests
         /// </summary>
         public async Task Until(Func<bool> condition)
         {
-            for (var i = 0; i < 300 && !condition() && main.Error == null; i++)
+            // The condition reads the app's state on the main thread, where the app changes it.
+            var met = false;
+            for (var i = 0; i < 300 && main.Error == null; i++)
             {
+                await OnMain(() => met = condition());
+                if (met)
+                {
+                    break;
+                }
+
                 await Task.Delay(50);
             }
 
             Assert.Null(main.Error);
-            Assert.True(condition(), $"On {Current?.GetType().Name}, alerts: {string.Join(", ", Alerts)}");
+            Assert.True(met, $"On {Current?.GetType().Name}, alerts: {string.Join(", ", Alerts)}");
         }
 
         public async Task UntilShown<TView>() where TView : Page
