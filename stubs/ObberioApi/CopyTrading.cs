@@ -42,7 +42,10 @@ public static partial class Server
             ["Quantity"] = t["Quantity"]?.DeepClone(), ["OpenPrice"] = t["OpenPrice"]?.DeepClone(), ["OpenTimestamp"] = t["OpenTimestamp"]?.DeepClone() ?? e["EventTimeUtc"]!.DeepClone(),
             ["ClosePrice"] = t["ClosePrice"]?.DeepClone(), ["CloseTimestamp"] = closed ? t["CloseTimestamp"]?.DeepClone() ?? e["EventTimeUtc"]!.DeepClone() : null,
             ["StopPrice"] = t["StopPrice"]?.DeepClone(), ["LimitPrice"] = t["LimitPrice"]?.DeepClone(), ["RealisedProfit"] = t["RealisedPnL"]?.DeepClone(),
-            ["MarketId"] = Str(t, "MarketId"), ["MarketName"] = Str(t, "MarketName"), ["CurrencyCode"] = Str(t, "CurrencyCode")
+            ["MarketId"] = Str(t, "MarketId"), ["MarketName"] = Str(t, "MarketName"), ["CurrencyCode"] = Str(t, "CurrencyCode"),
+            // The same under the names the MAUI app's strategy and copier signal queries read.
+            ["Strategy"] = new JsonObject { ["Id"] = strategy?["Id"]?.DeepClone() ?? 0, ["Name"] = Str(strategy, "Name") }, ["CopiedSignalId"] = Str(e, "Id"),
+            ["ServerCode"] = Str(t, "ExecutionProvider"), ["TradeId"] = Str(t, "TradeId"), ["Instrument"] = Str(t, "MarketId")
         };
     }
 
