@@ -123,7 +123,7 @@ public class ShellTests
     /// <summary>
     /// A copier opens a trader's profile from a discover row (its stats from the backend, the trader's fee in its
     /// header), copies the trader from the header's copy button and changes the copy from its edit button; settings
-    /// opens the account information.
+    /// opens the account information; the activity tab lists the copied strategy's trade by its market, id and strategy.
     /// </summary>
     [Fact]
     public async Task DiscoverOpensAProfileWithItsFeeWhoseCopyButtonsCreateAndUpdateTheCopy()
@@ -138,12 +138,14 @@ public class ShellTests
         await Send(http, HttpMethod.Post, $"api/users/{traderId}/executionaccounts/assign", auth, new { });
         var group = await (await Send(http, HttpMethod.Post, "api/groups", auth, new { Name = "Tom's", IsPublicGroup = true })).Content.ReadFromJsonAsync<JsonObject>();
         await Send(http, HttpMethod.Post, $"api/groups/{group!["GroupId"]}/messages/trade", auth, new { TradeId = "1", MarketId = "EURUSD", MarketName = "EURUSD", RealisedPnL = 42.5 });
+        var strategy = await (await Send(http, HttpMethod.Post, $"api/profiles/{traderProfile}/strategies", auth, new { Name = "Tom's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60001", Password = "demo123", CurrencyCode = "USD" } })).Content.ReadFromJsonAsync<JsonObject>();
         const string mobile = "+447700900264";
         var (token, profileId) = await Register(http, server, mobile, "Cora", "Copier");
         auth = new AuthenticationHeaderValue("Bearer", token);
         await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/forms/riskprofile", auth, new { });
         await Send(http, HttpMethod.Put, $"api/profiles/{profileId}", auth, new { RiskProfile = 2 });
-        await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/copiers", auth, new { Name = "Cora's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60002", Password = "demo456", CurrencyCode = "USD" } });
+        var copier = await (await Send(http, HttpMethod.Post, $"api/profiles/{profileId}/copiers", auth, new { Name = "Cora's", Connection = new { ServerCode = "OBBERIO-MT5", Username = "60002", Password = "demo456", CurrencyCode = "USD" } })).Content.ReadFromJsonAsync<JsonObject>();
+        await Send(http, HttpMethod.Post, $"api/copiers/{copier!["Id"]}/strategies/{strategy!["Id"]}/copy-settings", auth, new { });
 
         SignOut();
         // The discover feed is cached for a minute: an earlier test's would lack this trader.
@@ -183,6 +185,9 @@ public class ShellTests
             await Until(screen, () => screen.ToString().Contains("page: SettingsView"));
             input.Type("tap SettingsView_AccountInformationButton");
             await Until(screen, () => OnMain(() => Microsoft.Maui.Screen.CurrentPage is AccountInformationView page && page.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == "60002")));
+
+            input.Type($"tab {Tabs()[1].Title}");
+            await Until(screen, () => Regex.IsMatch(Printed(), @"- EURUSD .* 1  \|  Tom's"));
         }
         finally
         {
