@@ -43,9 +43,8 @@ namespace Obberio.Execution.MT4.Commands
             var mtClient = quoteConnectionManager.GetClient();
             var mtOrderClient = new OrderClient(mtClient);
 
-            // The server receives a tenth of the requested quantity, for example 5 becomes 0.5.
-            // The booked order below still reports the unscaled quantity.
-            var order = mtOrderClient.OrderModify(Convert.ToInt32(editRequest.OrderId), editRequest.MarketId, GetOperation(editRequest), Convert.ToDouble(editRequest.Quantity * 0.1m),
+            // The quantity is sent in lots, as order creation sends it and the booked order below reports it.
+            var order = mtOrderClient.OrderModify(Convert.ToInt32(editRequest.OrderId), editRequest.MarketId, GetOperation(editRequest), Convert.ToDouble(editRequest.Quantity),
                         Convert.ToDouble(editRequest.OrderPrice), Convert.ToDouble(editRequest.StopPrice ?? 0), Convert.ToDouble(editRequest.LimitPrice ?? 0));
 
             return Task.FromResult(new OrderEditedInstruction()
