@@ -56,13 +56,29 @@ namespace Obberio.Execution.MT5.Services
 
         /// <summary>
         /// With recreate true, the factory's cached client is disconnected and dropped, so a new
-        /// MT5API is built.
+        /// MT5API is built, and it becomes the client held here, with the handlers moved to it.
         /// </summary>
         public MT5API? GetClient(bool recreate = false)
         {
             if (recreate)
             {
+                if (client != null)
+                {
+                    client.OnConnectProgress -= Client_OnConnectProgress;
+                    client.OnQuote -= Client_OnQuote;
+                    client.OnOrderUpdate -= Client_OnOrderUpdate;
+                }
+
                 apiClientFactory.Clear();
+                client = apiClientFactory.Create();
+                if (client != null)
+                {
+                    client.OnConnectProgress += Client_OnConnectProgress;
+                    client.OnQuote += Client_OnQuote;
+                    client.OnOrderUpdate += Client_OnOrderUpdate;
+                }
+
+                return client;
             }
 
             return apiClientFactory.Create();
@@ -244,9 +260,8 @@ namespace Obberio.Execution.MT5.Services
             catch (Exception ex)
             {
                 // If disconnecting throws, the factory's cached client is dropped and a new one is
-                // built.
-                apiClientFactory.Clear();
-                apiClientFactory.Create();
+                // built and held here.
+                GetClient(true);
                 debugLogger.WriteLine("Disconnect exception " + ex.Message);
             }
         }
@@ -315,7 +330,8 @@ namespace Obberio.Execution.MT5.Services
                     return;
                 }
 
-                // Handlers are attached once, to the client held here, and Dispose detaches them.
+                // Handlers are attached to the client held here (GetClient moves them to a rebuilt
+                // one), and Dispose detaches them.
                 client.OnConnectProgress += Client_OnConnectProgress;
                 client.OnQuote += Client_OnQuote;
                 client.OnOrderUpdate += Client_OnOrderUpdate;
