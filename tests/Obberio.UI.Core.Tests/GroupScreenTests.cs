@@ -7,6 +7,8 @@ using Obberio.UI.Core.Services;
 using Obberio.UI.Core.Views.Account;
 using Obberio.UI.Core.Views.Groups.Chat;
 using Obberio.UI.Core.Views.Groups.Edit;
+using Obberio.UI.Core.Views.Templates;
+using Obberio.UI.Extensions;
 using ObberioApi;
 using Xunit;
 
@@ -56,6 +58,19 @@ namespace Obberio.UI.Core.Tests
             await host.Until(() => host.Alerts.Contains(Resources.ViewGroupAsNonMemberView_JoinSetupPayment_Title));
             Assert.IsType<ViewGroupAsNonMemberView>(host.Current);
             Assert.Equal(1, host.Store.Locked(() => host.Store.Groups[groupId].Members.Count));
+        }
+
+        [Fact]
+        public void GroupsList_AMergeWithoutASortTellsTheListThatItsRowsChanged()
+        {
+            var items = new ObservableMergeCollection<GroupItemViewModel> { new GroupItemViewModel { Id = "g1", Name = "Gold traders" } };
+            var changes = 0;
+            items.CollectionChanged += (_, _) => changes++;
+
+            items.Merge(new[] { new GroupItemViewModel { Id = "g2", Name = "Alpha club" } }, (existing, merged) => existing.Id == merged.Id, null);
+
+            Assert.Equal("g2", items.Single().Id);
+            Assert.Equal(1, changes);
         }
 
         /// <summary>

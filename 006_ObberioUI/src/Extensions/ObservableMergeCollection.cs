@@ -35,7 +35,7 @@ public class ObservableMergeCollection<T> : ObservableRangeCollection<T>
         }
 
         // Iterates a copy so removing from Items does not break enumeration; edits to Items raise
-        // no events themselves.
+        // no events themselves, so one Reset follows them.
         Items.ToList().ForEach(existing =>
         {
             if (mergeItems.Any(merged => comparison(existing, merged)))
@@ -55,8 +55,8 @@ public class ObservableMergeCollection<T> : ObservableRangeCollection<T>
         if (sortComparer != null)
         {
             ((List<T>)Items).Sort(sortComparer);
-            RaiseChangeNotificationEvents(NotifyCollectionChangedAction.Reset);
         }
+        RaiseChangeNotificationEvents(NotifyCollectionChangedAction.Reset);
     }
 
     private void RaiseChangeNotificationEvents(NotifyCollectionChangedAction action, List<T> changedItems = null, int startingIndex = -1)
