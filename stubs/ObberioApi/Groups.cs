@@ -297,11 +297,14 @@ public static partial class Server
             var pnls = trades.Select(t => t["RealisedPnL"]).Where(p => p != null).Select(p => p.GetValue<decimal>()).DefaultIfEmpty(0).ToList();
             var points = trades.Select(t => t["RealisedPoints"]).Where(p => p != null).Select(p => p.GetValue<decimal>()).DefaultIfEmpty(0).ToList();
             var months = Math.Max(1, (decimal)(DateTime.UtcNow - Time(g.Info, "CreateTimestamp")).TotalDays / 30m);
+            var lastMonth = g.Messages.Where(m => m["Trade"] is JsonObject && Time(m) >= DateTime.UtcNow.AddDays(-30))
+                .Select(m => m["Trade"]["RealisedPoints"]).Where(p => p != null).Sum(p => p.GetValue<decimal>());
             return Doc(new JsonObject
             {
                 ["GroupId"] = id, ["TotalTrades"] = trades.Count, ["AverageMonthlyTrades"] = Math.Round(trades.Count / months, 2),
                 ["Pnl"] = pnls.Sum(), ["LowestPnl"] = pnls.Min(), ["HighestPnl"] = pnls.Max(),
                 ["Points"] = points.Sum(), ["LowestPoints"] = points.Min(), ["HighestPoints"] = points.Max(),
+                ["AverageMonthlyPoints"] = Math.Round(points.Sum() / months, 2), ["LastMonthPoints"] = lastMonth,
                 ["TopTradedMarkets"] = new JsonArray(trades.GroupBy(t => Str(t, "MarketId")).OrderByDescending(x => x.Count()).Take(3)
                     .Select(x => (JsonNode)new JsonObject { ["MarketId"] = x.Key, ["MarketName"] = Str(x.First(), "MarketName"), ["Count"] = x.Count() }).ToArray()),
                 ["MostRecentClosedTrades"] = Items(trades.Where(t => t["ClosePrice"] != null).Reverse().Take(3))

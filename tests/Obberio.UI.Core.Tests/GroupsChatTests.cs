@@ -215,6 +215,12 @@ namespace Obberio.UI.Core.Tests
                 await host.Resolve<IPublishToGroupCommand>().Execute(groupId, new PublishTradeModel { TradeId = "T-1", ExecutionProvider = "MT4" });
                 // The server knows the trade's market (from the broker); the app publishes the ids only.
                 host.Store.Locked(() => host.Store.Groups[groupId].Messages.Last()["Trade"]["MarketName"] = "Gold");
+                // A group two months old whose one trade, published today, made 12 points.
+                host.Store.Locked(() =>
+                {
+                    host.Store.Groups[groupId].Messages.Last()["Trade"]["RealisedPoints"] = 12m;
+                    host.Store.Groups[groupId].Info["CreateTimestamp"] = DateTime.UtcNow.AddDays(-60);
+                });
             });
 
             Assert.Equal("Signals", page.Description);
@@ -223,6 +229,9 @@ namespace Obberio.UI.Core.Tests
             Assert.True(page.ShowAllMembers);
             await host.Until(() => page.GroupStats.TotalTrades == 1);
             await host.Until(() => page.GroupStats.MostTradedMarkets?.SequenceEqual(new[] { "Gold" }) == true);
+            Assert.Equal(12, page.GroupStats.Points);
+            Assert.Equal(6, page.GroupStats.AverageMonthlyPoints);
+            Assert.Equal(12, page.GroupStats.LastMonthPoints);
         }
 
         [Fact]

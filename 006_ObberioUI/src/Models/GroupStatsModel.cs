@@ -9,6 +9,8 @@ public class GroupStatsModel
     public string GroupId { get; set; }
     public decimal AverageMonthlyTrades { get; set; }
     public decimal Points { get; set; }
+    public decimal AverageMonthlyPoints { get; set; }
+    public decimal LastMonthPoints { get; set; }
     public decimal HighestPoints { get; set; }
     public decimal LowestPoints { get; set; }
     public MarketModel[] TopTradedMarkets { get; set; }

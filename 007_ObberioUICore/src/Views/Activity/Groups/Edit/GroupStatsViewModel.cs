@@ -222,10 +222,8 @@ namespace Obberio.UI.Core.Views.Activity.Groups.Edit
             HighestPnL = model.HighestPnl;
             LowestPnL = model.LowestPnl;
             Points = model.Points;
-            // AverageMonthlyPoints is filled from LowestPoints and LastMonthPoints from
-            // HighestPoints; the property names and model fields do not match.
-            AverageMonthlyPoints = model.LowestPoints;
-            LastMonthPoints = model.HighestPoints;
+            AverageMonthlyPoints = model.AverageMonthlyPoints;
+            LastMonthPoints = model.LastMonthPoints;
             TotalTrades = model.TotalTrades;
             AverageMonthlyTrades = model.AverageMonthlyTrades;
             // A new collection instance is built on every update, so the setter's equality check
