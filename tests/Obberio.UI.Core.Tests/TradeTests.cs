@@ -310,6 +310,54 @@ namespace Obberio.UI.Core.Tests
             share.OnViewDisappearing();
         });
 
+        /// <summary>
+        /// The user types on while the market search for the earlier term still runs: Switch cancels
+        /// it, and its cancellation surfaces once the newer term's search has gone out. The newer
+        /// term's markets show, and no search error.
+        /// </summary>
+        [Fact]
+        public Task MarketSearch_TypingOnWhileASearchRuns_ShowsNoSearchError() => UiThread.Run(async () =>
+        {
+            var search = new CancelledLateMarketSearch(UnityIOC.Container.Resolve<IMarketSearchQuery>());
+            var list = new Obberio.UI.Core.Views.Trade.List.CategoryListViewModel(search, UnityIOC.Container.Resolve<ICategoryQuery>());
+            list.SearchQuery = "EU";
+            await search.FirstAsked.Task;
+            list.SearchQuery = "EURUSD";
+
+            await Until(() => list.SearchResultsHasItems, () => $"error {list.ShowSearchError}");
+            Assert.Contains(list.SearchResults, r => r.Id == "EURUSD");
+            Assert.False(list.ShowSearchError);
+        });
+
+        private sealed class CancelledLateMarketSearch : IMarketSearchQuery
+        {
+            private readonly IMarketSearchQuery markets;
+            private readonly TaskCompletionSource<bool> nextAsked = new TaskCompletionSource<bool>();
+
+            public CancelledLateMarketSearch(IMarketSearchQuery markets) => this.markets = markets;
+
+            public TaskCompletionSource<bool> FirstAsked { get; } = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+            public async Task<IEnumerable<MarketSearchResultModel>> Get(string term, CancellationToken cancellationToken)
+            {
+                if (FirstAsked.TrySetResult(true))
+                {
+                    try
+                    {
+                        await Task.Delay(Timeout.Infinite, cancellationToken);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        await nextAsked.Task;
+                        throw;
+                    }
+                }
+
+                nextAsked.TrySetResult(true);
+                return await markets.Get(term, cancellationToken);
+            }
+        }
+
         private sealed class OpenSellTradeHistory : Obberio.UI.Core.Queries.IInstructionHistoryQuery
         {
             public IObservable<IEnumerable<Obberio.UI.Core.Models.FeedEventModel>> Get(string id, bool isOrder, string executionProvider) =>

@@ -389,7 +389,12 @@ namespace Obberio.UI.Core.Views.Trade.List
             }
             catch
             {
-                this.ShowSearchError = true;
+                // A search that Switch cancelled for a newer term shows no error; the flag is the
+                // newer term's.
+                if (!token.IsCancellationRequested)
+                {
+                    this.ShowSearchError = true;
+                }
 
                 return new List<MarketSearchResultModel>();
             }
