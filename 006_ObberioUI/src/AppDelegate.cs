@@ -115,16 +115,20 @@ namespace Obberio.UI
         }
 
         /// <summary>
-        /// The completion handler is never called here.
+        /// Hands the notification on to Solnetra, then calls the completion handler: NewData, or Failed
+        /// when handing it on throws.
         /// </summary>
         [Export("application:didReceiveRemoteNotification:fetchCompletionHandler:")]
         public void DidReceiveRemoteNotification(UIApplication a, NSDictionary userInfo, Action<UIBackgroundFetchResult> completionHandler)
         {
+            var result = UIBackgroundFetchResult.NewData;
             try
             {
                 Solnetra.iOS.PushManager.Instance?.ReceivedRemoteNotification(userInfo);
             }
-            catch { }
+            catch { result = UIBackgroundFetchResult.Failed; }
+
+            completionHandler(result);
         }
 
         [Export("application:didFailToRegisterForRemoteNotificationsWithError:")]
