@@ -9,12 +9,14 @@ public class MessageDataTemplateSelector : DataTemplateSelector
     private readonly DataTemplate textDataTemplate;
     private readonly DataTemplate activityDataTemplate;
     private readonly DataTemplate mediaDataTemplate;
+    private readonly DataTemplate tradeDataTemplate;
 
     public MessageDataTemplateSelector()
     {
         textDataTemplate = new DataTemplate(typeof(TextMessageView));
         activityDataTemplate = new DataTemplate(typeof(ActivityMessageView));
         mediaDataTemplate = new DataTemplate(typeof(MediaMessageView));
+        tradeDataTemplate = new DataTemplate(typeof(TradeMessageView));
     }
 
     protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
@@ -30,6 +32,7 @@ public class MessageDataTemplateSelector : DataTemplateSelector
             "TextMessageViewModel" => textDataTemplate,
             "ActivityMessageViewModel" => activityDataTemplate,
             "MediaMessageViewModel" => mediaDataTemplate,
+            "TradeMessageViewModel" => tradeDataTemplate,
             _ => null
         };
     }
