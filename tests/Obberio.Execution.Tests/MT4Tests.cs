@@ -202,7 +202,7 @@ namespace Obberio.Execution.Tests
 
             var edited = await container.Resolve<IEditOrderCommand>().Execute(new EditOrderRequest
             {
-                OrderId = id, MarketId = "GBPUSD", TradeDirection = EnuTradeDirection.Buy, OrderType = order.OrderType, Quantity = 2m, OrderPrice = price - 0.02m
+                OrderId = id, MarketId = "GBPUSD", TradeDirection = EnuTradeDirection.Buy, OrderType = order.OrderType, Quantity = 0.2m, OrderPrice = price - 0.02m
             });
             Assert.Null(edited.RejectionReason);
             Assert.Equal(price - 0.02m, edited.Order.Level);
